@@ -1,0 +1,490 @@
+using System;
+using System.Text;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+
+namespace MiraRel
+{
+    public partial class Form1 : Form
+    {
+        #region 定义变量
+        //语言对象
+        public static ClassLanguage CLANG = new ClassLanguage();
+        //全局变量
+        public static ClassVar CVAR = new ClassVar();
+        //合并颜色参数二维数组对象
+        public static ColorParMergeItem CPMI = new ColorParMergeItem();
+        //色度表对象
+        public static ColorFlowTable CFT = new ColorFlowTable();
+        //色度表项对象
+        public static ColorFlowTableItem CFTIM = new ColorFlowTableItem();
+        //叠加对象
+        public static FormNewOverlay OverlayForm = null;
+        #endregion
+
+        /// <summary>
+        /// 时序图曲线计时器
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void timer2_Tick(object sender, EventArgs e)
+        {
+            // The flag is set before any grid work and cleared at the end, so a tick that finds it
+            // set does nothing.
+            if (!CVAR.bChronologicallyTableRefreshing)
+            {
+                CVAR.bChronologicallyTableRefreshing = true;
+                //单条时序图
+                if (CVAR.iChronologicallyRun == 1)
+                {
+                    if (toolStripComboBox5.Text != null && toolStripComboBox5.Text != "")
+                    {
+                        //当前选中项索引
+                        int i1 = toolStripComboBox5.SelectedIndex;
+                        if (CVAR.fChronologicallyValueList[i1].Count > 0)
+                        {
+                            // The length of series 0 is taken as the sample count of every series
+                            // in this entry.
+                            if (CVAR.fChronologicallyValueList[i1][0].Count > CVAR.iChronologicallyTableCount)
+                            {
+                                // Only samples beyond those already shown are added. For example,
+                                // with 12 samples and 9 shown, 3 rows are written from samples 9,
+                                // 10 and 11.
+                                int iTableItemCount = CVAR.fChronologicallyValueList[i1][0].Count;
+                                int iTableItemiIndexCahe = CVAR.iChronologicallyTableCount;
+                                int iNewInsertRowCount = iTableItemCount - iTableItemiIndexCahe;
+                                for (int j1 = 0; j1 < iNewInsertRowCount; j1++)
+                                {
+                                    // Rolling window: once the row index reaches
+                                    // iChronologicallyTableMaxCount, the top row is removed, a
+                                    // blank row is appended and the index steps back one. New
+                                    // values then go into the last row and the grid keeps its
+                                    // length. For example, with a max of 100 and index 100, row 0
+                                    // is dropped and writing goes to row 99.
+                                    if (CVAR.iChronologicallyTableIndex >= CVAR.iChronologicallyTableMaxCount)
+                                    {
+                                        CVAR.iChronologicallyTableIndex--;
+                                        dataGridView4.Rows.RemoveAt(0);
+                                        dataGridView4.Rows.Add();
+                                    }
+                                    dataGridView4[ChronologicallyColumnTime.Name, CVAR.iChronologicallyTableIndex].Value = CVAR.tChronologicallyStartTime.AddSeconds(CVAR.iChronologicallyRefreshTimeNum * (iTableItemCount - 1));
+                                    for (int j = 0; j < CVAR.fChronologicallyValueList[i1].Count; j++)
+                                    {
+                                        // Series j of the selected entry goes to grid column j +
+                                        // 1. j1 + iTableItemiIndexCahe is the absolute sample
+                                        // index in that series.
+                                        dataGridView4[j + 1, CVAR.iChronologicallyTableIndex].Value = CVAR.fChronologicallyValueList[i1][j][j1 + iTableItemiIndexCahe].ToString("0.0000");
+                                    }
+                                    // Moving the current cell keeps the newest written row in
+                                    // view.
+                                    dataGridView4.CurrentCell = dataGridView4[ChronologicallyColumnTime.Name, CVAR.iChronologicallyTableIndex];
+                                    //索引增加
+                                    CVAR.iChronologicallyTableCount++;
+                                    CVAR.iChronologicallyTableIndex++;
+                                }
+                            }
+                        }
+                    }
+                }
+                else if (CVAR.iChronologicallyRun == 2)
+                {
+                    if (toolStripComboBox5.Text != null && toolStripComboBox5.Text != "")
+                    {
+                        //当前选中项索引
+                        int i1 = toolStripComboBox5.SelectedIndex;
+                        if (CVAR.fChronologicallyValueList[i1].Count > 0)
+                        {
+                            if (CVAR.fChronologicallyValueList[i1][0].Count > CVAR.iChronologicallyTableCount)
+                            {
+                                int iTableItemCount = CVAR.fChronologicallyValueList[i1][0].Count;//行数
+                                int iTableItemiIndexCahe = CVAR.iChronologicallyTableCount;
+                                int iNewInsertRowCount = iTableItemCount - iTableItemiIndexCahe;
+                                for (int j1 = 0; j1 < iNewInsertRowCount; j1++)
+                                {
+                                    if (CVAR.iChronologicallyTableIndex >= CVAR.iChronologicallyTableMaxCount)
+                                    {
+                                        CVAR.iChronologicallyTableIndex--;
+                                        dataGridView4.Rows.RemoveAt(0);
+                                        dataGridView4.Rows.Add();
+                                    }
+                                    dataGridView4[ChronologicallyColumnTime.Name, CVAR.iChronologicallyTableCount].Value = CVAR.tChronologicallyStartTime.AddSeconds(iTableItemCount);
+                                    dataGridView4.CurrentCell = dataGridView4[ChronologicallyColumnTime.Name, CVAR.iChronologicallyTableIndex];
+                                    //索引增加
+                                    CVAR.iChronologicallyTableCount++;
+                                    CVAR.iChronologicallyTableIndex++;
+                                }
+                            }
+                        }
+                    }
+                }
+                CVAR.bChronologicallyTableRefreshing = false;
+            }
+        }
+
+        //计时器3，刷新参数标签时间
+        private void timer3_Tick(object sender, EventArgs e)
+        {
+            // Local time is shown in the current culture's default format.
+            DateTime dtBjTime = System.DateTime.Now;//本机时间
+            toolStripStatusLabel5.Text = dtBjTime.ToString();//本机时间;
+        }
+
+        /// <summary>
+        /// 色度表图查询表格
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void toolStripComboBox10_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // Nothing is refreshed while CVAR.bLoadScanSpectorList is set.
+            if (!CVAR.bLoadScanSpectorList)
+            {
+             if (toolStripComboBox10.Items.Count < 1) return;
+                // The text must hold a '-' followed by an integer, and the part after the first
+                // '-' is the channel number. For example, "A-3" gives 3. A text without '-' or
+                // with a non-numeric part throws.
+                int iChannelNum = int.Parse((toolStripComboBox10.Text).Split(new char[] { '-' })[1]);
+                ChannelColorParFlowTable(iChannelNum);
+            }
+       }
+
+        /// <summary>
+        /// 色度表图设置色度表格显示项
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void toolStripButton32_Click(object sender, EventArgs e)
+        {
+            // The dialog is modal, so columns are reapplied only after it closes.
+            FormItemOptions f3 = new FormItemOptions();
+            f3.ShowDialog();
+
+            //隐藏全部列
+            for (int j = 0; j < CLANG.sColorParName.GetLength(0); j++)
+            {
+                dataGridView5.Columns[j].Visible = false;
+            }
+
+            // A column is shown when a chosen name matches either name of row j in sColorParName.
+            // This relies on dataGridView5 columns being in the same order as those rows.
+            for (int i = 0; i < CFT.sColorFlowTableNameShow.Count; i++)
+            {
+                for (int j = 0; j < CLANG.sColorParName.GetLength(0); j++)
+                {
+                    if (CFT.sColorFlowTableNameShow[i] == CLANG.sColorParName[j, 0] || CFT.sColorFlowTableNameShow[i] == CLANG.sColorParName[j, 1])
+                    {
+                        dataGridView5.Columns[j].Visible = true;
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// 色度表表格绘制序号
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void dataGridView5_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
+        {
+            // The row header shows a 1-based number, right-aligned with a 4-pixel margin.
+            Rectangle rectangle = new Rectangle(e.RowBounds.Location.X, e.RowBounds.Location.Y, dataGridView5.RowHeadersWidth - 4, e.RowBounds.Height);
+            TextRenderer.DrawText(e.Graphics, (e.RowIndex + 1).ToString(), dataGridView5.RowHeadersDefaultCellStyle.Font, rectangle, dataGridView5.RowHeadersDefaultCellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Right);
+        }
+
+        /// <summary>
+        /// 色度表表格点击批量导出事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void toolStripButton33_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.Filter = "csv file|.csv";
+            if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                // The export is logged before the file is opened, so the entry exists even if
+                // writing fails.
+                SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_ExportFlowTableToExcel_Text[CVAR.iLanguageMode] + "(" + saveFileDialog1.FileName + ")");
+                StreamWriter sw1 = new StreamWriter(saveFileDialog1.FileName, false, Encoding.UTF8);
+                String a1 = "序号";
+                String b = "";
+                for (int j = 0; j < dataGridView5.Columns.Count; j++)
+                {
+                    // Only visible columns are written, and the row loop uses the same filter so
+                    // the fields line up with the header.
+                    if (dataGridView5.Columns[j].Visible == true) a1 = a1 + "," + dataGridView5.Columns[j].HeaderText;
+                }
+                sw1.WriteLine(a1);
+                for (int j = 0; j < dataGridView5.Rows.Count; j++)
+                {
+                    b = (j+1).ToString();
+                    for (int k = 0; k < dataGridView5.Columns.Count; k++)
+                    {
+                        if (dataGridView5.Columns[k].Visible == true)
+                        {
+                            // Null and empty cells both give an empty field.
+                            if (dataGridView5[k, j].Value == null) b = b + ",";
+                            else if (dataGridView5[k, j].Value.ToString() == "") b = b + ",";
+                            else b = b + "," + dataGridView5[k, j].Value.ToString();
+                        }
+                    }
+                    sw1.WriteLine(b);
+                }
+                sw1.Flush();
+                sw1.Close();
+                sw1.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 编辑框的色度表格和光谱表格导出
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void toolStripButton39_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+            saveFileDialog1.InitialDirectory = Application.StartupPath;
+            saveFileDialog1.Filter = "csv file|.csv";
+            if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            {
+                SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_ExportColorTableToExcel_Text[CVAR.iLanguageMode] + "(" + saveFileDialog1.FileName + ")");
+                // The channel number from the text indexes the stored CFT lists. The selected
+                // index picks the spectrometer in pcSepctorInf.
+                int iChannelNum = int.Parse((toolStripComboBox10.Text).Split(new char[] { '-' })[1]);
+                int iSpectroNum = toolStripComboBox10.SelectedIndex;
+                StreamWriter sw1 = new StreamWriter(saveFileDialog1.FileName, false, Encoding.UTF8);
+                String a1 = "序号";
+                String b = "";
+                for (int j = 0; j < dataGridView5.Columns.Count; j++)
+                {
+                    // Unlike the batch export, this block writes every column, hidden ones
+                    // included.
+                    a1 = a1 + "," + dataGridView5.Columns[j].HeaderText;
+                }
+                sw1.WriteLine(a1);
+                for (int j = 0; j < dataGridView5.Rows.Count; j++)
+                {
+                    b = (j + 1).ToString();
+                    for (int k = 0; k < dataGridView5.Columns.Count; k++)
+                    {
+
+                        if (dataGridView5[k, j].Value == null) b = b + ",";
+                        else if (dataGridView5[k, j].Value.ToString() == "") b = b + ",";
+                        else b = b + "," + dataGridView5[k, j].Value.ToString();
+                    }
+                    sw1.WriteLine(b);
+                }
+                // A blank line separates the colour table block from the spectrum block.
+                sw1.WriteLine();
+
+                //以上为色度表格子导出，以下为光谱表格以信道为单位导出
+
+                b = "WaveLength(nm)";
+                for (int j = 0; j < CFT.ListColorFlowTableSpec[iChannelNum].Count; j++)
+                {
+                    b = b + "," + (j + 1);
+                }
+                sw1.WriteLine(b);
+                // The range ends are truncated to whole numbers. The row count is (end - begin) /
+                // step, truncated. For example, 380 to 780 at step 1 gives 400 rows, from 380 up
+                // to 779.
+                float fBeginWave = (int)CVAR.pcSepctorInf[iSpectroNum].fWaveRange[0];
+                float fEndWave = (int)CVAR.pcSepctorInf[iSpectroNum].fWaveRange[1];
+                float fDirWave = CVAR.fSpectroWaveDis;
+                for (int j = 0; j < (int)((fEndWave - fBeginWave) / fDirWave); j++)
+                {
+                    b = (fBeginWave + j * fDirWave).ToString();
+                    for (int k = 0; k < CFT.ListColorFlowTableSpec[iChannelNum].Count; k++)
+                    {
+                        // Each stored spectrum must hold at least as many points as there are
+                        // rows.
+                        b = b + "," + CFT.ListColorFlowTableSpec[iChannelNum][k][j];
+                    }
+                    sw1.WriteLine(b);
+                }
+                sw1.Flush();
+                sw1.Close();
+                sw1.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// 清空图表按钮
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void toolStripButton36_Click(object sender, EventArgs e) //清空图表数据
+        {
+            if (toolStripComboBox10.Items.Count < 1) return;
+            if (MessageBox.Show(CLANG.sMessageBox_ClearAllChart_Text[CVAR.iLanguageMode], CLANG.sMessageBox_Information_Text[CVAR.iLanguageMode], MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
+            { 
+             dataGridView5.Rows.Clear();
+             // Tree node i stands for spectrometer i, and only checked ones are cleared.
+             for (int i = 0; i < CVAR.iSpectorCount; i++)
+             {
+                 if (treeView1.Nodes[i].Checked == true)
+                 {
+                     int iChannelNum = CVAR.pcSepctorInf[i].iChannelNum; //信道序号
+                     int iCout1 = CFT.ListColorFlowTableSpec[iChannelNum].Count;
+                     for (int j = iCout1 - 1; j >= 0; j--)
+                     {
+                         CFT.ListColorFlowTableSpec[iChannelNum].RemoveAt(j);
+                     }
+                     for (int j = 0; j < CFT.ListColorFlowTableData[iChannelNum].Count; j++)
+                     {
+                         CFT.ListColorFlowTableData[iChannelNum].Clear();
+                     }
+                     //清除曲线
+                     int iChartIndex = i;
+                     for (int j = 0; j < jfChartControlDLL1.EditCurveList[iChartIndex].CCurveDataList.Count; j++)
+                     {
+                         jfChartControlDLL1.EditCurveList[iChartIndex].CCurveDataList[j] = 0;
+                     }
+                 }
+             }
+             //清空表格
+             for (int i = 0; i < CLANG.sColorParTableName.GetLength(0); i++)
+             {
+                // Rows whose first name is "主要参数" or "其它参数" are left as they are. Every other
+                // row's value is blanked.
+                if (CLANG.sColorParTableName[i, 0] != "主要参数" && CLANG.sColorParTableName[i, 0] != "其它参数")
+                {
+                    dataGridView3[ColorParTableColumnValue.Name, i].Value = "";
+                }
+             }
+             //刷新曲线绘制
+             jfChartControlDLL1.RefreshCurve();
+             //清空表格行
+             jfChartControlDLL2.PointList.Clear();
+             jfChartControlDLL2.Refresh();
+            }
+        }
+
+        /// <summary>
+        /// 关闭色度表图显示
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void toolStripButton31_Click(object sender, EventArgs e)
+        {
+            // Both menu items are unticked so the menu matches the collapsed panel.
+            splitContainer5.Panel2Collapsed = true;
+            时序图TToolStripMenuItem.Checked = false;
+            流水表HToolStripMenuItem.Checked = false;
+        }
+
+        /// <summary>
+        /// 色度表格选择查找曲线图
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void dataGridView5_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            if (toolStripComboBox10.Items.Count < 1) return;
+            if (dataGridView5.Rows.Count < 1) return;
+            int iChannelNum = int.Parse((toolStripComboBox10.Text).Split(new char[] { '-' })[1]);
+            // The grid row index is used directly into ListColorFlowTableData, so grid rows must
+            // be in stored order.
+            int index1 = dataGridView5.CurrentRow.Index;
+            string[] sArrayCahe = CFT.ListColorFlowTableData[iChannelNum][index1].GetAll();
+            string[] sArray1 = new string[sArrayCahe.Length];
+            // The loop gives cf its own array, separate from the one GetAll returned.
+            for (int i = 0; i < sArray1.Length; i++)
+            {
+                sArray1[i] = sArrayCahe[i];
+            }
+            ColorFlowTableItem cf = new ColorFlowTableItem();
+            cf.SetAll(sArray1);
+            ColorParMergeItem cpmi1 = new ColorParMergeItem();
+            cpmi1.SetAll(cf);
+            // The merged array is read by dataGridView3 row, so it needs at least as many entries
+            // as sColorParTableName has rows.
+            sArrayCahe = cpmi1.GetAll();
+            for (int i = 0; i < CLANG.sColorParTableName.GetLength(0); i++)
+            {
+                dataGridView3[ColorParTableColumnValue.Name, i].Value = sArrayCahe[i];
+            }
+            for (int j = 0; j < CFT.ListColorFlowTableSpec[iChannelNum][index1].Length; j++)
+            {
+                // The chart curve is picked by the combo's SelectedIndex, while the spectrum is
+                // picked by channel number.
+                jfChartControlDLL1.EditCurveList[toolStripComboBox10.SelectedIndex].CCurveDataList[j] = CFT.ListColorFlowTableSpec[iChannelNum][index1][j];
+            }
+            //刷新曲线绘制
+            jfChartControlDLL1.RefreshCurve();
+            // This marks the point of the clicked row on the second chart.
+            jfChartControlDLL2.iBoldPointNum = index1;
+            jfChartControlDLL2.RefreshCurve();
+        }
+
+
+        /// <summary>
+        /// 色温校准
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void toolStripButton40_Click(object sender, EventArgs e)
+        {
+            FormItemCor f1 = new FormItemCor();
+            // The calibration window is modeless. With its owner set, it stays above this form and
+            // closes with it.
+            f1.Owner = this;
+            f1.Show();
+        }
+
+        /// <summary>
+        /// Rebuilds the peak and valley table from the CVAR feature lists. Every list must hold at
+        /// least iFeatureTableCount entries.
+        /// </summary>
+        private void FillFeatureTable(object sender, EventArgs e)
+{ dataGridView1.Rows.Clear();
+			for (int j = 0; j < CVAR.iFeatureTableCount; j++)
+			{
+				dataGridView1.Rows.Add();
+				dataGridView1[ColumnPeakWave.Name, j].Value = CVAR.fFeatureTableWaveList[j];
+				if (CVAR.bFeatureTableIsPeakList[j]) dataGridView1[ColumnPeakDes.Name, j].Value = "波峰";
+				else dataGridView1[ColumnPeakDes.Name, j].Value = "波谷";
+				// Peak values use the chart's Y-axis format string, and slopes use two decimals.
+				dataGridView1[ColumnPeakValue.Name, j].Value = CVAR.fFeatureTableWaveValueList[j].ToString(jfChartControlDLL1.YScaleAcc);
+            
+            // A width of -1 means none was found, and it is shown as "-". The same rule applies to
+            // the 90, E2 and centre columns.
+            if (CVAR.fFeatureTableHalfWidthList[j] == -1) dataGridView1[ColumnPeakHalfWidth.Name, j].Value = "-";
+				else dataGridView1[ColumnPeakHalfWidth.Name, j].Value = CVAR.fFeatureTableHalfWidthList[j];
+				dataGridView1[ColumnPeakSlopeK.Name, j].Value = CVAR.fFeatureTableSlopeKList[j].ToString("0.00");
+				if (CVAR.fFeatureTable90WidthList[j] == -1) dataGridView1[ColumnPeak90Width.Name, j].Value = "-";
+				else dataGridView1[ColumnPeak90Width.Name, j].Value = CVAR.fFeatureTable90WidthList[j];
+				if (CVAR.fFeatureTableE2WidthList[j] == -1) dataGridView1[ColumnPeakE2Width.Name, j].Value = "-";
+				else dataGridView1[ColumnPeakE2Width.Name, j].Value = CVAR.fFeatureTableE2WidthList[j];
+				if (CVAR.fFeatureTableCenterWaveList[j] == -1) dataGridView1[ColumnPeakCenterWave.Name, j].Value = "-";
+				else dataGridView1[ColumnPeakCenterWave.Name, j].Value = CVAR.fFeatureTableCenterWaveList[j];
+			}
+}
+        /// <summary>
+        /// Fills the same table by the same rules as FillFeatureTable.
+        /// </summary>
+        private void FillFeatureTable2(object sender, EventArgs e)
+{ dataGridView1.Rows.Clear();
+			for (int j = 0; j < CVAR.iFeatureTableCount; j++)
+			{
+				dataGridView1.Rows.Add();
+				dataGridView1[ColumnPeakWave.Name, j].Value = CVAR.fFeatureTableWaveList[j];
+				if (CVAR.bFeatureTableIsPeakList[j]) dataGridView1[ColumnPeakDes.Name, j].Value = "波峰";
+				else dataGridView1[ColumnPeakDes.Name, j].Value = "波谷";
+				dataGridView1[ColumnPeakValue.Name, j].Value = CVAR.fFeatureTableWaveValueList[j].ToString(jfChartControlDLL1.YScaleAcc);
+            
+            if (CVAR.fFeatureTableHalfWidthList[j] == -1) dataGridView1[ColumnPeakHalfWidth.Name, j].Value = "-";
+				else dataGridView1[ColumnPeakHalfWidth.Name, j].Value = CVAR.fFeatureTableHalfWidthList[j];
+				dataGridView1[ColumnPeakSlopeK.Name, j].Value = CVAR.fFeatureTableSlopeKList[j].ToString("0.00");
+				if (CVAR.fFeatureTable90WidthList[j] == -1) dataGridView1[ColumnPeak90Width.Name, j].Value = "-";
+				else dataGridView1[ColumnPeak90Width.Name, j].Value = CVAR.fFeatureTable90WidthList[j];
+				if (CVAR.fFeatureTableE2WidthList[j] == -1) dataGridView1[ColumnPeakE2Width.Name, j].Value = "-";
+				else dataGridView1[ColumnPeakE2Width.Name, j].Value = CVAR.fFeatureTableE2WidthList[j];
+				if (CVAR.fFeatureTableCenterWaveList[j] == -1) dataGridView1[ColumnPeakCenterWave.Name, j].Value = "-";
+				else dataGridView1[ColumnPeakCenterWave.Name, j].Value = CVAR.fFeatureTableCenterWaveList[j];
+			}
+}}}
