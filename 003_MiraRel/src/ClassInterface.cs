@@ -9,6 +9,10 @@ namespace MiraRel
     /// ChromaticsDll.dll. Every function marked Mux takes a spectrometer index as its first
     /// argument, selecting one device when several are attached.
     /// </summary>
+    public delegate void CallBackHandlePointer(IntPtr pt);
+
+    public delegate void CallBackHandleDataPointer(IntPtr pt);
+
     public class ClassInterface
     {
         [DllImport("FLA5000DLL.dll")]
@@ -221,6 +225,27 @@ namespace MiraRel
        
         [DllImport("FLA5000DLL.dll")]
         public static extern int JF_USB_GetTemperatureMux(int iSpectroNum, ref float fTemp);
+
+        [DllImport("FLA5000DLL.dll")]
+        public static extern IntPtr JF_USB_GetSpectroPointer();
+
+        [DllImport("FLA5000DLL.dll")]
+        public static extern int JF_USB_GetSpectroCount();
+
+        [DllImport("FLA5000DLL.dll")]
+        public static extern int SetCallBackStatus_AC(CallBackHandlePointer pCallBack);
+
+        [DllImport("FLA5000DLL.dll")]
+        public static extern int SetCallBackStatus_ACEX(CallBackHandleDataPointer pCallBack);
+
+        [DllImport("FLA5000DLL.dll")]
+        public static extern int SetCallBackStatus_DarkEX(CallBackHandleDataPointer pCallBack);
+
+        [DllImport("FLA5000DLL.dll")]
+        public static extern int JF_USB_ACGetCurDataEX(IntPtr pt, ref string sSN, out int iChannelNum, out float fIntegrationTime, out int iSampleCount, out int iSmoothNum, out int iStatus, out int iLuxMeterMode, [MarshalAs(UnmanagedType.LPArray, SizeConst = 2048)] ushort[] ucSampleData, [MarshalAs(UnmanagedType.LPArray, SizeConst = 2048)] double[] dCorrectCurrent);
+
+        [DllImport("FLA5000DLL.dll")]
+        public static extern int JF_USB_ACGetOffsetDataEX(IntPtr pt, ref string sSN, out int iChannelNum, out float fIntegrationTime, out int iSampleCount, out int iSmoothNum, out int iStatus, out int iLuxMeterMode, [MarshalAs(UnmanagedType.LPArray, SizeConst = 2048)] ushort[] ucSampleData, [MarshalAs(UnmanagedType.LPArray, SizeConst = 2048)] double[] dCorrectCurrent);
 
         #region Chromatics Dll
 

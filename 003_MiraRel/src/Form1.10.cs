@@ -10,7 +10,6 @@ namespace MiraRel
 {
     public partial class Form1 : Form
     {
-        private delegate void SetProcessBarPos(int iMax, int ipos);
 
         #region AsyncCallKey
         /// <summary>

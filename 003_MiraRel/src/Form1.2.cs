@@ -9,29 +9,6 @@ namespace MiraRel
 {
     public partial class Form1 : Form
     {
-        private DataGridView dataGridView2;
-        private DataGridView dataGridView1;
-        private DataGridView dataGridView3;
-        private DataGridView dataGridView4;
-        private JFChartControlDLL.JFChartControlDLL jfChartControlDLL1;
-        private DataGridViewTextBoxColumn ColorParTableColumnImage;
-        private DataGridViewTextBoxColumn ColorParTableColumnName;
-        private DataGridViewTextBoxColumn ColorParTableColumnValue;
-        private ToolStripComboBox toolStripComboBox8;
-        private ToolStripTextBox toolStripTextBox1;
-        private ToolStripTextBox toolStripTextBox3;
-        private ToolStripTextBox toolStripTextBox4;
-        private ToolStripTextBox toolStripTextBox2;
-        private ToolStripStatusLabel toolStripStatusLabel7;
-        private ToolStripDropDownButton toolStripDropDownButton1;
-        private ToolStripStatusLabel toolStripStatusLabel3;
-        private DataGridView dataGridView5;
-        private JFChartControlDLL.JFChartControlDLL jfChartControlDLL3;
-        private ToolStripMenuItem 组合通道BToolStripMenuItem;
-        public static ClassLanguage CLANG;
-        public static ClassVar CVAR;
-        public static ColorFlowTable CFT;
-        public static ColorFlowTableItem CFTIM;
         /// <summary>
         /// 读取配置文件
         /// </summary>

@@ -1,4 +1,3 @@
-using MiraRel1;
 using System;
 using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;

@@ -3,11 +3,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using ADSpectraCOMClass;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using JFChartControlDLL;
-using EvdeVo.Properties;
 
 namespace MiraRel
 {

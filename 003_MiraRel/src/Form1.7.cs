@@ -6,7 +6,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using JF_Chart_Type;
 using System.Security.Cryptography;
 
 namespace MiraRel
