@@ -53,6 +53,7 @@ namespace MiraRel
         public string[] sSaveLogExp_UpdateControl_Text, sSaveLogExp_UpdateId_Text, sSaveLogExp_GetWaveList_Text, sSaveLogExp_ReadChannelFile_Text, sSaveLogExp_AddedCurveInit_Text, sSaveLogExp_UpdateTree_Text,
             sSaveLogExp_SetParameter_Text, sSaveLogExp_UpdateChannelInfo_Text, sSaveLogExp_UpdateChannelTiming_Text, sSaveLogExp_UpdateChannelControls_Text, sSaveLogExp_DropdownChannelInit_Text,
             sSaveLogExp_UpdateChart_Text, sSaveLogExp_CheckChannel_Text, sSaveLogExp_Finish_Text;
+        public string[,] sSaveLogExp_ErrorInfo_Text, sMessageBox_ErrorInfo_Text;
 
         /// <summary>
         /// Several of these texts embed "\r\n" so that a message box shows the second sentence on
@@ -319,6 +320,14 @@ namespace MiraRel
             sSaveLogExp_UpdateChart_Text = new string[] { "更新图谱...", "Update chart..." };
             sSaveLogExp_CheckChannel_Text = new string[] { "检查通道合理性...", "Check channel..." };
             sSaveLogExp_Finish_Text = new string[] { "完成查找...", "Finish..." };
+            // Rows follow the order of StatusFlags.
+            sSaveLogExp_ErrorInfo_Text = new string[8, 2] { { "EEPROM初始化错误", "EEPROM init error" }, { "光谱仪错误", "Spectrometer error" }, { "控制器错误", "Controller error" }, { "积分时间错误", "Integration time error" }, { "过采样错误", "Oversample error" }, { "EEPROM写入错误", "EEPROM write error" }, { "EEPROM保存错误", "EEPROM save error" }, { "其它错误", "Other error" } };
+            sMessageBox_ErrorInfo_Text = new string[8, 2];
+            for (int i = 0; i < 8; i++)
+            {
+                sMessageBox_ErrorInfo_Text[i, 0] = sSaveLogExp_ErrorInfo_Text[i, 0] + "！\r\n请重新插拔光谱仪。";
+                sMessageBox_ErrorInfo_Text[i, 1] = sSaveLogExp_ErrorInfo_Text[i, 1] + "!\r\nPlease reconnect the spectrometer.";
+            }
             // The thread names are quoted literally and are the same in both languages. They have
             // to match the names used for the threads elsewhere for the message to make sense.
             sMessageBox_ExitThreadTest_Text = new string[] { "threadTest线程还在运行，请停止后再退出！", "The 'threadTest' is still running, please stop and then exit!" };

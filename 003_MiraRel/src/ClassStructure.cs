@@ -6,6 +6,23 @@ namespace MiraRel;
 /// Field order and types define the native layout passed to the instrument driver, so they must not
 /// be reordered. pWaveData is a raw pointer whose buffer lives outside the managed heap.
 /// </summary>
+/// <summary>
+/// Status bits a spectrometer reports; ErrorInfo tests each one and uses row k of the CLANG error
+/// tables for the k-th member.
+/// </summary>
+[System.Flags]
+public enum StatusFlags
+{
+    EEPROM_INIT_ERROR = 0x01,
+    SPECTROMETER_ERROR = 0x02,
+    CONTROLLER_ERROR = 0x04,
+    INTEGRATIONTIME_ERROR = 0x08,
+    OVERSAMPLE_ERROR = 0x10,
+    EEPROM_WRITE_ERROR = 0x20,
+    EEPROM_SAVE_ERROR = 0x40,
+    OTHER_ERROR = 0x80
+}
+
 public struct CLASS_ASD
 {
     public float fASDStarWave;

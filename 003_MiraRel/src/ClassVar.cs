@@ -112,6 +112,7 @@ namespace MiraRel                      // 光谱软件命名空间声明
         public bool bFeatureRefresh = true;
         public bool bSpecDataRefresh = true;
         public bool bLogAutoSave = false;
+        public int iProcessBarControlMode = 0;   // 回调进度条步进：0不动，1、2、3为步长
         public bool bFlowAutoSave = false;
         public bool bPictureBox1ZoomLine = false;     // 曲线界面是否启用缩放鼠标线的标志位
 

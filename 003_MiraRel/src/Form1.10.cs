@@ -17,7 +17,7 @@ namespace MiraRel
         /// All control work runs inside Invoke on the UI thread, and the caller waits until it
         /// finishes.
         /// </summary>
-        private void SetSpectroText()
+        private void ReadTreeViewSpectorList()
         {
             // This blocks the calling thread for 100 ms before the driver is queried.
             Thread.Sleep(100);
@@ -407,33 +407,33 @@ namespace MiraRel
 
                     break;
                 case 1:
-                    if (this.progressBar1.Value == this.progressBar1.Maximum)
+                    if (this.toolStripStatusLabel4.Value == this.toolStripStatusLabel4.Maximum)
                     {
                         SetProcBarPos(1, 0);
                     }
                     else
                     {
-                        this.progressBar1.Value += 1;
+                        this.toolStripStatusLabel4.Value += 1;
                     }
                     break;
                 case 2:
-                    if (this.progressBar1.Value == this.progressBar1.Maximum)
+                    if (this.toolStripStatusLabel4.Value == this.toolStripStatusLabel4.Maximum)
                     {
                         SetProcBarPos(1, 0);
                     }
                     else
                     {
-                        this.progressBar1.Value += 2;
+                        this.toolStripStatusLabel4.Value += 2;
                     }
                     break;
                 case 3:
-                    if (this.progressBar1.Value == this.progressBar1.Maximum)
+                    if (this.toolStripStatusLabel4.Value == this.toolStripStatusLabel4.Maximum)
                     {
                         SetProcBarPos(1, 0);
                     }
                     else
                     {
-                        this.progressBar1.Value += 3;
+                        this.toolStripStatusLabel4.Value += 3;
                     }
                     break;
             }

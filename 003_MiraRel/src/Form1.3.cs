@@ -14,6 +14,7 @@ namespace MiraRel
 
         public void ScanSpectorList()
         {
+            CVAR.bLoadScanSpectorList = true;
             SaveLog(CVAR.sLogPath,  true, CLANG.sSaveLog_FindSpectrometers_Text[CVAR.iLanguageMode]);
             SaveLogExp(false, CLANG.sSaveLog_FindSpectrometers_Text[CVAR.iLanguageMode]);
 
@@ -81,6 +82,7 @@ namespace MiraRel
                 MessageBox.Show(sNumSame1 + "\r" +iSameNum+ "\r"+"\n"+sNumSame2+"\r"+iSameNum+"\r\r"+"\n"+ CLANG.sMessageBox_CheckChnSame_Text[CVAR.iLanguageMode]);
             
             SaveLogExp(true, CLANG.sSaveLogExp_Finish_Text[CVAR.iLanguageMode]);
+            CVAR.bLoadScanSpectorList = false;
         }
 
         //设置参数

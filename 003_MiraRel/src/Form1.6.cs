@@ -356,35 +356,7 @@ namespace MiraRel
             }
             //更新当前点
             SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_RefreshCurrentValue_Text[CVAR.iLanguageMode] + toolStripComboBox7.SelectedIndex);
-            int iCurIndex = toolStripComboBox7.SelectedIndex;
-            string sCur = "";
-            // A cursor left of the curve start shows an empty value. In pixel mode the cursor
-            // position is used directly as the pixel index.
-            if (jfChartControlDLL1.PosLineXCoor >= jfChartControlDLL1.EditCurveList[iCurIndex].StartX)
-            {
-                if (CVAR.iSpectroTestMode == 4)
-                {
-                    float fValue = jfChartControlDLL1.EditCurveList[iCurIndex].CCurveDataList[(int)jfChartControlDLL1.PosLineXCoor];
-                    sCur = fValue.ToString(jfChartControlDLL1.YScaleAcc);
-                }
-                else
-                {
-                    // Converts wavelength to an index; a cursor past the last point leaves the
-                    // value empty.
-                    int iIndex = (int)((jfChartControlDLL1.PosLineXCoor - jfChartControlDLL1.EditCurveList[iCurIndex].StartX) / jfChartControlDLL1.EditCurveList[iCurIndex].DisX);
-                    if (iIndex < jfChartControlDLL1.EditCurveList[iCurIndex].CCurveDataList.Count)
-                    {
-                        float fValue = jfChartControlDLL1.EditCurveList[iCurIndex].CCurveDataList[iIndex];
-                        sCur = fValue.ToString(jfChartControlDLL1.YScaleAcc);
-                    }
-                }
-            }
-            else sCur = "";
-            // Invoke runs the label update on the UI thread and waits for it to finish.
-            this.Invoke(new EventHandler(delegate
-            {
-                label26.Text = sCur;
-            }));
+            RefreshCurValue();
 
             //更新光谱图
             SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_RefreshChart_Text[CVAR.iLanguageMode]);
@@ -549,30 +521,7 @@ namespace MiraRel
             }
             //更新当前点
             SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_RefreshCurrentValue_Text[CVAR.iLanguageMode] + toolStripComboBox7.SelectedIndex);
-            int iCurIndex = toolStripComboBox7.SelectedIndex;
-            string sCur = "";
-            if (jfChartControlDLL1.PosLineXCoor >= jfChartControlDLL1.EditCurveList[iCurIndex].StartX)
-            {
-                if (CVAR.iSpectroTestMode == 4)
-                {
-                    float fValue = jfChartControlDLL1.EditCurveList[iCurIndex].CCurveDataList[(int)jfChartControlDLL1.PosLineXCoor];
-                    sCur = fValue.ToString(jfChartControlDLL1.YScaleAcc);
-                }
-                else
-                {
-                    int iIndex = (int)((jfChartControlDLL1.PosLineXCoor - jfChartControlDLL1.EditCurveList[iCurIndex].StartX) / jfChartControlDLL1.EditCurveList[iCurIndex].DisX);
-                    if (iIndex < jfChartControlDLL1.EditCurveList[iCurIndex].CCurveDataList.Count)
-                    {
-                        float fValue = jfChartControlDLL1.EditCurveList[iCurIndex].CCurveDataList[iIndex];
-                        sCur = fValue.ToString(jfChartControlDLL1.YScaleAcc);
-                    }
-                }
-            }
-            else sCur = "";
-            this.Invoke(new EventHandler(delegate
-            {
-                label26.Text = sCur;
-            }));
+            RefreshCurValue();
 
             //更新光谱图
             SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_RefreshChart_Text[CVAR.iLanguageMode]);
@@ -655,5 +604,41 @@ namespace MiraRel
             if (CVAR.bExternalSoftTriggerSignal) CVAR.bExternalSoftTriggerSignal = false;
         }
         #endregion
+
+        /// <summary>
+        /// 更新当前点: shows the value of the curve chosen in toolStripComboBox7 at the chart cursor.
+        /// </summary>
+        private void RefreshCurValue()
+        {
+            int iCurIndex = toolStripComboBox7.SelectedIndex;
+            string sCur = "";
+            // A cursor left of the curve start shows an empty value. In pixel mode the cursor
+            // position is used directly as the pixel index.
+            if (jfChartControlDLL1.PosLineXCoor >= jfChartControlDLL1.EditCurveList[iCurIndex].StartX)
+            {
+                if (CVAR.iSpectroTestMode == 4)
+                {
+                    float fValue = jfChartControlDLL1.EditCurveList[iCurIndex].CCurveDataList[(int)jfChartControlDLL1.PosLineXCoor];
+                    sCur = fValue.ToString(jfChartControlDLL1.YScaleAcc);
+                }
+                else
+                {
+                    // Converts wavelength to an index; a cursor past the last point leaves the
+                    // value empty.
+                    int iIndex = (int)((jfChartControlDLL1.PosLineXCoor - jfChartControlDLL1.EditCurveList[iCurIndex].StartX) / jfChartControlDLL1.EditCurveList[iCurIndex].DisX);
+                    if (iIndex < jfChartControlDLL1.EditCurveList[iCurIndex].CCurveDataList.Count)
+                    {
+                        float fValue = jfChartControlDLL1.EditCurveList[iCurIndex].CCurveDataList[iIndex];
+                        sCur = fValue.ToString(jfChartControlDLL1.YScaleAcc);
+                    }
+                }
+            }
+            else sCur = "";
+            // Invoke runs the label update on the UI thread and waits for it to finish.
+            this.Invoke(new EventHandler(delegate
+            {
+                toolStripTextBox5.Text = sCur;
+            }));
+        }
     }
 }

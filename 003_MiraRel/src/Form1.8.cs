@@ -1036,5 +1036,203 @@ namespace MiraRel
 
             jfChartControlDLL1.RefreshCurve();
         }
+
+        /// <summary>
+        /// 写日志: adds the line to the log list and, under the current filter, to the log pane;
+        /// appends it to sLogPath when log auto-save is on. Called from the test threads too.
+        /// </summary>
+        public void SaveLog(string sLogPath, bool withTime, string sText)
+        {
+            try
+            {
+                // The time stamp holds no 'E' or 'T', which the log filters look for.
+                string sLine = (withTime ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " : "") + sText;
+                lock (CVAR.LogList)
+                {
+                    CVAR.LogList.Add(sLine);
+                    if (CVAR.bLogAutoSave && sLogPath != "") File.AppendAllText(sLogPath, sLine + "\r\n", Encoding.UTF8);
+                }
+                if ((toolStripMenuItem1.Checked && !sLine.Contains("E")) || (toolStripMenuItem2.Checked && !sLine.Contains("T"))) return;
+                EventHandler show = delegate
+                {
+                    listBox1.SelectedIndex = -1;
+                    listBox1.Items.Add(sLine);
+                    listBox1.TopIndex = listBox1.Items.Count - 1;
+                };
+                if (InvokeRequired) BeginInvoke(show, null, null);
+                else show(null, null);
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// 写查找过程日志: the scan's step trace, appended to CVAR.sLogExpPath.
+        /// </summary>
+        public void SaveLogExp(bool withTime, string sText)
+        {
+            try
+            {
+                lock (CVAR.LogList)
+                {
+                    File.AppendAllText(CVAR.sLogExpPath, (withTime ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " : "") + sText + "\r\n", Encoding.UTF8);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
+        /// 实时检测设备: while enabled, polls the device count and rescans when it changes.
+        /// </summary>
+        private void RealTimeDevice()
+        {
+            while (CVAR.bEnableRealTimeDevice && !CVAR.bRealTimeDeviceStop)
+            {
+                if (CVAR.iTestState == 0)
+                {
+                    int iCount = 0;
+                    IntPtr ptr = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(DEVICE_LIST)) * CVAR.pcSepctorInf.Length);
+                    ClassInterface.JF_USB_CheckDevice(ref iCount, ptr);
+                    Marshal.FreeHGlobal(ptr);
+                    if (iCount != CVAR.iSpectorCount)
+                    {
+                        SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_RealTimeDevice_Text[CVAR.iLanguageMode]);
+                        ScanSpectorList();
+                    }
+                }
+                Thread.Sleep(1000);
+            }
+        }
+
+        /// <summary>
+        /// 特征表列显示: optional feature-table columns follow CVAR.bFeatureTableColParShow.
+        /// </summary>
+        private void RefreshPeakTable()
+        {
+            DataGridViewColumn[] cols = { ColumnPeakDes, ColumnPeakValue, ColumnPeakHalfWidth, ColumnPeakSlopeK, ColumnPeak90Width, ColumnPeakE2Width, ColumnPeakCenterWave };
+            for (int i = 0; i < cols.Length; i++)
+            {
+                cols[i].Visible = CVAR.bFeatureTableColParShow[i];
+            }
+        }
+
+        private void SetProcBarPos(int iMax, int ipos)
+        {
+            if (InvokeRequired)
+            {
+                Invoke(new SetProcessBarPos(SetProcBarPos), iMax, ipos);
+                return;
+            }
+            toolStripStatusLabel4.Maximum = iMax;
+            toolStripStatusLabel4.Value = ipos;
+        }
+
+        /// <summary>
+        /// 关闭数据区
+        /// </summary>
+        private void toolStripButton8_Click(object sender, EventArgs e)
+        {
+            if (splitContainer4.Panel1Collapsed) splitContainer3.Panel2Collapsed = true;
+            else splitContainer4.Panel2Collapsed = true;
+            光谱表DToolStripMenuItem.Checked = false;
+            特征表FToolStripMenuItem.Checked = false;
+            色参表CToolStripMenuItem.Checked = false;
+            时序表TToolStripMenuItem.Checked = false;
+        }
+
+        /// <summary>
+        /// 关闭底部区
+        /// </summary>
+        private void toolStripButton10_Click(object sender, EventArgs e)
+        {
+            toolStripButton31_Click(sender, e);
+        }
+
+        /// <summary>
+        /// 关闭图表区
+        /// </summary>
+        private void toolStripButton15_Click(object sender, EventArgs e)
+        {
+            if (splitContainer4.Panel2Collapsed) splitContainer3.Panel2Collapsed = true;
+            else splitContainer4.Panel1Collapsed = true;
+            像素图PToolStripMenuItem.Checked = false;
+            色区图AToolStripMenuItem.Checked = false;
+        }
+
+        /// <summary>
+        /// 编辑监控波长
+        /// </summary>
+        private void toolStripButton13_Click(object sender, EventArgs e)
+        {
+            FormEditChronologicallyWave form = new FormEditChronologicallyWave();
+            form.ShowDialog();
+        }
+
+        private void toolStripComboBox7_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int iCurIndex = toolStripComboBox7.SelectedIndex;
+            if (iCurIndex < 0 || iCurIndex >= jfChartControlDLL1.EditCurveList.Count || jfChartControlDLL1.EditCurveList[iCurIndex].CCurveDataList.Count == 0) return;
+            RefreshCurValue();
+        }
+
+        private void 光谱截图SToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = "png file|*.png|bmp file|*.bmp";
+            if (sfd.ShowDialog() == DialogResult.OK)
+            {
+                // The chart's SavePicBmp hands back a bitmap it never fills, so the chart draws itself.
+                using (Bitmap bmp = new Bitmap(jfChartControlDLL1.Width, jfChartControlDLL1.Height))
+                {
+                    jfChartControlDLL1.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                    bmp.Save(sfd.FileName, sfd.FilterIndex == 2 ? System.Drawing.Imaging.ImageFormat.Bmp : System.Drawing.Imaging.ImageFormat.Png);
+                }
+                MessageBox.Show(CLANG.sMessageBox_SaveSucc_Text[CVAR.iLanguageMode]);
+            }
+            sfd.Dispose();
+        }
+
+        private void 隐藏网格线ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            隐藏网格线ToolStripMenuItem.Checked = !隐藏网格线ToolStripMenuItem.Checked;
+            jfChartControlDLL1.HideGridLine = 隐藏网格线ToolStripMenuItem.Checked;
+            jfChartControlDLL1.RefreshCurve();
+        }
+
+        private void 显示峰谷标记PToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            显示峰谷标记PToolStripMenuItem.Checked = !显示峰谷标记PToolStripMenuItem.Checked;
+            jfChartControlDLL1.ShowPVMark = 显示峰谷标记PToolStripMenuItem.Checked;
+            jfChartControlDLL1.RefreshCurve();
+        }
+
+        private void 隐藏位置线LToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            隐藏位置线LToolStripMenuItem.Checked = !隐藏位置线LToolStripMenuItem.Checked;
+            jfChartControlDLL1.HidePosLine = 隐藏位置线LToolStripMenuItem.Checked;
+            jfChartControlDLL1.RefreshCurve();
+        }
+
+        /// <summary>
+        /// 耗时显示: a device's sub-item shows that device's timing on toolStripDropDownButton1.
+        /// </summary>
+        private void DropDownItems_Click(object sender, EventArgs e)
+        {
+            CVAR.ConsumeShowTSMI = (ToolStripMenuItem)sender;
+            CVAR.bConsumeShowTSMIOwner = true;
+            toolStripDropDownButton1.Text = CVAR.ConsumeShowTSMI.OwnerItem.Text + ": " + CVAR.ConsumeShowTSMI.Text;
+        }
+
+        private void ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ToolStripMenuItem tsmi = (ToolStripMenuItem)sender;
+            if (tsmi.HasDropDownItems) return;
+            CVAR.ConsumeShowTSMI = tsmi;
+            CVAR.bConsumeShowTSMIOwner = false;
+            toolStripDropDownButton1.Text = tsmi.Text;
+        }
     }
 }

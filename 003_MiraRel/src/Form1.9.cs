@@ -14,6 +14,8 @@ namespace MiraRel
         public static ClassLanguage CLANG = new ClassLanguage();
         //全局变量
         public static ClassVar CVAR = new ClassVar();
+        //算法对象
+        public static ClassAlgorithm CALG = new ClassAlgorithm();
         //合并颜色参数二维数组对象
         public static ColorParMergeItem CPMI = new ColorParMergeItem();
         //色度表对象

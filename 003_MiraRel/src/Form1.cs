@@ -342,6 +342,93 @@ namespace MiraRel
         public static extern int SetProcessWorkingSetSize(IntPtr process, int minSize, int maxSize);
 
         /// <summary>
+        /// 释放内存
+        /// </summary>
+        private static void ClearMemory()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+            {
+                SetProcessWorkingSetSize(System.Diagnostics.Process.GetCurrentProcess().Handle, -1, -1);
+            }
+        }
+
+        //测试、流程滚动条、自动保存和实时检测设备线程
+        private System.Threading.Thread threadTest, threadProcess, threadAutoSaveSpec, threadRealTimeDevice;
+
+        public Form1()
+        {
+            InitializeComponent();
+            // The test threads read the tree and the combo boxes directly.
+            Control.CheckForIllegalCrossThreadCalls = false;
+            treeView1.MouseWheel += new MouseEventHandler(this.treeView1_MouseWheel);
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            //读取注册表中的语言模式
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\FLIGHT TECHNOLOGY\\STA");
+            if (key != null)
+            {
+                CVAR.iLanguageMode = Convert.ToInt32(key.GetValue("Language", 0));
+                key.Close();
+            }
+            中文CToolStripMenuItem.Checked = CVAR.iLanguageMode == 0;
+            englishToolStripMenuItem.Checked = CVAR.iLanguageMode == 1;
+            foreach (string sDir in new string[] { "Config", "Save", "Save\\Flow", "LogFile", "Process" })
+            {
+                System.IO.Directory.CreateDirectory(Application.StartupPath + "\\" + sDir);
+            }
+            CVAR.sLogPath = Application.StartupPath + "\\LogFile\\" + DateTime.Now.ToString("yyyyMMdd") + ".txt";
+            SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_ControlInit_Text[CVAR.iLanguageMode]);
+            Init();
+            ReadFile();
+            LanguageSwitch();
+            // ScanSpectorList waits on Invoke, so it runs once the message loop is up.
+            BeginInvoke(new EventHandler(delegate
+            {
+                ScanSpectorList();
+                if (CVAR.bEnableRealTimeDevice)
+                {
+                    CVAR.bRealTimeDeviceStop = false;
+                    threadRealTimeDevice = new System.Threading.Thread(RealTimeDevice) { IsBackground = true };
+                    threadRealTimeDevice.Start();
+                }
+                AsyncCallSetCallBackStatus_AC();
+                AsyncCallSetCallBackStatus_ACEX();
+                AsyncCallSetCallBackStatus_DarkEX();
+                timer2.Start();
+                timer3.Start();
+            }));
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (threadTest != null && threadTest.IsAlive)
+            {
+                MessageBox.Show(CLANG.sMessageBox_ExitThreadTest_Text[CVAR.iLanguageMode]);
+                e.Cancel = true;
+                return;
+            }
+            if (threadProcess != null && threadProcess.IsAlive)
+            {
+                MessageBox.Show(CLANG.sMessageBox_ExitThreadProcess_Text[CVAR.iLanguageMode]);
+                e.Cancel = true;
+                return;
+            }
+            if (threadAutoSaveSpec != null && threadAutoSaveSpec.IsAlive)
+            {
+                MessageBox.Show(CLANG.sMessageBox_ExitThreadAutoSaveSpec_Text[CVAR.iLanguageMode]);
+                e.Cancel = true;
+                return;
+            }
+            CVAR.bRealTimeDeviceStop = true;
+            timer2.Stop();
+            timer3.Stop();
+        }
+
+        /// <summary>
         /// Holds the non-visual components owned by this form. Everything added to it is disposed
         /// with the form in Dispose.
         /// </summary>
