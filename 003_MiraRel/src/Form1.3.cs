@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -317,6 +318,46 @@ namespace MiraRel
 
         #endregion
         #region 波形图
+
+        /// <summary>
+        /// 像素图: the dark line and the baseline kept for the channel chosen in toolStripComboBox3,
+        /// pixel on the bottom axis and percent of the full AD scale on the left axis.
+        /// </summary>
+        private void pictureBox3_Paint(object sender, PaintEventArgs e)
+        {
+            if (toolStripComboBox3.SelectedIndex < 0 || toolStripComboBox3.SelectedIndex >= CVAR.iSpectorCount) return;
+            int iChannel = int.Parse(toolStripComboBox3.Text.Split('-')[1]);
+            float fMaxAD = CVAR.pcSepctorInf[toolStripComboBox3.SelectedIndex].iMaxAD;
+            float fLeft = CVAR.fPictureBox3ButtomStartPix;
+            float fBottom = pictureBox3.Height - CVAR.fPictureBox3LeftStartPix;
+            float fWidth = pictureBox3.Width - fLeft - 10;
+            float fHeight = fBottom - 10;
+            if (fWidth <= 0 || fHeight <= 0 || fMaxAD <= 0) return;
+            Graphics g = e.Graphics;
+            g.DrawRectangle(Pens.Gray, fLeft, 10, fWidth, fHeight);
+            g.DrawString(CVAR.fPictureBox3ButtomStart.ToString(), Font, Brushes.Black, fLeft, fBottom + 2);
+            g.DrawString(CVAR.fPictureBox3ButtomEnd.ToString(), Font, Brushes.Black, fLeft + fWidth - 30, fBottom + 2);
+            g.DrawString(CVAR.fPictureBox3LeftStart + "%", Font, Brushes.Black, 2, fBottom - 12);
+            g.DrawString(CVAR.fPictureBox3LeftEnd + "%", Font, Brushes.Black, 2, 10);
+            Pen[] pens = { Pens.Blue, Pens.Red };
+            for (int k = 0; k < pens.Length; k++)
+            {
+                float[,] fData = k == 0 ? CVAR.fSpectroPixelDataZero : CVAR.fSpectroPixelDataBase;
+                PointF[] pts = new PointF[2048];
+                for (int i = 0; i < pts.Length; i++)
+                {
+                    float fPercent = fData[iChannel, i] / fMaxAD * 100;
+                    pts[i].X = fLeft + (i - CVAR.fPictureBox3ButtomStart) / (CVAR.fPictureBox3ButtomEnd - CVAR.fPictureBox3ButtomStart) * fWidth;
+                    pts[i].Y = fBottom - (fPercent - CVAR.fPictureBox3LeftStart) / (CVAR.fPictureBox3LeftEnd - CVAR.fPictureBox3LeftStart) * fHeight;
+                }
+                g.DrawLines(pens[k], pts);
+            }
+        }
+
+        private void toolStripComboBox3_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            pictureBox3.Refresh();
+        }
         
         //更新函数
         private void PictureBoxXShow()

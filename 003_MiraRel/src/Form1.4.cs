@@ -141,7 +141,7 @@ namespace MiraRel
             {               
                 this.Invoke(new EventHandler(delegate
                 {
-                   
+                    FillFeatureTable(null, null);
                 }));
             }
             #endregion
@@ -268,7 +268,7 @@ namespace MiraRel
             {                
                 this.Invoke(new EventHandler(delegate
                 {
-                    
+                    FillFeatureTable2(null, null);
                 }));
             }
         }
@@ -293,7 +293,7 @@ namespace MiraRel
 
             this.Invoke(new EventHandler(delegate
             {
-               
+                Update_bRefresh_Text(iDataTableChannelNum, fDataTableStartWave, fDataTableWaveInterval, iDataTableDataCount);
             }));           
         }
         /// <summary> 当前通道参数数据
@@ -306,7 +306,7 @@ namespace MiraRel
             string[] value = CVAR.cColorPar[iChannelNum].GetAll();
             this.Invoke(new EventHandler(delegate
             {
-                
+                Update_bColorFlow_TextList(value);
             }));
         }       
 
@@ -353,11 +353,11 @@ namespace MiraRel
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sQi[12],CFT.ListColorFlowTableData[iChannelNum][cnt].sQi[13],
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sQi[14],
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sTM30_Rf,CFT.ListColorFlowTableData[iChannelNum][cnt].sTM30_Rg,
-                                CFT.ListColorFlowTableData[iChannelNum][cnt].sPAR, CFT.ListColorFlowTableData[iChannelNum][cnt].sPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sRB, CFT.ListColorFlowTableData[iChannelNum][cnt].sUVPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sRedPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sGreenPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sBluePPF,CFT.ListColorFlowTableData[iChannelNum][cnt].sPhotons1,CFT.ListColorFlowTableData[iChannelNum][cnt].sPhotons2,
+                                CFT.ListColorFlowTableData[iChannelNum][cnt].sPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sPAR, CFT.ListColorFlowTableData[iChannelNum][cnt].sRB, CFT.ListColorFlowTableData[iChannelNum][cnt].sUVPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sRedPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sGreenPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sBluePPF,CFT.ListColorFlowTableData[iChannelNum][cnt].sPhotons1,CFT.ListColorFlowTableData[iChannelNum][cnt].sPhotons2,
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sASD,CFT.ListColorFlowTableData[iChannelNum][cnt].sWidth90,CFT.ListColorFlowTableData[iChannelNum][cnt].sWidth13,CFT.ListColorFlowTableData[iChannelNum][cnt].sWcr,CFT.ListColorFlowTableData[iChannelNum][cnt].sWct};
             this.Invoke(new EventHandler(delegate
             {
-                
+                Update_bColorFlow_Table(values);
             }));         
         }
 
@@ -370,7 +370,7 @@ namespace MiraRel
             if (iChannelNum <= 0) return;
             this.Invoke(new EventHandler(delegate
             {
-
+                Update_bColorFLowTableShow(iChannelNum);
             }));
         }
 
@@ -423,7 +423,7 @@ namespace MiraRel
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sQi[12],CFT.ListColorFlowTableData[iChannelNum][cnt].sQi[13],
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sQi[14],
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sTM30_Rf,CFT.ListColorFlowTableData[iChannelNum][cnt].sTM30_Rg,
-                                CFT.ListColorFlowTableData[iChannelNum][cnt].sPAR, CFT.ListColorFlowTableData[iChannelNum][cnt].sPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sRB, 
+                                CFT.ListColorFlowTableData[iChannelNum][cnt].sPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sPAR, CFT.ListColorFlowTableData[iChannelNum][cnt].sRB, 
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sUVPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sRedPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sGreenPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sBluePPF,
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sPhotons1,CFT.ListColorFlowTableData[iChannelNum][cnt].sPhotons2,
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sASD};

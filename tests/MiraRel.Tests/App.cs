@@ -1,0 +1,70 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MiraRel;
+using Xunit;
+
+namespace MiraRel.Tests
+{
+    /// <summary>
+    /// The main window as Program starts it: Form1 on its own UI thread with a message loop, shared
+    /// by every test of the "App" collection. Handlers and controls are reached by name.
+    /// </summary>
+    public sealed class App : IDisposable
+    {
+        public static Form1 Form;
+
+        public App()
+        {
+            if (Form != null) return;
+            var ready = new ManualResetEvent(false);
+            var t = new Thread(() =>
+            {
+                Form = new Form1();
+                Form.Shown += (s, e) => ready.Set();
+                Application.Run(Form);
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true;
+            t.Start();
+            ready.WaitOne(60000);
+            // The device scan runs once the message loop is up.
+            WaitFor(() => Form1.CVAR.iSpectorCount > 0 && Ui(() => Field<TreeView>("treeView1").Nodes.Count) == Form1.CVAR.iSpectorCount);
+        }
+
+        public void Dispose()
+        {
+        }
+
+        public static T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
+
+        public static void Ui(Action a) => Form.Invoke(a);
+
+        /// <summary>Runs a Form1 event handler (or any private method) on the UI thread.</summary>
+        public static object Call(string method, params object[] args)
+        {
+            MethodInfo m = typeof(Form1).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            if (args.Length == 0 && m.GetParameters().Length == 2) args = new object[] { null, EventArgs.Empty };
+            return Form.Invoke(new Func<object>(() => m.Invoke(Form, args)));
+        }
+
+        public static T Field<T>(string name) =>
+            (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+
+        public static void WaitFor(Func<bool> done, int ms = 30000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Thread.Sleep(50);
+            }
+        }
+    }
+
+    [CollectionDefinition("App")]
+    public class AppCollection : ICollectionFixture<App>
+    {
+    }
+}
