@@ -870,7 +870,8 @@ namespace MiraRel
             // zoom undo returns to the full window.
             CVAR.fPictureBox2ButtomEnd = CVAR.iChronologicallyTotalTimeNum * 3600;
             CVAR.fPictureBox2ZoomUndoButtomEnd = CVAR.iChronologicallyTotalTimeNum * 3600;
-            CVAR.iChronologicallyTableCount = 0;           
+            CVAR.iChronologicallyTableCount = 0;
+            CVAR.iChronologicallyTableIndex = 0;
             // Cells are blanked but the rows remain.
             for (int i = 0; i < dataGridView4.Rows.Count; i++)
             {

@@ -354,6 +354,7 @@ namespace MiraRel
                 // The millisecond timestamp in the file name keeps consecutive saves apart.
                 SaveSpec(CVAR.sSpecAutoSavePath + "\\SPEC_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".csv");
             }
+            ChronologicallyAdd();
             //更新当前点
             SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_RefreshCurrentValue_Text[CVAR.iLanguageMode] + toolStripComboBox7.SelectedIndex);
             RefreshCurValue();
@@ -519,6 +520,7 @@ namespace MiraRel
                     }
                 }
             }
+            ChronologicallyAdd();
             //更新当前点
             SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_RefreshCurrentValue_Text[CVAR.iLanguageMode] + toolStripComboBox7.SelectedIndex);
             RefreshCurValue();

@@ -1169,6 +1169,10 @@ namespace MiraRel
         {
             FormEditChronologicallyWave form = new FormEditChronologicallyWave();
             form.ShowDialog();
+            jfChartControlDLL3.ButtomEnd = CVAR.iChronologicallyTotalTimeNum * 3600;
+            jfChartControlDLL3.ZoomUndoButtomEnd = CVAR.iChronologicallyTotalTimeNum * 3600;
+            ChronologicallyColumns();
+            ChronologicallyChart();
         }
 
         private void toolStripComboBox7_SelectedIndexChanged(object sender, EventArgs e)

@@ -71,7 +71,7 @@ namespace MiraRel
                                         dataGridView4.Rows.RemoveAt(0);
                                         dataGridView4.Rows.Add();
                                     }
-                                    dataGridView4[ChronologicallyColumnTime.Name, CVAR.iChronologicallyTableIndex].Value = CVAR.tChronologicallyStartTime.AddSeconds(CVAR.iChronologicallyRefreshTimeNum * (iTableItemCount - 1));
+                                    dataGridView4[ChronologicallyColumnTime.Name, CVAR.iChronologicallyTableIndex].Value = CVAR.tChronologicallyStartTime.AddSeconds(CVAR.iChronologicallyRefreshTimeNum * (j1 + iTableItemiIndexCahe));
                                     for (int j = 0; j < CVAR.fChronologicallyValueList[i1].Count; j++)
                                     {
                                         // Series j of the selected entry goes to grid column j +
@@ -123,6 +123,111 @@ namespace MiraRel
                 }
                 CVAR.bChronologicallyTableRefreshing = false;
             }
+        }
+
+        /// <summary>
+        /// 时序监控开始: a stopped monitor starts afresh, a paused one goes on.
+        /// </summary>
+        private void toolStripButton11_Click(object sender, EventArgs e)
+        {
+            if (CVAR.iChronologicallyRun == 0) ChronologicallyClear();
+            CVAR.iChronologicallyRun = 1;
+            toolStripStatusLabel6.Text = CLANG.sStatusStrip_EnableTiming_Text[CVAR.iLanguageMode];
+            SaveLog(CVAR.sLogPath, true, CLANG.sStatusStrip_EnableTiming_Text[CVAR.iLanguageMode]);
+        }
+
+        /// <summary>
+        /// 时序监控暂停
+        /// </summary>
+        private void toolStripButton12_Click(object sender, EventArgs e)
+        {
+            if (CVAR.iChronologicallyRun == 0) return;
+            CVAR.iChronologicallyRun = 2;
+            toolStripStatusLabel6.Text = CLANG.sStatusStrip_PauseTiming_Text[CVAR.iLanguageMode];
+            SaveLog(CVAR.sLogPath, true, CLANG.sStatusStrip_PauseTiming_Text[CVAR.iLanguageMode]);
+        }
+
+        /// <summary>
+        /// 时序监控停止
+        /// </summary>
+        private void toolStripButton14_Click(object sender, EventArgs e)
+        {
+            CVAR.iChronologicallyRun = 0;
+            toolStripStatusLabel6.Text = "";
+            SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_StopTiming_Text[CVAR.iLanguageMode]);
+        }
+
+        private void toolStripComboBox5_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            ChronologicallyColumns();
+            ChronologicallyChart();
+        }
+
+        /// <summary>
+        /// 时序监控取值: while monitoring runs and its duration lasts, each test appends every checked
+        /// spectrometer's value at each of its monitored wavelengths.
+        /// </summary>
+        private void ChronologicallyAdd()
+        {
+            if (CVAR.iChronologicallyRun != 1 || DateTime.Now > CVAR.tChronologicallyEndTime) return;
+            for (int i = 0; i < CVAR.fChronologicallyWaveList.Count && i < treeView1.Nodes.Count; i++)
+            {
+                if (!treeView1.Nodes[i].Checked) continue;
+                JFChartControlDLL.JFChartControlDLL.ClassCurve curve = jfChartControlDLL1.EditCurveList[i];
+                for (int j = 0; j < CVAR.fChronologicallyWaveList[i].Count; j++)
+                {
+                    int iIndex = (int)((CVAR.fChronologicallyWaveList[i][j] - curve.StartX) / curve.DisX);
+                    float fValue = iIndex >= 0 && iIndex < curve.CCurveDataList.Count ? curve.CCurveDataList[iIndex] : 0;
+                    CVAR.fChronologicallyValueList[i][j].Add(fValue);
+                }
+            }
+            this.Invoke(new EventHandler(delegate { ChronologicallyChart(); }));
+        }
+
+        /// <summary>
+        /// 时序表列: the time column, then one column per monitored wavelength of the channel chosen
+        /// in toolStripComboBox5; the table is refilled from the first sample.
+        /// </summary>
+        private void ChronologicallyColumns()
+        {
+            while (dataGridView4.Columns.Count > 1) dataGridView4.Columns.RemoveAt(1);
+            int i1 = toolStripComboBox5.SelectedIndex;
+            if (i1 < 0 || i1 >= CVAR.fChronologicallyWaveList.Count) return;
+            foreach (float fWave in CVAR.fChronologicallyWaveList[i1])
+            {
+                dataGridView4.Columns.Add("ChronologicallyColumn" + fWave, fWave + "nm");
+            }
+            for (int i = 0; i < dataGridView4.Rows.Count; i++)
+            {
+                dataGridView4[ChronologicallyColumnTime.Name, i].Value = "";
+            }
+            CVAR.iChronologicallyTableCount = 0;
+            CVAR.iChronologicallyTableIndex = 0;
+        }
+
+        /// <summary>
+        /// 时序图: one curve per monitored wavelength of the channel chosen in toolStripComboBox5,
+        /// plotted against the seconds since monitoring started.
+        /// </summary>
+        private void ChronologicallyChart()
+        {
+            jfChartControlDLL3.EditCurveList.Clear();
+            int i1 = toolStripComboBox5.SelectedIndex;
+            if (i1 >= 0 && i1 < CVAR.fChronologicallyWaveList.Count)
+            {
+                for (int j = 0; j < CVAR.fChronologicallyWaveList[i1].Count; j++)
+                {
+                    JFChartControlDLL.JFChartControlDLL.ClassCurve curve = new JFChartControlDLL.JFChartControlDLL.ClassCurve();
+                    curve.CurveName = CVAR.fChronologicallyWaveList[i1][j] + "nm";
+                    curve.CCurveColor = CVAR.cPictrueBox1CurveColor[j % CVAR.cPictrueBox1CurveColor.Length];
+                    curve.StartX = 0;
+                    curve.DisX = CVAR.iChronologicallyRefreshTimeNum;
+                    curve.CCurveDataList.AddRange(CVAR.fChronologicallyValueList[i1][j]);
+                    curve.EndX = curve.DisX * curve.CCurveDataList.Count;
+                    jfChartControlDLL3.EditCurveList.Add(curve);
+                }
+            }
+            jfChartControlDLL3.RefreshCurve();
         }
 
         //计时器3，刷新参数标签时间
