@@ -49,8 +49,22 @@ namespace MiraRel.Tests
             return Form.Invoke(new Func<object>(() => m.Invoke(Form, args)));
         }
 
-        public static T Field<T>(string name) =>
-            (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+        public static T Field<T>(string name) => Field<T>(Form, name);
+
+        /// <summary>A control or field of any window, by name.</summary>
+        public static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        /// <summary>Runs an event handler of a dialog, on the calling thread.</summary>
+        public static void Click(object form, string handler) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+
+        /// <summary>A single test from the toolbar, waited for until its threads end.</summary>
+        public static void SingleTest()
+        {
+            Call("toolStripButton2_Click");
+            WaitFor(() => !Field<Thread>("threadTest").IsAlive && !Field<Thread>("threadProcess").IsAlive);
+        }
 
         public static void WaitFor(Func<bool> done, int ms = 30000)
         {

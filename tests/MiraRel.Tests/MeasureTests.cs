@@ -1,0 +1,113 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using MiraRel;
+using Xunit;
+using Chart = JFChartControlDLL.JFChartControlDLL;
+
+namespace MiraRel.Tests
+{
+    [Collection("App")]
+    public class MeasureTests
+    {
+        private static float[] Curve(int i) => App.Ui(() => App.Field<Chart>("jfChartControlDLL1").EditCurveList[i].CCurveDataList.ToArray());
+
+        [Fact]
+        public void ColourModeGivesTheLampsColourInTablesAndFlowTable()
+        {
+            App.Call("真实光谱ToolStripMenuItem_Click");
+            int iFlowRows = App.Ui(() => App.Field<DataGridView>("dataGridView5").Rows.Count);
+            App.SingleTest();
+            string[] xy = Form1.CVAR.cColorPar[1].sXY.Split(',');
+            Assert.Equal(0.4476, double.Parse(xy[0], CultureInfo.InvariantCulture), 3);
+            Assert.Equal(0.4074, double.Parse(xy[1], CultureInfo.InvariantCulture), 3);
+            Assert.InRange(double.Parse(Form1.CVAR.cColorPar[1].sCCT, CultureInfo.InvariantCulture), 2846, 2866);
+            Assert.InRange(double.Parse(Form1.CVAR.cColorPar[1].sRa, CultureInfo.InvariantCulture), 99, 100.1);
+            Assert.Equal(Form1.CVAR.cColorPar[1].sXY, App.Ui(() => App.Field<DataGridView>("dataGridView3")["ColorParTableColumnValue", 1].Value));
+            Assert.Equal(iFlowRows + 1, App.Ui(() => App.Field<DataGridView>("dataGridView5").Rows.Count));
+            Assert.NotEmpty(App.Ui(() => App.Field<Chart>("jfChartControlDLL2").PointList));
+        }
+
+        [Fact]
+        public void ContinuousTestRunsUntilStoppedAndFillsSpectrumAndFeatureTables()
+        {
+            App.Call("原始光谱ToolStripMenuItem_Click");
+            App.Call("数据表DToolStripMenuItem_Click");
+            App.Call("特征表FToolStripMenuItem_Click");
+            Array.Clear(Form1.CVAR.fSpectroWaveDataAtOne, 0, Form1.CVAR.fSpectroWaveDataAtOne.Length);
+            App.Call("toolStripButton6_Click");
+            App.WaitFor(() => Curve(0).Max() > 0 && Curve(1).Max() > 0);
+            Thread.Sleep(300);
+            Assert.True(App.Field<Thread>("threadTest").IsAlive);
+            App.Call("toolStripButton7_Click");
+            App.WaitFor(() => !App.Field<Thread>("threadTest").IsAlive);
+            Assert.Equal("380", App.Ui(() => App.Field<DataGridView>("dataGridView2")[0, 0].Value.ToString()));
+            Assert.NotEqual("", App.Ui(() => App.Field<DataGridView>("dataGridView2")[1, 0].Value.ToString()));
+            Assert.True(App.Ui(() => App.Field<DataGridView>("dataGridView1").Rows.Count) > 0);
+        }
+
+        [Fact]
+        public void DarkAndReferenceThenTransmittanceIsFull()
+        {
+            App.Call("透射光谱ToolStripMenuItem_Click");
+            App.Call("toolStripButton4_Click");
+            App.Call("toolStripButton5_Click");
+            Assert.InRange(Form1.CVAR.fSpectroPixelDataZero[1, 1000], 700, 900);
+            Assert.True(Form1.CVAR.fSpectroPixelDataBase[1, 1000] > 2000);
+            App.SingleTest();
+            float[] t = Curve(0);
+            Assert.InRange(t[t.Length / 2], 99, 101);
+        }
+
+        [Fact]
+        public void AutoIntegrationTimeBringsThePeakIntoRange()
+        {
+            App.Call("原始光谱ToolStripMenuItem_Click");
+            App.Call("toolStripButton41_Click");
+            float[] raw = new float[2048];
+            ClassInterface.JF_USB_GetOriginalDataMux(1, raw);
+            Assert.InRange(raw.Max(), 0.6f * 60000, 0.95f * 60000);
+            Assert.Contains(Form1.CVAR.fSpectroIntegrationTimeValue[1].ToString(), App.Ui(() => App.Field<TreeView>("treeView1").Nodes[0].Nodes[3].Text));
+        }
+
+        [Fact]
+        public void PixelModeShowsAllPixels()
+        {
+            App.Call("像素光谱ToolStripMenuItem_Click");
+            App.SingleTest();
+            Assert.Equal(2048, Curve(0).Length);
+            Assert.True(Curve(0).Max() > 1000);
+            App.Call("原始光谱ToolStripMenuItem_Click");
+        }
+
+        [Fact]
+        public void SpectralCalibrationWritesWhatTheDriverReturns()
+        {
+            App.Call("光谱定标CToolStripMenuItem_Click");
+            string[] lines = File.ReadAllLines(Path.Combine(Application.StartupPath, "Config", "SpecCal.cfg"));
+            Assert.StartsWith("CalParSpectro_0:", lines[0]);
+            Assert.Equal(6, lines[0].Split(':')[1].Split(',').Length);
+        }
+
+        [Fact]
+        public void AutoSaveWritesASpectrumFilePerTest()
+        {
+            string sDir = Path.Combine(Application.StartupPath, "Save");
+            int iBefore = Directory.GetFiles(sDir, "SPEC_*.csv").Length;
+            Form1.CVAR.bSpecAutoSave = true;
+            Form1.CVAR.iSpecAutoSaveMode = 1;
+            try
+            {
+                App.SingleTest();
+            }
+            finally
+            {
+                Form1.CVAR.bSpecAutoSave = false;
+            }
+            Assert.Equal(iBefore + 1, Directory.GetFiles(sDir, "SPEC_*.csv").Length);
+        }
+    }
+}

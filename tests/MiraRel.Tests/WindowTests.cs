@@ -1,0 +1,39 @@
+using System.Windows.Forms;
+using MiraRel;
+using Xunit;
+
+namespace MiraRel.Tests
+{
+    [Collection("App")]
+    public class WindowTests
+    {
+        [Fact]
+        public void StartFindsBothSimulatedSpectrometers()
+        {
+            Assert.Equal(2, Form1.CVAR.iSpectorCount);
+            Assert.Equal(2, App.Ui(() => App.Field<TreeView>("treeView1").Nodes.Count));
+            Assert.Equal(new object[] { "通道-1", "通道-2" }, App.Ui(() => { var c = App.Field<ToolStripComboBox>("toolStripComboBox7"); return new object[] { c.Items[0], c.Items[1] }; }));
+            Assert.Equal(Form1.CLANG.sStatusStrip_Ready_Text[0], App.Ui(() => App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text));
+        }
+
+        [Fact]
+        public void LanguageSwitchesEveryTextAndIsKept()
+        {
+            try
+            {
+                App.Call("englishToolStripMenuItem_Click");
+                Assert.Equal(Form1.CLANG.sMenu_File_Text[1], App.Ui(() => App.Field<ToolStripMenuItem>("文件FToolStripMenuItem").Text));
+                Assert.Equal("C-1", App.Ui(() => (string)App.Field<ToolStripComboBox>("toolStripComboBox7").Items[0]));
+                using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\FLIGHT TECHNOLOGY\\STA"))
+                {
+                    Assert.Equal(1, key.GetValue("Language"));
+                }
+            }
+            finally
+            {
+                App.Call("中文CToolStripMenuItem_Click");
+            }
+            Assert.Equal(Form1.CLANG.sMenu_File_Text[0], App.Ui(() => App.Field<ToolStripMenuItem>("文件FToolStripMenuItem").Text));
+        }
+    }
+}
