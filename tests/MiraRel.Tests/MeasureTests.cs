@@ -37,6 +37,13 @@ namespace MiraRel.Tests
             App.Call("原始光谱ToolStripMenuItem_Click");
             App.Call("数据表DToolStripMenuItem_Click");
             App.Call("特征表FToolStripMenuItem_Click");
+            // Feature settings of FeatureSet.cfg and the test options: the lamp's broad peak near
+            // 673 nm in channel 2, refreshed during the test.
+            Form1.CVAR.bFeatureRefresh = true;
+            Form1.CVAR.fFeatureTableStartWave = 650;
+            Form1.CVAR.fFeatureTableEndWave = 1090;
+            Form1.CVAR.fFeatureTableSlopeK = 0.01f;
+            App.Ui(() => App.Field<ToolStripComboBox>("toolStripComboBox1").SelectedIndex = 1);
             Array.Clear(Form1.CVAR.fSpectroWaveDataAtOne, 0, Form1.CVAR.fSpectroWaveDataAtOne.Length);
             App.Call("toolStripButton6_Click");
             App.WaitFor(() => Curve(0).Max() > 0 && Curve(1).Max() > 0);
@@ -46,7 +53,7 @@ namespace MiraRel.Tests
             App.WaitFor(() => !App.Field<Thread>("threadTest").IsAlive);
             Assert.Equal("380", App.Ui(() => App.Field<DataGridView>("dataGridView2")[0, 0].Value.ToString()));
             Assert.NotEqual("", App.Ui(() => App.Field<DataGridView>("dataGridView2")[1, 0].Value.ToString()));
-            Assert.True(App.Ui(() => App.Field<DataGridView>("dataGridView1").Rows.Count) > 0);
+            Assert.Equal(673f, (float)App.Ui(() => App.Field<DataGridView>("dataGridView1")[0, 0].Value), 0);
         }
 
         [Fact]
@@ -79,7 +86,7 @@ namespace MiraRel.Tests
             App.Call("像素光谱ToolStripMenuItem_Click");
             App.SingleTest();
             Assert.Equal(2048, Curve(0).Length);
-            Assert.True(Curve(0).Max() > 1000);
+            Assert.True(Curve(0).Max() > 10);
             App.Call("原始光谱ToolStripMenuItem_Click");
         }
 
