@@ -381,7 +381,6 @@ namespace MiraRel
                 System.IO.Directory.CreateDirectory(Application.StartupPath + "\\" + sDir);
             }
             CVAR.sLogPath = Application.StartupPath + "\\LogFile\\" + DateTime.Now.ToString("yyyyMMdd") + ".txt";
-            SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_ControlInit_Text[CVAR.iLanguageMode]);
             Init();
             ReadFile();
             LanguageSwitch();
