@@ -181,8 +181,8 @@ namespace MiraRel
                         string[] sZ = sY.Split(new char[] { '_', ':', ',' });
                         // Lines must be grouped by channel. When the channel number changes, the
                         // buffered A, B and Std arrays are stored into the previous channel before
-                        // switching. iChannel starts at 0, so leading channel 0 lines do not
-                        // trigger a store.
+                        // switching; the last channel is stored after the loop. iChannel starts at
+                        // 0, so leading channel 0 lines do not trigger a store.
                         if (iChannel != int.Parse(sZ[0]))
                         {
                             CVAR.cColorCor[iChannel].SetAllA(aA);
@@ -195,6 +195,9 @@ namespace MiraRel
                         aB[iIndex] = float.Parse(sZ[4]);
                         aStd[iIndex] = float.Parse(sZ[5]);
                     }
+                    CVAR.cColorCor[iChannel].SetAllA(aA);
+                    CVAR.cColorCor[iChannel].SetAllB(aB);
+                    CVAR.cColorCor[iChannel].SetAllStd(aStd);
                 }
                 else
                 {
