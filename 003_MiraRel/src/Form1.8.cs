@@ -262,6 +262,12 @@ namespace MiraRel
             新增叠加光谱AToolStripMenuItem.Enabled = true;
         }
 
+        private void 新增叠加光谱AToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // Closing the overlay window sets OverlayForm back to null.
+            if (OverlayForm != null) OverlayForm.AddSpectrum();
+        }
+
         private void 流程控制PToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             FormProcessControl form = new FormProcessControl();
@@ -826,9 +832,9 @@ namespace MiraRel
                 listBox1.Items.Clear();
                 for (int i = 0; i < CVAR.LogList.Count; i++)
                 {
-                    // The filter is a substring test on the whole entry, so the letter anywhere in
-                    // the text matches.
-                    if (CVAR.LogList[i].Contains("E"))
+                    // Execution records carry the "(E)" tag; a bare letter would also match file
+                    // paths and English text.
+                    if (CVAR.LogList[i].Contains("(E)"))
                     {
                         listBox1.SelectedIndex = -1;
                         listBox1.Items.Add(CVAR.LogList[i]);
@@ -850,7 +856,7 @@ namespace MiraRel
                 listBox1.Items.Clear();
                 for (int i = 0; i < CVAR.LogList.Count; i++)
                 {
-                    if (CVAR.LogList[i].Contains("T"))
+                    if (CVAR.LogList[i].Contains("(T)"))
                     {
                         listBox1.SelectedIndex = -1;
                         listBox1.Items.Add(CVAR.LogList[i]);
@@ -1045,14 +1051,13 @@ namespace MiraRel
         {
             try
             {
-                // The time stamp holds no 'E' or 'T', which the log filters look for.
                 string sLine = (withTime ? DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + " " : "") + sText;
                 lock (CVAR.LogList)
                 {
                     CVAR.LogList.Add(sLine);
                     if (CVAR.bLogAutoSave && sLogPath != "") File.AppendAllText(sLogPath, sLine + "\r\n", Encoding.UTF8);
                 }
-                if ((toolStripMenuItem1.Checked && !sLine.Contains("E")) || (toolStripMenuItem2.Checked && !sLine.Contains("T"))) return;
+                if ((toolStripMenuItem1.Checked && !sLine.Contains("(E)")) || (toolStripMenuItem2.Checked && !sLine.Contains("(T)"))) return;
                 EventHandler show = delegate
                 {
                     listBox1.SelectedIndex = -1;
@@ -1191,7 +1196,21 @@ namespace MiraRel
                 // The chart's SavePicBmp hands back a bitmap it never fills, so the chart draws itself.
                 using (Bitmap bmp = new Bitmap(jfChartControlDLL1.Width, jfChartControlDLL1.Height))
                 {
-                    jfChartControlDLL1.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                    // Mono's DrawToBitmap leaves out child controls, where the curves are drawn, so
+                    // each child is drawn on its own, from the back to the front.
+                    using (Graphics g = Graphics.FromImage(bmp))
+                    {
+                        for (int i = jfChartControlDLL1.Controls.Count - 1; i >= 0; i--)
+                        {
+                            Control c = jfChartControlDLL1.Controls[i];
+                            if (!c.Visible || c.Width == 0 || c.Height == 0) continue;
+                            using (Bitmap part = new Bitmap(c.Width, c.Height))
+                            {
+                                c.DrawToBitmap(part, new Rectangle(0, 0, c.Width, c.Height));
+                                g.DrawImage(part, c.Left, c.Top);
+                            }
+                        }
+                    }
                     bmp.Save(sfd.FileName, sfd.FilterIndex == 2 ? System.Drawing.Imaging.ImageFormat.Bmp : System.Drawing.Imaging.ImageFormat.Png);
                 }
                 MessageBox.Show(CLANG.sMessageBox_SaveSucc_Text[CVAR.iLanguageMode]);

@@ -1053,6 +1053,7 @@ namespace MiraRel
             this.新增叠加光谱AToolStripMenuItem.Enabled = false;
             this.新增叠加光谱AToolStripMenuItem.Name = "新增叠加光谱AToolStripMenuItem";
             this.新增叠加光谱AToolStripMenuItem.Text = "新增叠加光谱(&A)...";
+            this.新增叠加光谱AToolStripMenuItem.Click += new System.EventHandler(this.新增叠加光谱AToolStripMenuItem_Click);
             // 
             // contextMenuStrip2
             // 
