@@ -427,6 +427,7 @@ namespace MiraRel
                         this.toolStripButton7});
             this.toolStrip1.Location = new System.Drawing.Point(3, 0);
             this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Stretch = true;
             this.toolStrip1.Size = new System.Drawing.Size(560, 25);
             // 
             // toolStripButton1
@@ -1124,6 +1125,7 @@ namespace MiraRel
                         this.toolStripSplitButton2});
             this.toolStrip2.Location = new System.Drawing.Point(0, 0);
             this.toolStrip2.Name = "toolStrip2";
+            this.toolStrip2.Stretch = true;
             this.toolStrip2.Size = new System.Drawing.Size(200, 25);
             this.toolStrip2.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             // 
@@ -1184,6 +1186,7 @@ namespace MiraRel
                         this.toolStripSplitButton1});
             this.toolStrip4.Location = new System.Drawing.Point(0, 0);
             this.toolStrip4.Name = "toolStrip4";
+            this.toolStrip4.Stretch = true;
             this.toolStrip4.Size = new System.Drawing.Size(200, 25);
             this.toolStrip4.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             // 
@@ -1296,6 +1299,7 @@ namespace MiraRel
                         this.toolStripLabel5});
             this.toolStrip3.Location = new System.Drawing.Point(3, 0);
             this.toolStrip3.Name = "toolStrip3";
+            this.toolStrip3.Stretch = true;
             this.toolStrip3.Size = new System.Drawing.Size(60, 25);
             this.toolStrip3.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             // 
@@ -1545,6 +1549,7 @@ namespace MiraRel
                         this.toolStripButton15});
             this.toolStrip11.Location = new System.Drawing.Point(0, 0);
             this.toolStrip11.Name = "toolStrip11";
+            this.toolStrip11.Stretch = true;
             this.toolStrip11.Size = new System.Drawing.Size(200, 25);
             this.toolStrip11.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             // 
@@ -1612,6 +1617,7 @@ namespace MiraRel
                         this.toolStripButton24});
             this.toolStrip18.Location = new System.Drawing.Point(0, 0);
             this.toolStrip18.Name = "toolStrip18";
+            this.toolStrip18.Stretch = true;
             this.toolStrip18.Size = new System.Drawing.Size(200, 25);
             this.toolStrip18.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             // 
@@ -1725,6 +1731,7 @@ namespace MiraRel
                         this.toolStripButton8});
             this.toolStrip5.Location = new System.Drawing.Point(0, 0);
             this.toolStrip5.Name = "toolStrip5";
+            this.toolStrip5.Stretch = true;
             this.toolStrip5.Size = new System.Drawing.Size(200, 25);
             this.toolStrip5.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             // 
@@ -1824,6 +1831,7 @@ namespace MiraRel
                         this.toolStripButton3});
             this.toolStrip7.Location = new System.Drawing.Point(0, 0);
             this.toolStrip7.Name = "toolStrip7";
+            this.toolStrip7.Stretch = true;
             this.toolStrip7.Size = new System.Drawing.Size(200, 25);
             this.toolStrip7.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             // 
@@ -1958,6 +1966,7 @@ namespace MiraRel
                         this.toolStripButton17});
             this.toolStrip14.Location = new System.Drawing.Point(0, 0);
             this.toolStrip14.Name = "toolStrip14";
+            this.toolStrip14.Stretch = true;
             this.toolStrip14.Size = new System.Drawing.Size(200, 25);
             this.toolStrip14.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             // 
@@ -2048,6 +2057,7 @@ namespace MiraRel
                         this.toolStripButton21});
             this.toolStrip16.Location = new System.Drawing.Point(0, 0);
             this.toolStrip16.Name = "toolStrip16";
+            this.toolStrip16.Stretch = true;
             this.toolStrip16.Size = new System.Drawing.Size(200, 25);
             this.toolStrip16.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             // 
@@ -2147,6 +2157,7 @@ namespace MiraRel
                         this.toolStripButton10});
             this.toolStrip9.Location = new System.Drawing.Point(0, 0);
             this.toolStrip9.Name = "toolStrip9";
+            this.toolStrip9.Stretch = true;
             this.toolStrip9.Size = new System.Drawing.Size(200, 25);
             this.toolStrip9.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             // 
@@ -2246,6 +2257,7 @@ namespace MiraRel
                         this.toolStripButton31});
             this.toolStrip21.Location = new System.Drawing.Point(0, 0);
             this.toolStrip21.Name = "toolStrip21";
+            this.toolStrip21.Stretch = true;
             this.toolStrip21.Size = new System.Drawing.Size(200, 25);
             this.toolStrip21.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             // 

@@ -12,13 +12,15 @@ namespace MiraRel.Tests
         {
             Assert.Equal(2, Form1.CVAR.iSpectorCount);
             Assert.Equal(2, App.Ui(() => App.Field<TreeView>("treeView1").Nodes.Count));
-            Assert.Equal(new object[] { "通道-1", "通道-2" }, App.Ui(() => { var c = App.Field<ToolStripComboBox>("toolStripComboBox7"); return new object[] { c.Items[0], c.Items[1] }; }));
-            Assert.Equal(Form1.CLANG.sStatusStrip_Ready_Text[0], App.Ui(() => App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text));
+            string sChannel = Form1.CLANG.sContainer_ListChannel_Text[Form1.CVAR.iLanguageMode];
+            Assert.Equal(new object[] { sChannel + "1", sChannel + "2" }, App.Ui(() => { var c = App.Field<ToolStripComboBox>("toolStripComboBox7"); return new object[] { c.Items[0], c.Items[1] }; }));
+            Assert.Equal(Form1.CLANG.sStatusStrip_Ready_Text[Form1.CVAR.iLanguageMode], App.Ui(() => App.Field<ToolStripStatusLabel>("toolStripStatusLabel1").Text));
         }
 
         [Fact]
         public void LanguageSwitchesEveryTextAndIsKept()
         {
+            int L = Form1.CVAR.iLanguageMode;
             try
             {
                 App.Call("englishToolStripMenuItem_Click");
@@ -34,6 +36,7 @@ namespace MiraRel.Tests
                 App.Call("中文CToolStripMenuItem_Click");
             }
             Assert.Equal(Form1.CLANG.sMenu_File_Text[0], App.Ui(() => App.Field<ToolStripMenuItem>("文件FToolStripMenuItem").Text));
+            if (L == 1) App.Call("englishToolStripMenuItem_Click");
         }
     }
 }
