@@ -81,6 +81,32 @@ namespace MiraRel.Tests
         }
 
         [Fact]
+        public void IntegrationTimeEditedInTheTreeReachesTheDriver()
+        {
+            TreeNode node = App.Ui(() => App.Field<TreeView>("treeView1").Nodes[0].Nodes[3]);
+            string sText = App.Ui(() => node.Text);
+            float[] raw = new float[2048];
+            try
+            {
+                foreach (string sValue in new[] { "10", "40" })
+                {
+                    App.Call("treeView1_NodeMouseDoubleClick", null, new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 2, 0, 0));
+                    App.Call("treeView1_AfterLabelEdit", null, new NodeLabelEditEventArgs(node, sValue));
+                    Assert.EndsWith(":" + sValue, App.Ui(() => node.Text));
+                    Assert.Equal(float.Parse(sValue), Form1.CVAR.fSpectroIntegrationTimeValue[1]);
+                    ClassInterface.JF_USB_GetOriginalDataMux(1, raw);
+                    if (sValue == "10") raw[0] = raw.Max();
+                }
+                Assert.True(raw.Max() > 2 * raw[0]);
+            }
+            finally
+            {
+                App.Ui(() => node.Text = sText);
+                App.Call("SetSpecPar", 0);
+            }
+        }
+
+        [Fact]
         public void PixelModeShowsAllPixels()
         {
             App.Call("像素光谱ToolStripMenuItem_Click");
