@@ -410,15 +410,6 @@ int xyToMainWave(float fx, float fy, float *fMainWave, float *fPuity)
     return 1;
 }
 
-int GetRadiaPower(float *pWaveData, float fStarWave, float fEndWave, float Interval, float *fRadiaPower)
-{
-    SPEC p;
-    if (!load(&p, pWaveData, fStarWave, fEndWave, Interval, 1 << 30)) return 0;
-    *fRadiaPower = band(&p, -1e30, 1e30, 0);
-    free(p.s);
-    return 1;
-}
-
 int GetCustomRadiaPower(float *pWaveData, float fStarWave, float fEndWave, float Interval,
                         float fCustomStartWave, float fCustomEndWave, float *fRadiaPower)
 {

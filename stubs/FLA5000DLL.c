@@ -48,7 +48,6 @@ typedef struct {
     int dark[4], nonlin[3], stabI[3], smoothPar[4], calMode, pixRange[2], errPix[6];
     float stabF[2], calWave, combK, samWave[2];
     int samPix[2];
-    double poly[8];
     struct { int down, up; float a2, a1, a0; } nlc[NLC];
     SPECTRO_CALPAR cal;
     int gpio, trig;
@@ -214,7 +213,6 @@ int JF_USB_CheckDevice(int *iDeviceCount, DEVICE_LIST *pDeviceList)
     return 1;
 }
 
-int JF_USB_CheckUSBConnectMux(int ch) { BEGIN(ch) END }
 int JF_USB_AortPipeMux(int ch, int iPipeNum) { (void)iPipeNum; BEGIN(ch) END }
 
 int JF_USB_SetChannelNum(const char *sSN, int iChannelNum)
@@ -253,8 +251,6 @@ int JF_USB_GetOriginalDataMux(int ch, float *fData)
     if (d) frame(d, fData, 1); else memset(fData, 0, NPIX * sizeof(float));
     END
 }
-
-int JF_USB_GetCCDDataMux(int ch, float *fData) { return JF_USB_GetOriginalDataMux(ch, fData); }
 
 int JF_USB_GetCCDDataSMux(int ch, float *fData)
 {
@@ -327,11 +323,6 @@ int JF_USB_GetTransmittanceMux(int ch, float fStart, float fEnd, float fInterval
     END
 }
 
-int JF_USB_GetReflectivityMux(int ch, float fStart, float fEnd, float fInterval, float *fRData)
-{
-    return JF_USB_GetTransmittanceMux(ch, fStart, fEnd, fInterval, fRData);
-}
-
 int JF_USB_GetAbsorbanceMux(int ch, float fStart, float fEnd, float fInterval, float *fAData)
 {
     int n = npts(fStart, fEnd, fInterval);
@@ -352,18 +343,8 @@ float JF_USB_CalMenToWaveMux(int ch, int iMen)
     return w;
 }
 
-float JF_USB_CalWaveToMenMux(int ch, float fWave)
-{
-    pthread_mutex_lock(&mu);
-    Dev *d = find(ch);
-    float p = d ? (float)wave2pix(d, fWave) : 0.0f;
-    pthread_mutex_unlock(&mu);
-    return p;
-}
-
 /* ---- triggers, GPIO, misc ---- */
 
-int JF_USB_SoftTriggerStartSampleMux(int ch) { BEGIN(ch) END }
 int JF_USB_ExternalTriggerSetModeMux(int ch, int iEnable) { BEGIN(ch) if (d) d->trig = iEnable; END }
 int JF_USB_ExternalTriggerGetDataReadyStateMux(int ch, int *iState) { BEGIN(ch) *iState = ok; END }
 
@@ -378,8 +359,6 @@ int JF_USB_SetGPIOMux(int ch, int iGpioNum, int iState)
 int JF_USB_GetGPIOMux(int ch, int *iState) { BEGIN(ch) *iState = g->gpio; END }
 
 int JF_USB_GetTemperatureMux(int ch, float *fTemp) { BEGIN(ch) *fTemp = ok ? 25.0f : 0.0f; END }
-float JF_USB_GetQueryStarTest(int ch) { BEGIN(ch) pthread_mutex_unlock(&mu); return (float)ok; }
-float JF_USB_GetQueryEndTest(int ch, float *fTime) { BEGIN(ch) *fTime = g->tint * g->ave; pthread_mutex_unlock(&mu); return (float)ok; }
 
 int JF_USB_LoadWaveDataFormHardwareMux(int ch) { BEGIN(ch) END }
 int JF_USB_WriteWaveDataToHardwareMux(int ch) { BEGIN(ch) END }
@@ -454,9 +433,6 @@ int JF_USB_ACSetErrorPixParMux(int ch, int iEnble, int iMode, int iCount, int iD
     if (d) { d->errPix[0] = iEnble; d->errPix[1] = iMode; d->errPix[2] = iCount; d->errPix[3] = iDataA; d->errPix[4] = iDataB; d->errPix[5] = iDataC; }
     END
 }
-
-int JF_USB_GetNonLinerPolyCoefficientMux(int ch, double *dCoef) { BEGIN(ch) memcpy(dCoef, g->poly, sizeof g->poly); END }
-int JF_USB_SetNonLinerPolyCoefficientMux(int ch, const double *dCoef) { BEGIN(ch) if (d) memcpy(d->poly, dCoef, sizeof d->poly); END }
 
 int JF_USB_GetNonLinerCoefficientMux(int ch, int iNumber, int *iRangeDown, int *iRangeUp, float *fA2, float *fA1, float *fA0)
 {

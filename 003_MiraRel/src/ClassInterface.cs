@@ -6,7 +6,7 @@ namespace MiraRel
 {
     /// <summary>
     /// Static P/Invoke wrappers over the spectrometer driver FLA5000DLL.dll and the colour library
-    /// ChromaticsDll.dll. Every function marked Mux takes a spectrometer's channel number as its first
+    /// ChromaticsDll.dll. Every function marked Mux takes a spectrometer index as its first
     /// argument, selecting one device when several are attached.
     /// </summary>
     public delegate void CallBackHandlePointer(IntPtr pt);

@@ -3,10 +3,6 @@ using System.Runtime.InteropServices;
 namespace MiraRel;
 
 /// <summary>
-/// Field order and types define the native layout passed to the instrument driver, so they must not
-/// be reordered. pWaveData is a raw pointer whose buffer lives outside the managed heap.
-/// </summary>
-/// <summary>
 /// Status bits a spectrometer reports; ErrorInfo tests each one and uses row k of the CLANG error
 /// tables for the k-th member.
 /// </summary>
@@ -23,6 +19,10 @@ public enum StatusFlags
     OTHER_ERROR = 0x80
 }
 
+/// <summary>
+/// Field order and types define the native layout passed to the instrument driver, so they must not
+/// be reordered. pWaveData is a raw pointer whose buffer lives outside the managed heap.
+/// </summary>
 public struct CLASS_ASD
 {
     public float fASDStarWave;

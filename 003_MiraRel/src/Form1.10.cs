@@ -10,7 +10,6 @@ namespace MiraRel
 {
     public partial class Form1 : Form
     {
-
         #region AsyncCallKey
         /// <summary>
         /// Rebuilds the device list, channel controls and per-channel state from the native driver.

@@ -193,6 +193,8 @@ namespace MiraRel
             {
                 dataGridView5.Columns[i].HeaderText = CLANG.sColorParName[i, CVAR.iLanguageMode];
             }
+            // The new headers show only once the grid is drawn again.
+            dataGridView5.Invalidate();
             #endregion
 
             #region 状态栏

@@ -38,10 +38,10 @@ namespace MiraRel
             // AllChannelFeature instead falls back to the whole curve.
             if (iStart < 0) return;
             // Step count between the feature bounds. For example, 400 to 780 at 0.5 gives 760, so
-            // data_X holds 761 samples with both ends included.
+            // data_X holds 760 samples with the end excluded, as a curve holds its samples.
             int iEnd = (int)((fEnd - fStart) / fdis);
 
-            float[] data_X = new float[iEnd + 1];     
+            float[] data_X = new float[iEnd];     
 
             for(int i = 0; i < data_X.Length; i++)
             {
@@ -182,7 +182,7 @@ namespace MiraRel
                 if (iStart < 0) { iStart = 0; fStart = jfChartControlDLL1.EditCurveList[iScan].StartX; fEnd = jfChartControlDLL1.EditCurveList[iScan].EndX; }
                 int iEnd = (int)((fEnd - fStart) / fdis);
 
-                float[] data_X = new float[iEnd + 1];
+                float[] data_X = new float[iEnd];
 
                 for (int i = 0; i < data_X.Length; i++)
                 {
@@ -320,8 +320,6 @@ namespace MiraRel
             // Only the most recent record is read. The list for this channel must hold at least
             // one record, otherwise index -1 throws.
             int cnt = CFT.ListColorFlowTableData[iChannelNum].Count - 1;
-            // This array carries four more fields after sASD (widths and Wcr/Wct) than the row
-            // AutoSaveFlow writes.
             string[] values = { CFT.ListColorFlowTableData[iChannelNum][cnt].sTime,CFT.ListColorFlowTableData[iChannelNum][cnt].sResult,
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sCIE_x, CFT.ListColorFlowTableData[iChannelNum][cnt].sCIE_y,
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sCCT, CFT.ListColorFlowTableData[iChannelNum][cnt].sFlux,
@@ -426,7 +424,7 @@ namespace MiraRel
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sPAR, CFT.ListColorFlowTableData[iChannelNum][cnt].sRB, 
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sUVPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sRedPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sGreenPPF, CFT.ListColorFlowTableData[iChannelNum][cnt].sBluePPF,
                                 CFT.ListColorFlowTableData[iChannelNum][cnt].sPhotons1,CFT.ListColorFlowTableData[iChannelNum][cnt].sPhotons2,
-                                CFT.ListColorFlowTableData[iChannelNum][cnt].sASD};
+                                CFT.ListColorFlowTableData[iChannelNum][cnt].sASD,CFT.ListColorFlowTableData[iChannelNum][cnt].sWidth90,CFT.ListColorFlowTableData[iChannelNum][cnt].sWidth13,CFT.ListColorFlowTableData[iChannelNum][cnt].sWcr,CFT.ListColorFlowTableData[iChannelNum][cnt].sWct};
                     
                     // One file per day per device serial, named yyyyMMdd_<Sn>.csv. A new day
                     // starts a new file with numbering from 1.

@@ -228,8 +228,8 @@ namespace MiraRel
             // 0.135335 is e^-2, so fWidth13 is measured at about 13.5 % of the peak.
             fWidthValue = 0.135335f;
             ClassInterface.GetCustomWaveWidth(fRealData, fStartWave, fEndWave, fWaveInterval, fWidthValue, ref fWidth13);
-            float fWcr = 0;//质心波长
-            float fWct = 0;//中心波长
+            float fWcr = 0;//中心波长
+            float fWct = 0;//波峰质心
             ClassInterface.IGetCenterAndCentroid(fRealData, fWaveInterval, fStartWave, fEndWave, ref fWcr, ref fWct);
             #endregion
             #region ------根据光色参数获取相应的色彩修正变量--- 保留原始值，用新的变量替代修正值---------

@@ -412,7 +412,7 @@ namespace MiraRel
                 SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_RefreshColorAreaValue_Text[CVAR.iLanguageMode]);
                 iChannelNum = int.Parse(toolStripComboBox6.Text.Split('-')[1]);//色彩面积
                 CVAR.swConsumeTime[2].Restart();
-                jfChartControlDLL2.iBoldPointNum = dataGridView5.Rows.Count - 1;
+                jfChartControlDLL2.iBoldPointNum = ColorAreaPointIndex(int.Parse(toolStripComboBox10.Text.Split('-')[1]), dataGridView5.Rows.Count - 1);
                 jfChartControlDLL2.RefreshCurve();
                 CVAR.swConsumeTime[2].Stop();
                 CVAR.fConsumeTime[iChannelNum, 6] = CVAR.swConsumeTime[2].Elapsed.TotalMilliseconds;

@@ -616,7 +616,8 @@ namespace MiraRel
             {
                 // The parse only validates the input. Non-numeric input is reported and replaced
                 // by the node's current text, so a bad entry falls back to the unedited value.
-                float dValue = float.Parse(cContent);
+                // Averaging and smoothing (children 4 and 5) are whole numbers, as SetSpecPar reads them.
+                float dValue = e.Node.Index >= 4 ? int.Parse(cContent) : float.Parse(cContent);
             }
             catch(Exception ex)
             {
@@ -1173,7 +1174,15 @@ namespace MiraRel
         private void toolStripButton13_Click(object sender, EventArgs e)
         {
             FormEditChronologicallyWave form = new FormEditChronologicallyWave();
-            form.ShowDialog();
+            form.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// 监控波长应用后: the time axis spans the duration, and the timing table and chart are
+        /// rebuilt from the first sample.
+        /// </summary>
+        public void ChronologicallyApply()
+        {
             jfChartControlDLL3.ButtomEnd = CVAR.iChronologicallyTotalTimeNum * 3600;
             jfChartControlDLL3.ZoomUndoButtomEnd = CVAR.iChronologicallyTotalTimeNum * 3600;
             ChronologicallyColumns();

@@ -164,8 +164,8 @@ namespace MiraRel
         }
 
         /// <summary>
-        /// 时序监控取值: while monitoring runs and its duration lasts, each test appends every checked
-        /// spectrometer's value at each of its monitored wavelengths.
+        /// 时序监控取值: while monitoring runs and its duration lasts, a test appends every checked
+        /// spectrometer's value at each of its monitored wavelengths, once per interval.
         /// </summary>
         private void ChronologicallyAdd()
         {
@@ -173,6 +173,8 @@ namespace MiraRel
             for (int i = 0; i < CVAR.fChronologicallyWaveList.Count && i < treeView1.Nodes.Count; i++)
             {
                 if (!treeView1.Nodes[i].Checked) continue;
+                // Sample k is labelled start + k × interval: the next one waits until that time.
+                if (CVAR.fChronologicallyValueList[i].Count > 0 && DateTime.Now < CVAR.tChronologicallyStartTime.AddSeconds(CVAR.iChronologicallyRefreshTimeNum * CVAR.fChronologicallyValueList[i][0].Count)) continue;
                 JFChartControlDLL.JFChartControlDLL.ClassCurve curve = jfChartControlDLL1.EditCurveList[i];
                 for (int j = 0; j < CVAR.fChronologicallyWaveList[i].Count; j++)
                 {
@@ -524,8 +526,21 @@ namespace MiraRel
             //刷新曲线绘制
             jfChartControlDLL1.RefreshCurve();
             // This marks the point of the clicked row on the second chart.
-            jfChartControlDLL2.iBoldPointNum = index1;
+            jfChartControlDLL2.iBoldPointNum = ColorAreaPointIndex(iChannelNum, index1);
             jfChartControlDLL2.RefreshCurve();
+        }
+
+        /// <summary>
+        /// 流水表第iRow行在色区图上的点: PointList holds one point per channel per test, so the
+        /// row's point is the iRow-th point of its channel.
+        /// </summary>
+        private int ColorAreaPointIndex(int iChannelNum, int iRow)
+        {
+            for (int i = 0; i < jfChartControlDLL2.PointList.Count; i++)
+            {
+                if (jfChartControlDLL2.PointList[i].iChannelNum == iChannelNum && iRow-- == 0) return i;
+            }
+            return -1;
         }
 
 

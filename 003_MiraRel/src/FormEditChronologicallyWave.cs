@@ -94,8 +94,8 @@ namespace MiraRel
         }
 
         /// <summary>
-        /// Writes the checked wavelengths into CVAR; a wavelength that stays keeps its values and a
-        /// new one starts an empty value list.
+        /// Writes the checked wavelengths into CVAR; a wavelength that stays keeps its values unless
+        /// a new one is added.
         /// </summary>
         private bool Apply()
         {
@@ -109,6 +109,7 @@ namespace MiraRel
             KeepRows();
             Form1.CVAR.iChronologicallyTotalTimeNum = iTotal;
             Form1.CVAR.iChronologicallyRefreshTimeNum = iRefresh;
+            bool bNew = false;
             for (int i = 0; i < fWaves.Length; i++)
             {
                 List<float> fOldWaves = Form1.CVAR.fChronologicallyWaveList[i];
@@ -121,12 +122,21 @@ namespace MiraRel
                     int k = fOldWaves.IndexOf(fWaves[i][j]);
                     fNewWaves.Add(fWaves[i][j]);
                     fNewValues.Add(k >= 0 ? fOldValues[k] : new List<float>());
+                    if (k < 0) bNew = true;
                 }
                 fOldWaves.Clear();
                 fOldWaves.AddRange(fNewWaves);
                 fOldValues.Clear();
                 fOldValues.AddRange(fNewValues);
             }
+            // A new wavelength has no values yet: every list starts afresh from now, so that the
+            // lists keep one length and sample k stays at start + k × interval.
+            if (bNew)
+            {
+                foreach (List<List<float>> fValues in Form1.CVAR.fChronologicallyValueList) fValues.ForEach(l => l.Clear());
+                Form1.CVAR.tChronologicallyStartTime = DateTime.Now;
+            }
+            ((Form1)this.Owner).ChronologicallyApply();
             return true;
         }
 

@@ -207,7 +207,33 @@ namespace MiraRel
         private bool Apply()
         {
             if (!bDevice) return true;
-            int iNewChannel = int.Parse(dataGridViewGeneral.Rows[iGeneralChannelRow].Cells[1].Value.ToString());
+            // 先解析所有的值：有一个不合法就提示并且不写任何值
+            int iNewChannel;
+            int[] iAdv = new int[33];
+            float[] fAdv = new float[33];
+            int[,] iNon = new int[dataGridViewNonlinear.Rows.Count, 2];
+            float[,] fNon = new float[dataGridViewNonlinear.Rows.Count, 3];
+            try
+            {
+                iNewChannel = int.Parse(dataGridViewGeneral.Rows[iGeneralChannelRow].Cells[1].Value.ToString());
+                for (int i = 0; i < 33; i++)
+                {
+                    if (advancedValues[i] == null) continue;
+                    if (i == 11 || i == 14 || i == 22) fAdv[i] = AdvancedFloat(i);
+                    else iAdv[i] = AdvancedInt(i);
+                }
+                for (int k = 0; k < dataGridViewNonlinear.Rows.Count; k++)
+                {
+                    DataGridViewCellCollection cells = dataGridViewNonlinear.Rows[k].Cells;
+                    for (int j = 0; j < 2; j++) iNon[k, j] = int.Parse(cells[j + 1].Value.ToString());
+                    for (int j = 0; j < 3; j++) fNon[k, j] = float.Parse(cells[j + 3].Value.ToString());
+                }
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(CLANG.sMessageBox_InputInvalid_Text[CVAR.iLanguageMode]);
+                return false;
+            }
             if (iNewChannel != iChannel)
             {
                 if (iNewChannel == 0)
@@ -225,19 +251,17 @@ namespace MiraRel
                 }
             }
 
-            ClassInterface.JF_USB_ACSetAutoDarkParMux(iChannel, AdvancedInt(1), AdvancedInt(2), AdvancedInt(3), AdvancedInt(4));
-            ClassInterface.JF_USB_ACSetNonLinerParMux(iChannel, AdvancedInt(6), AdvancedInt(7), AdvancedInt(8));
-            ClassInterface.JF_USB_ACSetStabilityParMux(iChannel, AdvancedInt(10), AdvancedFloat(11), AdvancedInt(12), AdvancedInt(13), AdvancedFloat(14));
-            ClassInterface.JF_USB_ACSetSmoothParMux(iChannel, AdvancedInt(16), AdvancedInt(17), AdvancedInt(18), AdvancedInt(19));
-            ClassInterface.JF_USB_ACSetCalibrationParMux(iChannel, AdvancedInt(21), AdvancedFloat(22));
-            ClassInterface.JF_USB_ACSetPixelRangeParMux(iChannel, AdvancedInt(24), AdvancedInt(25));
-            ClassInterface.JF_USB_ACSetErrorPixParMux(iChannel, AdvancedInt(27), AdvancedInt(28), AdvancedInt(29), AdvancedInt(30), AdvancedInt(31), AdvancedInt(32));
+            ClassInterface.JF_USB_ACSetAutoDarkParMux(iChannel, iAdv[1], iAdv[2], iAdv[3], iAdv[4]);
+            ClassInterface.JF_USB_ACSetNonLinerParMux(iChannel, iAdv[6], iAdv[7], iAdv[8]);
+            ClassInterface.JF_USB_ACSetStabilityParMux(iChannel, iAdv[10], fAdv[11], iAdv[12], iAdv[13], fAdv[14]);
+            ClassInterface.JF_USB_ACSetSmoothParMux(iChannel, iAdv[16], iAdv[17], iAdv[18], iAdv[19]);
+            ClassInterface.JF_USB_ACSetCalibrationParMux(iChannel, iAdv[21], fAdv[22]);
+            ClassInterface.JF_USB_ACSetPixelRangeParMux(iChannel, iAdv[24], iAdv[25]);
+            ClassInterface.JF_USB_ACSetErrorPixParMux(iChannel, iAdv[27], iAdv[28], iAdv[29], iAdv[30], iAdv[31], iAdv[32]);
 
             for (int k = 0; k < dataGridViewNonlinear.Rows.Count; k++)
             {
-                DataGridViewCellCollection cells = dataGridViewNonlinear.Rows[k].Cells;
-                ClassInterface.JF_USB_SetNonLinerCoefficientMux(iChannel, k, int.Parse(cells[1].Value.ToString()), int.Parse(cells[2].Value.ToString()),
-                    float.Parse(cells[3].Value.ToString()), float.Parse(cells[4].Value.ToString()), float.Parse(cells[5].Value.ToString()));
+                ClassInterface.JF_USB_SetNonLinerCoefficientMux(iChannel, k, iNon[k, 0], iNon[k, 1], fNon[k, 0], fNon[k, 1], fNon[k, 2]);
             }
 
             // 通道号最后设置：设置后驱动以新通道号识别该光谱仪，CVAR中的数据要到重新查找光谱仪后才更新

@@ -102,8 +102,8 @@ namespace MiraRel
                 curve.CCurveDataList.AddRange(oss.fData);
                 jfChartControlDLL1.AddCurve(curve);
                 // The curve goes in before its row: adding a row can raise CellValueChanged (Mono
-                // does), which reaches the curve by row index.
-                dataGridView1.Rows.Add(oss.sName, oss.bShow);
+                // does), which reaches the curve by row index. Each row holds its snapshot.
+                dataGridView1.Rows[dataGridView1.Rows.Add(oss.sName, oss.bShow)].Tag = oss;
                 if (fStart > oss.fStart) fStart = oss.fStart;
                 if (fEnd < oss.fEnd) fEnd = oss.fEnd;
             }
@@ -125,10 +125,10 @@ namespace MiraRel
 
         private void button2_Click(object sender, EventArgs e)
         {
-            // Rows and list items share their order; remove from the end so indices stay valid.
+            // A snapshot that another overlay window has already removed is no longer in the list.
             for (int i = dataGridView1.Rows.Count - 1; i >= 0; i--)
             {
-                if (dataGridView1.Rows[i].Selected) Form1.CVAR.listOSS.RemoveAt(i);
+                if (dataGridView1.Rows[i].Selected) Form1.CVAR.listOSS.Remove((OverlaySpecStruct)dataGridView1.Rows[i].Tag);
             }
             RefreshOverlay();
         }
@@ -148,9 +148,10 @@ namespace MiraRel
 
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex < 0 || e.ColumnIndex != Column2.Index) return;
-            Form1.CVAR.listOSS[e.RowIndex].bShow = (bool)dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-            jfChartControlDLL1.EditCurveList[e.RowIndex].ShowCurve = Form1.CVAR.listOSS[e.RowIndex].bShow;
+            if (e.RowIndex < 0 || e.ColumnIndex != Column2.Index || dataGridView1.Rows[e.RowIndex].Tag == null) return;
+            OverlaySpecStruct oss = (OverlaySpecStruct)dataGridView1.Rows[e.RowIndex].Tag;
+            oss.bShow = (bool)dataGridView1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            jfChartControlDLL1.EditCurveList[e.RowIndex].ShowCurve = oss.bShow;
             jfChartControlDLL1.RefreshCurve();
         }
 
@@ -163,7 +164,7 @@ namespace MiraRel
                 return;
             }
             Form1.CVAR.listOSS.Clear();
-            Form1.OverlayForm = null;
+            if (Form1.OverlayForm == this) Form1.OverlayForm = null;
         }
     }
 }

@@ -152,7 +152,8 @@ namespace MiraRel
         {
             DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
             cell.Items.AddRange(sItems);
-            AddRow(sName, cell, sItems[iIndex], o => { int i = Array.IndexOf(sItems, o); return () => set(i); });
+            // A text that matches no item (the editor can leave the cell blank) keeps the index.
+            AddRow(sName, cell, sItems[iIndex], o => { int i = Array.IndexOf(sItems, o); if (i < 0) i = iIndex; return () => set(i); });
         }
 
         // Axis accuracy is kept as a number format ("0", "0.0", "0.00", ...) and shown as its

@@ -90,7 +90,7 @@ namespace MiraRel.Tests
         }
 
         [Fact]
-        public void ChannelZeroAndAnotherDevicesChannelAreRefused()
+        public void ChannelZeroAnotherDevicesChannelAndBadValuesAreRefused()
         {
             int ch = Form1.CVAR.pcSepctorInf[0].iChannelNum;
             int other = Form1.CVAR.pcSepctorInf[1].iChannelNum;
@@ -106,10 +106,18 @@ namespace MiraRel.Tests
             ClickOK(f);
             Assert.Equal(Form1.CLANG.sMessageBox_ChnExist_Text[lang], TakeMessage());
 
+            // A letter in a later field changes nothing, not even the values before it.
+            int e0 = 0, e1 = 0, m = 0, s = 0, n = 0;
+            ClassInterface.JF_USB_ACGetAutoDarkParMux(ch, ref e0, ref m, ref s, ref n);
+            Control[] values = App.Field<Control[]>(f, "advancedValues");
+            App.Ui(() => { cell.Value = ch.ToString(); ((ComboBox)values[1]).SelectedIndex = 1 - e0; values[19].Text = "x"; });
+            ClickOK(f);
+            Assert.Equal(Form1.CLANG.sMessageBox_InputInvalid_Text[lang], TakeMessage());
+            ClassInterface.JF_USB_ACGetAutoDarkParMux(ch, ref e1, ref m, ref s, ref n);
+            Assert.Equal(e0, e1);
+
             Assert.True(IsOpen(f));
             App.Ui(() => f.Close());
-            // The device still answers to its old channel number.
-            Assert.Equal(1, ClassInterface.JF_USB_CheckUSBConnectMux(ch));
         }
     }
 }

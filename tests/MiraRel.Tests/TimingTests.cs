@@ -15,7 +15,7 @@ namespace MiraRel.Tests
             App.Call("原始光谱ToolStripMenuItem_Click");
             App.Ui(() =>
             {
-                var editor = new FormEditChronologicallyWave();
+                var editor = new FormEditChronologicallyWave { Owner = App.Form };
                 foreach (string sWave in new[] { "450", "550" })
                 {
                     App.Field<TextBox>(editor, "textBox1").Text = sWave;
@@ -24,7 +24,6 @@ namespace MiraRel.Tests
                 App.Click(editor, "button4_Click");
             });
             Assert.Equal(new List<float> { 450, 550 }, Form1.CVAR.fChronologicallyWaveList[0]);
-            App.Call("ChronologicallyColumns");
             App.Call("toolStripButton11_Click");
             try
             {
