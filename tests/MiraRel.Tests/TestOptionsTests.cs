@@ -117,6 +117,8 @@ namespace MiraRel.Tests
                     ValueCell(f, CLANG.sFormTestOptions_DataMode_Text).Value = CLANG.sFormTestOptions_Absolute_Text[L];
                     ValueCell(f, CLANG.sFormTestOptions_AutoSaveData_Text).Value = true;
                     ValueCell(f, CLANG.sFormTestOptions_Calculate_Text).Value = L == 0 ? "辐射照度(mw/cm²)" : "Irradiance(mw/cm²)";
+                    // A combo editor left blank keeps its option.
+                    ValueCell(f, CLANG.sFormTestOptions_SaveMode_Text).Value = "";
                     Ctl<Button>(f, "button1").PerformClick();
                 });
 
