@@ -130,19 +130,7 @@ namespace MiraRel
                 }
                 else
                 {
-                    StreamWriter sW = new StreamWriter(Application.StartupPath + "\\Config\\FeatureSet.cfg", false, Encoding.UTF8);
-                    sW.WriteLine("EnableFindPeak" + ":" + CVAR.bFeatureTableFindPeak);
-                    sW.WriteLine("EnableFindValley" + ":" + CVAR.bFeatureTableFindValley);
-                    sW.WriteLine("BaseLimit" + ":" + CVAR.fFeatureTableBaseLimit);
-                    sW.WriteLine("SlopeK" + ":" + CVAR.fFeatureTableSlopeK);
-                    sW.WriteLine("StartWave" + ":" + CVAR.fFeatureTableStartWave);
-                    sW.WriteLine("EndWave" + ":" + CVAR.fFeatureTableEndWave);
-                    for (int i = 0; i < CVAR.bFeatureTableColParShow.Length; i++)
-                    {
-                        sW.WriteLine("ColParShow" + "_" + i + ":" + CVAR.bFeatureTableColParShow[i]);
-                    }
-                    sW.Close();
-                    sW.Dispose();
+                    SaveFeatureSet();
                 }
                 // The peak table is refreshed after either reading or writing defaults. It is
                 // skipped if an exception occurs first.

@@ -1124,6 +1124,42 @@ namespace MiraRel
             }
         }
 
+        /// <summary>
+        /// 特征参数: Config\FeatureSet.cfg in the format ReadFile reads.
+        /// </summary>
+        private void SaveFeatureSet()
+        {
+            StreamWriter sW = new StreamWriter(Application.StartupPath + "\\Config\\FeatureSet.cfg", false, Encoding.UTF8);
+            sW.WriteLine("EnableFindPeak" + ":" + CVAR.bFeatureTableFindPeak);
+            sW.WriteLine("EnableFindValley" + ":" + CVAR.bFeatureTableFindValley);
+            sW.WriteLine("BaseLimit" + ":" + CVAR.fFeatureTableBaseLimit);
+            sW.WriteLine("SlopeK" + ":" + CVAR.fFeatureTableSlopeK);
+            sW.WriteLine("KeepCount" + ":" + CVAR.iFeatureTableKeepCount);
+            sW.WriteLine("StartWave" + ":" + CVAR.fFeatureTableStartWave);
+            sW.WriteLine("EndWave" + ":" + CVAR.fFeatureTableEndWave);
+            for (int i = 0; i < CVAR.bFeatureTableColParShow.Length; i++)
+            {
+                sW.WriteLine("ColParShow" + "_" + i + ":" + CVAR.bFeatureTableColParShow[i]);
+            }
+            sW.Close();
+            sW.Dispose();
+        }
+
+        /// <summary>
+        /// Apply and OK of FormFeaturePar: the parameters in CVAR are saved, the columns follow
+        /// them and the present curve is searched again, as after a test.
+        /// </summary>
+        public void ApplyFeaturePar()
+        {
+            SaveFeatureSet();
+            RefreshPeakTable();
+            // Without a spectrometer the channel list is empty and there is no curve to search.
+            if (toolStripComboBox1.SelectedIndex < 0) return;
+            int iChannelNum = int.Parse(toolStripComboBox1.Text.Split('-')[1]);
+            if (CVAR.bEnableGraphCombined) AllChannelFeature();
+            else ChannelFeature(iChannelNum);
+        }
+
         private void SetProcBarPos(int iMax, int ipos)
         {
             if (InvokeRequired)

@@ -544,6 +544,16 @@ namespace MiraRel
         }
 
         /// <summary>
+        /// 特征参数 (also the menu 功能 › 特征参数)
+        /// </summary>
+        private void toolStripButton28_Click(object sender, EventArgs e)
+        {
+            // The dialog's Apply refreshes the feature table through its owner.
+            FormFeaturePar form = new FormFeaturePar();
+            form.ShowDialog(this);
+        }
+
+        /// <summary>
         /// Rebuilds the peak and valley table from the CVAR feature lists. Every list must hold at
         /// least iFeatureTableCount entries.
         /// </summary>

@@ -785,6 +785,7 @@ namespace MiraRel
             // 
             this.特征参数FToolStripMenuItem.Name = "特征参数FToolStripMenuItem";
             this.特征参数FToolStripMenuItem.Text = "特征参数(&F)...";
+            this.特征参数FToolStripMenuItem.Click += new System.EventHandler(this.toolStripButton28_Click);
             // 
             // 组合通道BToolStripMenuItem
             // 
@@ -1868,6 +1869,7 @@ namespace MiraRel
             // 
             this.toolStripButton28.Name = "toolStripButton28";
             this.toolStripButton28.Text = "特征参数";
+            this.toolStripButton28.Click += new System.EventHandler(this.toolStripButton28_Click);
             // 
             // toolStripButton34
             // 
