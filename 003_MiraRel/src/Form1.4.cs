@@ -272,6 +272,14 @@ namespace MiraRel
                 }));
             }
         }
+
+        /// <summary>
+        /// 特征表导出到Excel
+        /// </summary>
+        private void toolStripButton35_Click(object sender, EventArgs e)
+        {
+            SaveTableCsv(dataGridView1, null);
+        }
       
         /// <summary> 当前通道光谱数据
         /// </summary>
@@ -295,6 +303,14 @@ namespace MiraRel
             {
                 Update_bRefresh_Text(iDataTableChannelNum, fDataTableStartWave, fDataTableWaveInterval, iDataTableDataCount);
             }));           
+        }
+
+        /// <summary>
+        /// 光谱表编辑并导出到Excel
+        /// </summary>
+        private void toolStripButton9_Click(object sender, EventArgs e)
+        {
+            SaveTableCsv(dataGridView2, CLANG.sSaveLog_ExportSpectrumTableToExcel_Text[CVAR.iLanguageMode]);
         }
         /// <summary> 当前通道参数数据
         /// </summary>

@@ -157,6 +157,14 @@ namespace MiraRel
             SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_StopTiming_Text[CVAR.iLanguageMode]);
         }
 
+        /// <summary>
+        /// 时序表导出到Excel
+        /// </summary>
+        private void toolStripButton23_Click(object sender, EventArgs e)
+        {
+            SaveTableCsv(dataGridView4, CLANG.sSaveLog_ExportTimingTableToExcel_Text[CVAR.iLanguageMode]);
+        }
+
         private void toolStripComboBox5_SelectedIndexChanged(object sender, EventArgs e)
         {
             ChronologicallyColumns();
@@ -308,34 +316,43 @@ namespace MiraRel
         /// <param name="e"></param>
         private void toolStripButton33_Click(object sender, EventArgs e)
         {
+            SaveTableCsv(dataGridView5, CLANG.sSaveLog_ExportFlowTableToExcel_Text[CVAR.iLanguageMode]);
+        }
+
+        /// <summary>
+        /// 表格导出: the table's visible columns, after a 序号 column, to a CSV file chosen in a
+        /// SaveFileDialog; sLogText (none for null) is logged with the file name.
+        /// </summary>
+        private void SaveTableCsv(DataGridView dgv, string sLogText)
+        {
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "csv file|.csv";
             if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // The export is logged before the file is opened, so the entry exists even if
                 // writing fails.
-                SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_ExportFlowTableToExcel_Text[CVAR.iLanguageMode] + "(" + saveFileDialog1.FileName + ")");
+                if (sLogText != null) SaveLog(CVAR.sLogPath, true, sLogText + "(" + saveFileDialog1.FileName + ")");
                 StreamWriter sw1 = new StreamWriter(saveFileDialog1.FileName, false, Encoding.UTF8);
                 String a1 = "序号";
                 String b = "";
-                for (int j = 0; j < dataGridView5.Columns.Count; j++)
+                for (int j = 0; j < dgv.Columns.Count; j++)
                 {
                     // Only visible columns are written, and the row loop uses the same filter so
                     // the fields line up with the header.
-                    if (dataGridView5.Columns[j].Visible == true) a1 = a1 + "," + dataGridView5.Columns[j].HeaderText;
+                    if (dgv.Columns[j].Visible == true) a1 = a1 + "," + dgv.Columns[j].HeaderText;
                 }
                 sw1.WriteLine(a1);
-                for (int j = 0; j < dataGridView5.Rows.Count; j++)
+                for (int j = 0; j < dgv.Rows.Count; j++)
                 {
                     b = (j+1).ToString();
-                    for (int k = 0; k < dataGridView5.Columns.Count; k++)
+                    for (int k = 0; k < dgv.Columns.Count; k++)
                     {
-                        if (dataGridView5.Columns[k].Visible == true)
+                        if (dgv.Columns[k].Visible == true)
                         {
                             // Null and empty cells both give an empty field.
-                            if (dataGridView5[k, j].Value == null) b = b + ",";
-                            else if (dataGridView5[k, j].Value.ToString() == "") b = b + ",";
-                            else b = b + "," + dataGridView5[k, j].Value.ToString();
+                            if (dgv[k, j].Value == null) b = b + ",";
+                            else if (dgv[k, j].Value.ToString() == "") b = b + ",";
+                            else b = b + "," + dgv[k, j].Value.ToString();
                         }
                     }
                     sw1.WriteLine(b);

@@ -1766,6 +1766,7 @@ namespace MiraRel
             // 
             this.toolStripButton9.Name = "toolStripButton9";
             this.toolStripButton9.Text = "编辑并导出到Excel";
+            this.toolStripButton9.Click += new System.EventHandler(this.toolStripButton9_Click);
             // 
             // dataGridView2
             // 
@@ -1878,6 +1879,7 @@ namespace MiraRel
             // 
             this.toolStripButton35.Name = "toolStripButton35";
             this.toolStripButton35.Text = "导出到Excel";
+            this.toolStripButton35.Click += new System.EventHandler(this.toolStripButton35_Click);
             // 
             // dataGridView1
             // 
@@ -2099,6 +2101,7 @@ namespace MiraRel
             // 
             this.toolStripButton23.Name = "toolStripButton23";
             this.toolStripButton23.Text = "导出到Excel";
+            this.toolStripButton23.Click += new System.EventHandler(this.toolStripButton23_Click);
             // 
             // dataGridView4
             // 

@@ -1,0 +1,52 @@
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using MiraRel;
+using Xunit;
+
+namespace MiraRel.Tests
+{
+    /// <summary>
+    /// The pane toolbars: a table export.
+    /// </summary>
+    [Collection("App")]
+    public class ToolbarTests
+    {
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        [Fact]
+        public void SpectrumTableExportWritesTheTableAsShown()
+        {
+            App.SingleTest();
+            string path = Path.Combine(Path.GetTempPath(), "ToolbarTests_spectrum.csv");
+            File.Delete(path);
+            // The user types the name in the save dialog and presses Save.
+            Task tUser = Task.Run(() =>
+            {
+                FileDialog fd = null;
+                App.WaitFor(() => (fd = App.Ui(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible)
+                    .Select(f => f.GetType().GetField("owner", Any)?.GetValue(f)).OfType<FileDialog>().FirstOrDefault())) != null);
+                App.Ui(() =>
+                {
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(fd)).Text = path;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(fd)).PerformClick();
+                });
+            });
+            App.Call("toolStripButton9_Click");
+            tUser.Wait();
+
+            DataGridView dgv = App.Field<DataGridView>("dataGridView2");
+            string[] shown = App.Ui(() => new[] { "序号," + string.Join(",", dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText)) }
+                .Concat(dgv.Rows.Cast<DataGridViewRow>().Select(r => (r.Index + 1) + "," + string.Join(",", r.Cells.Cast<DataGridViewCell>().Where(c => c.OwningColumn.Visible).Select(c => c.Value))))
+                .ToArray());
+            Assert.NotEqual("", App.Ui(() => dgv[1, 0].Value.ToString()));
+            Assert.Equal(shown, File.ReadAllLines(path, Encoding.UTF8));
+            string sLog = Form1.CLANG.sSaveLog_ExportSpectrumTableToExcel_Text[Form1.CVAR.iLanguageMode] + "(" + path + ")";
+            lock (Form1.CVAR.LogList) Assert.Contains(Form1.CVAR.LogList, s => s.EndsWith(sLog));
+            File.Delete(path);
+        }
+    }
+}
