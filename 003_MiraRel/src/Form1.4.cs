@@ -274,6 +274,23 @@ namespace MiraRel
         }
 
         /// <summary>
+        /// 寻峰谷: the feature table from the present curve of the channel in toolStripComboBox1, or
+        /// of every channel in the combined graph; a test runs it too while CVAR.bFeatureRefresh is set.
+        /// </summary>
+        private void toolStripButton34_Click(object sender, EventArgs e)
+        {
+            SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_RefreshFeatureTable_Text[CVAR.iLanguageMode]);
+            // The combo text is expected as "name-N", and the part after the first '-' is the
+            // channel number; for example, "CH-2" gives 2.
+            int iChannelNum = int.Parse(toolStripComboBox1.Text.Split('-')[1]);
+            CVAR.swConsumeTime[5].Restart();
+            if (CVAR.bEnableGraphCombined) AllChannelFeature();
+            else ChannelFeature(iChannelNum);
+            CVAR.swConsumeTime[5].Stop();
+            CVAR.fConsumeTime[iChannelNum, 2] = CVAR.swConsumeTime[5].Elapsed.TotalMilliseconds;
+        }
+
+        /// <summary>
         /// 特征表导出到Excel
         /// </summary>
         private void toolStripButton35_Click(object sender, EventArgs e)

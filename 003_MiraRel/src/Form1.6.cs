@@ -367,18 +367,7 @@ namespace MiraRel
             CVAR.fConsumeTime[0, 1] = CVAR.swConsumeTime[4].Elapsed.TotalMilliseconds;
 
             //更新定性表位置
-            if (CVAR.bFeatureRefresh)
-            {
-                SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_RefreshFeatureTable_Text[CVAR.iLanguageMode]);
-                // The combo text is expected as "name-N", and the part after the first '-' is the
-                // channel number; for example, "CH-2" gives 2.
-                int iChannelNum = int.Parse(toolStripComboBox1.Text.Split('-')[1]);
-                CVAR.swConsumeTime[5].Restart();
-                if (CVAR.bEnableGraphCombined) AllChannelFeature();
-                else ChannelFeature(iChannelNum);
-                CVAR.swConsumeTime[5].Stop();
-                CVAR.fConsumeTime[iChannelNum, 2] = CVAR.swConsumeTime[5].Elapsed.TotalMilliseconds;
-            }
+            if (CVAR.bFeatureRefresh) toolStripButton34_Click(null, null);
             //更新数据表
             if (CVAR.bSpecDataRefresh)
             {

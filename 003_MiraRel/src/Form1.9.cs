@@ -158,6 +158,14 @@ namespace MiraRel
         }
 
         /// <summary>
+        /// 时序表定位到最后: the last written row becomes current, so it is in view.
+        /// </summary>
+        private void toolStripButton22_Click(object sender, EventArgs e)
+        {
+            if (CVAR.iChronologicallyTableIndex > 0) dataGridView4.CurrentCell = dataGridView4[ChronologicallyColumnTime.Name, CVAR.iChronologicallyTableIndex - 1];
+        }
+
+        /// <summary>
         /// 时序表导出到Excel
         /// </summary>
         private void toolStripButton23_Click(object sender, EventArgs e)

@@ -1874,6 +1874,7 @@ namespace MiraRel
             // 
             this.toolStripButton34.Name = "toolStripButton34";
             this.toolStripButton34.Text = "寻峰谷";
+            this.toolStripButton34.Click += new System.EventHandler(this.toolStripButton34_Click);
             // 
             // toolStripButton35
             // 
@@ -2096,6 +2097,7 @@ namespace MiraRel
             // 
             this.toolStripButton22.Name = "toolStripButton22";
             this.toolStripButton22.Text = "定位到最后";
+            this.toolStripButton22.Click += new System.EventHandler(this.toolStripButton22_Click);
             // 
             // toolStripButton23
             // 
