@@ -497,6 +497,36 @@ namespace MiraRel
         }
 
         /// <summary>
+        /// 色区图通道: only the points of the chosen channel are drawn.
+        /// </summary>
+        private void toolStripComboBox6_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            jfChartControlDLL2.iShowPointNum = int.Parse(toolStripComboBox6.Text.Split('-')[1]);
+            jfChartControlDLL2.RefreshCurve();
+        }
+
+        /// <summary>
+        /// 色区图显示所有通道点
+        /// </summary>
+        private void toolStripButton26_Click(object sender, EventArgs e)
+        {
+            jfChartControlDLL2.iShowPointNum = 0;
+            jfChartControlDLL2.RefreshCurve();
+        }
+
+        /// <summary>
+        /// 色区图清空
+        /// </summary>
+        private void toolStripButton27_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(CLANG.sMessageBox_ClearXYPoint_Text[CVAR.iLanguageMode], CLANG.sMessageBox_Information_Text[CVAR.iLanguageMode], MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.OK)
+            {
+                jfChartControlDLL2.PointList.Clear();
+                jfChartControlDLL2.RefreshCurve();
+            }
+        }
+
+        /// <summary>
         /// 关闭色度表图显示
         /// </summary>
         /// <param name="sender"></param>

@@ -1650,6 +1650,7 @@ namespace MiraRel
             this.toolStripComboBox6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.toolStripComboBox6.Name = "toolStripComboBox6";
             this.toolStripComboBox6.Size = new System.Drawing.Size(100, 25);
+            this.toolStripComboBox6.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBox6_SelectedIndexChanged);
             // 
             // toolStripSeparator11
             // 
@@ -1659,6 +1660,7 @@ namespace MiraRel
             // 
             this.toolStripButton26.Name = "toolStripButton26";
             this.toolStripButton26.Text = "显示所有通道点";
+            this.toolStripButton26.Click += new System.EventHandler(this.toolStripButton26_Click);
             // 
             // toolStripSeparator12
             // 
@@ -1668,6 +1670,7 @@ namespace MiraRel
             // 
             this.toolStripButton27.Name = "toolStripButton27";
             this.toolStripButton27.Text = "清空";
+            this.toolStripButton27.Click += new System.EventHandler(this.toolStripButton27_Click);
             // 
             // jfChartControlDLL2
             // 

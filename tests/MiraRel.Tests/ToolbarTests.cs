@@ -6,11 +6,12 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using MiraRel;
 using Xunit;
+using Chart = JFChartControlDLL.JFChartControlDLL;
 
 namespace MiraRel.Tests
 {
     /// <summary>
-    /// The pane toolbars: a table export.
+    /// The pane toolbars: a table export, and the colour-area chart's channel, show-all and clear.
     /// </summary>
     [Collection("App")]
     public class ToolbarTests
@@ -47,6 +48,52 @@ namespace MiraRel.Tests
             string sLog = Form1.CLANG.sSaveLog_ExportSpectrumTableToExcel_Text[Form1.CVAR.iLanguageMode] + "(" + path + ")";
             lock (Form1.CVAR.LogList) Assert.Contains(Form1.CVAR.LogList, s => s.EndsWith(sLog));
             File.Delete(path);
+        }
+
+        [Fact]
+        public void ColourAreaChannelShowsItsPointsAndClearAsksFirst()
+        {
+            Chart chart = App.Field<Chart>("jfChartControlDLL2");
+            ToolStripComboBox cb = App.Field<ToolStripComboBox>("toolStripComboBox6");
+            var kept = App.Ui(() => chart.PointList.ToList());
+            int iShow = chart.iShowPointNum;
+            int iSelected = App.Ui(() => cb.SelectedIndex);
+            App.Call("真实光谱ToolStripMenuItem_Click");
+            try
+            {
+                App.SingleTest();
+                int n = App.Ui(() => chart.PointList.Count);
+                Assert.NotEqual(0, n);
+                App.Ui(() => cb.SelectedIndex = 1);
+                Assert.Equal(Form1.CVAR.pcSepctorInf[1].iChannelNum, chart.iShowPointNum);
+                App.Call("toolStripButton26_Click");
+                Assert.Equal(0, chart.iShowPointNum);
+
+                // Cancel keeps the points, OK removes them.
+                foreach (DialogResult r in new[] { DialogResult.Cancel, DialogResult.OK })
+                {
+                    Task tUser = Task.Run(() =>
+                    {
+                        Form m = null;
+                        App.WaitFor(() => (m = App.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox")))) != null);
+                        App.Ui(() => { m.DialogResult = r; });
+                    });
+                    App.Call("toolStripButton27_Click");
+                    tUser.Wait();
+                    Assert.Equal(r == DialogResult.OK ? 0 : n, App.Ui(() => chart.PointList.Count));
+                }
+            }
+            finally
+            {
+                App.Ui(() =>
+                {
+                    cb.SelectedIndex = iSelected;
+                    chart.iShowPointNum = iShow;
+                    chart.PointList.Clear();
+                    chart.PointList.AddRange(kept);
+                });
+                App.Call("原始光谱ToolStripMenuItem_Click");
+            }
         }
     }
 }
