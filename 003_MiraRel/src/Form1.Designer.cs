@@ -1651,6 +1651,7 @@ namespace MiraRel
             this.toolStripComboBox6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.toolStripComboBox6.Name = "toolStripComboBox6";
             this.toolStripComboBox6.Size = new System.Drawing.Size(100, 25);
+            this.toolStripComboBox6.SelectedIndexChanged += new System.EventHandler(this.toolStripComboBox6_SelectedIndexChanged);
             // 
             // toolStripSeparator11
             // 
@@ -1660,6 +1661,7 @@ namespace MiraRel
             // 
             this.toolStripButton26.Name = "toolStripButton26";
             this.toolStripButton26.Text = "显示所有通道点";
+            this.toolStripButton26.Click += new System.EventHandler(this.toolStripButton26_Click);
             // 
             // toolStripSeparator12
             // 
@@ -1669,6 +1671,7 @@ namespace MiraRel
             // 
             this.toolStripButton27.Name = "toolStripButton27";
             this.toolStripButton27.Text = "清空";
+            this.toolStripButton27.Click += new System.EventHandler(this.toolStripButton27_Click);
             // 
             // jfChartControlDLL2
             // 
@@ -1767,6 +1770,7 @@ namespace MiraRel
             // 
             this.toolStripButton9.Name = "toolStripButton9";
             this.toolStripButton9.Text = "编辑并导出到Excel";
+            this.toolStripButton9.Click += new System.EventHandler(this.toolStripButton9_Click);
             // 
             // dataGridView2
             // 
@@ -1875,11 +1879,13 @@ namespace MiraRel
             // 
             this.toolStripButton34.Name = "toolStripButton34";
             this.toolStripButton34.Text = "寻峰谷";
+            this.toolStripButton34.Click += new System.EventHandler(this.toolStripButton34_Click);
             // 
             // toolStripButton35
             // 
             this.toolStripButton35.Name = "toolStripButton35";
             this.toolStripButton35.Text = "导出到Excel";
+            this.toolStripButton35.Click += new System.EventHandler(this.toolStripButton35_Click);
             // 
             // dataGridView1
             // 
@@ -2096,11 +2102,13 @@ namespace MiraRel
             // 
             this.toolStripButton22.Name = "toolStripButton22";
             this.toolStripButton22.Text = "定位到最后";
+            this.toolStripButton22.Click += new System.EventHandler(this.toolStripButton22_Click);
             // 
             // toolStripButton23
             // 
             this.toolStripButton23.Name = "toolStripButton23";
             this.toolStripButton23.Text = "导出到Excel";
+            this.toolStripButton23.Click += new System.EventHandler(this.toolStripButton23_Click);
             // 
             // dataGridView4
             // 
