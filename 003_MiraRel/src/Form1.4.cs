@@ -279,6 +279,8 @@ namespace MiraRel
         /// </summary>
         private void toolStripButton34_Click(object sender, EventArgs e)
         {
+            // Without a spectrometer the channel list is empty and there is no curve to search.
+            if (toolStripComboBox1.SelectedIndex < 0) return;
             SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_RefreshFeatureTable_Text[CVAR.iLanguageMode]);
             // The combo text is expected as "name-N", and the part after the first '-' is the
             // channel number; for example, "CH-2" gives 2.

@@ -1154,11 +1154,7 @@ namespace MiraRel
         {
             SaveFeatureSet();
             RefreshPeakTable();
-            // Without a spectrometer the channel list is empty and there is no curve to search.
-            if (toolStripComboBox1.SelectedIndex < 0) return;
-            int iChannelNum = int.Parse(toolStripComboBox1.Text.Split('-')[1]);
-            if (CVAR.bEnableGraphCombined) AllChannelFeature();
-            else ChannelFeature(iChannelNum);
+            toolStripButton34_Click(null, null);
         }
 
         private void SetProcBarPos(int iMax, int ipos)
