@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -55,9 +57,55 @@ namespace MiraRel.Tests
         public static T Field<T>(object form, string name) =>
             (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
 
-        /// <summary>Runs an event handler of a dialog, on the calling thread.</summary>
-        public static void Click(object form, string handler) =>
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        /// <summary>Runs an event handler of a dialog (or, given its arguments, any method), on the calling thread.</summary>
+        public static void Click(object form, string handler, params object[] args) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+
+        /// <summary>A mouse click on a control, through its own OnClick (PerformClick skips one on a hidden tab page).</summary>
+        public static void Click(Control c) =>
+            Ui(() => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty }));
+
+        /// <summary>
+        /// Runs a handler on the UI thread, answering the windows it opens as a user would: a file
+        /// dialog gets the path and Open/Save, a message box OK, any other window goes to other
+        /// (or is closed). Returns the texts of the message boxes.
+        /// </summary>
+        public static List<string> Answer(Action handler, string path = null, Action<Form> other = null)
+        {
+            const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+            var texts = new List<string>();
+            var seen = new HashSet<Form>(Ui(() => Application.OpenForms.Cast<Form>().ToArray()));
+            bool done = false;
+            var t = new Thread(() =>
+            {
+                while (!done)
+                {
+                    Thread.Sleep(200);
+                    Ui(() =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && seen.Add(x)).ToArray())
+                        {
+                            if (f.GetType().GetField("owner", Any)?.GetValue(f) is FileDialog fd)
+                            {
+                                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(fd)).Text = path;
+                                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(fd)).PerformClick();
+                            }
+                            else if (f.GetType().Name == "MessageBoxForm")
+                            {
+                                texts.Add(Field<string>(f, "msgbox_text"));
+                                f.DialogResult = DialogResult.OK;
+                            }
+                            else (other ?? (x => x.Close()))(f);
+                        }
+                    });
+                }
+            });
+            t.IsBackground = true;
+            t.Start();
+            try { Ui(handler); }
+            finally { done = true; t.Join(); }
+            return texts;
+        }
 
         /// <summary>A single test from the toolbar, waited for until its threads end.</summary>
         public static void SingleTest()

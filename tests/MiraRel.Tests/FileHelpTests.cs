@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -13,12 +12,6 @@ namespace MiraRel.Tests
     [Collection("App")]
     public class FileHelpTests
     {
-        private static object Dlg(Form f, string name, params object[] args) =>
-            f.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, args);
-
-        private static T DlgField<T>(Form f, string name) =>
-            (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-
         private static bool Near(float a, float b) => Math.Abs(a - b) <= 1e-5f * Math.Max(1f, Math.Abs(a));
 
         /// <summary>
@@ -46,13 +39,13 @@ namespace MiraRel.Tests
             App.Ui(() =>
             {
                 f.Show();
-                Dlg(f, "LoadFile", sta);
-                ComboBox cb = DlgField<ComboBox>(f, "comboBox1");
-                DataGridView dgv = DlgField<DataGridView>(f, "dataGridView1");
+                App.Click(f, "LoadFile", sta);
+                ComboBox cb = App.Field<ComboBox>(f, "comboBox1");
+                DataGridView dgv = App.Field<DataGridView>(f, "dataGridView1");
                 Assert.Equal(Form1.CVAR.iSpectorCount, cb.Items.Count);
                 Assert.Equal(Form1.CLANG.sContainer_ListChannel_Text[lang] + ch, cb.Text);
                 Assert.Equal(rows.Count, dgv.Rows.Count);
-                Dlg(f, "ExportFile", csv);
+                App.Click(f, "ExportFile", csv);
                 f.Close();
             });
 
@@ -118,5 +111,6 @@ namespace MiraRel.Tests
             Assert.Contains(e + "2", Shown());
             Assert.Contains(t, Shown());
         }
+
     }
 }

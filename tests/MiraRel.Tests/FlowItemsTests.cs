@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using MiraRel;
@@ -16,12 +15,6 @@ namespace MiraRel.Tests
     [Collection("App")]
     public class FlowItemsTests
     {
-        static T Get<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-
-        static void Click(object o, string handler) =>
-            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
-
         static string Cfg(string name) => Path.Combine(Application.StartupPath, "Config", name);
 
         /// <summary>Opens FormItemCor as toolStripButton40_Click does, on channel 1.</summary>
@@ -31,7 +24,7 @@ namespace MiraRel.Tests
             return App.Ui(() =>
             {
                 FormItemCor f = App.Form.OwnedForms.OfType<FormItemCor>().Last();
-                Get<ComboBox>(f, "comboBox1").SelectedIndex = 0;
+                App.Field<ComboBox>(f, "comboBox1").SelectedIndex = 0;
                 return f;
             });
         }
@@ -53,11 +46,11 @@ namespace MiraRel.Tests
                     App.Ui(() =>
                     {
                         FormItemOptions f = Application.OpenForms.OfType<FormItemOptions>().First();
-                        Click(f, "button4_Click");                      // Main items
-                        Get<ListBox>(f, "listBox1").SelectedIndex = 7;   // CIE_u
-                        Click(f, "button1_Click");                      // Add
-                        Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value = "3"; // x: 3 places
-                        Click(f, "button5_Click");                      // OK
+                        App.Click(f, "button4_Click");                      // Main items
+                        App.Field<ListBox>(f, "listBox1").SelectedIndex = 7;   // CIE_u
+                        App.Click(f, "button1_Click");                      // Add
+                        App.Field<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value = "3"; // x: 3 places
+                        App.Click(f, "button5_Click");                      // OK
                     });
                 });
                 App.Call("toolStripButton32_Click");
@@ -98,10 +91,10 @@ namespace MiraRel.Tests
             {
                 App.Ui(() =>
                 {
-                    DataGridView dgv = Get<DataGridView>(f, "dataGridView1");
+                    DataGridView dgv = App.Field<DataGridView>(f, "dataGridView1");
                     dgv.Rows[3].Cells[1].Value = "2";   // Flux A
                     dgv.Rows[3].Cells[2].Value = "1";   // Flux B
-                    Click(f, "button4_Click");          // Apply
+                    App.Click(f, "button4_Click");      // Apply
                 });
                 App.Call("Test", true, 1);
                 float fRaw = LastFlux(1);
@@ -136,9 +129,9 @@ namespace MiraRel.Tests
             {
                 App.Ui(() =>
                 {
-                    Get<DataGridView>(f, "dataGridView1").Rows[3].Cells[3].Value = "200";  // Flux Std
-                    Click(f, "button3_Click");          // Auto correction
-                    Click(f, "button4_Click");          // Apply
+                    App.Field<DataGridView>(f, "dataGridView1").Rows[3].Cells[3].Value = "200";  // Flux Std
+                    App.Click(f, "button3_Click");      // Auto correction
+                    App.Click(f, "button4_Click");      // Apply
                 });
                 App.Call("Test", false, 0);
                 Assert.Equal(200, LastFlux(1), 0.05);
@@ -163,7 +156,7 @@ namespace MiraRel.Tests
             FormItemCor f = OpenItemCor();
             try
             {
-                App.Ui(() => Click(f, "button4_Click"));    // Apply writes every channel
+                App.Ui(() => App.Click(f, "button4_Click"));    // Apply writes every channel
                 Form1.CVAR.cColorCor[iLast] = new ColorItemCor();
                 App.Ui(() => App.Form.ReadFile());
                 Assert.Equal(new float[] { 3, 0.5f }, Form1.CVAR.cColorCor[iLast].fFluxAB);

@@ -24,26 +24,7 @@ namespace MiraRel.Tests
             return f;
         }
 
-        private static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
-
         private static bool IsOpen(Form f) => App.Ui(() => Application.OpenForms.Cast<Form>().Contains(f));
-
-        // Clicks OK without waiting, so that a message box it shows can be read and closed.
-        private static void ClickOK(Form f)
-        {
-            MethodInfo m = typeof(FormInstrumentProperties).GetMethod("buttonOK_Click", Any);
-            App.Form.BeginInvoke(new Action(() => m.Invoke(f, new object[] { null, EventArgs.Empty })));
-        }
-
-        // Waits for a message box, closes it and returns its text (Mono's MessageBoxForm).
-        private static string TakeMessage()
-        {
-            Form box = null;
-            App.WaitFor(() => (box = App.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm"))) != null);
-            string text = App.Ui(() => Get<string>(box, "msgbox_text"));
-            App.Ui(() => box.Close());
-            return text;
-        }
 
         [Fact]
         public void AdvancedValuesReachTheDriverAndComeBack()
@@ -57,13 +38,13 @@ namespace MiraRel.Tests
             try
             {
                 FormInstrumentProperties f = Open(0);
-                Control[] values = Get<Control[]>(f, "advancedValues");
+                Control[] values = App.Field<Control[]>(f, "advancedValues");
                 App.Ui(() =>
                 {
                     ((ComboBox)values[1]).SelectedIndex = newEnable;   // Automatic zero / Status
                     values[19].Text = newNum.ToString();               // Smoothing function / Result smooth number
                 });
-                ClickOK(f);
+                App.Answer(() => App.Click(f, "buttonOK_Click"));
                 App.WaitFor(() => !IsOpen(f));
 
                 int e = 0, m = 0, s = 0, n = 0;
@@ -75,7 +56,7 @@ namespace MiraRel.Tests
                 FormInstrumentProperties g = Open(0);
                 App.Ui(() =>
                 {
-                    Control[] shown = Get<Control[]>(g, "advancedValues");
+                    Control[] shown = App.Field<Control[]>(g, "advancedValues");
                     Assert.Equal(newEnable, ((ComboBox)shown[1]).SelectedIndex);
                     Assert.Equal(newNum.ToString(), shown[19].Text);
                     g.Close();
@@ -96,15 +77,13 @@ namespace MiraRel.Tests
             int other = Form1.CVAR.pcSepctorInf[1].iChannelNum;
             int lang = Form1.CVAR.iLanguageMode;
             FormInstrumentProperties f = Open(0);
-            DataGridViewCell cell = App.Ui(() => Get<DataGridView>(f, "dataGridViewGeneral").Rows[0].Cells[1]);
+            DataGridViewCell cell = App.Ui(() => App.Field<DataGridView>(f, "dataGridViewGeneral").Rows[0].Cells[1]);
 
             App.Ui(() => cell.Value = "0");
-            ClickOK(f);
-            Assert.Equal(Form1.CLANG.sMessageBox_ChnNotZero_Text[lang], TakeMessage());
+            Assert.Equal(new[] { Form1.CLANG.sMessageBox_ChnNotZero_Text[lang] }, App.Answer(() => App.Click(f, "buttonOK_Click")));
 
             App.Ui(() => cell.Value = other.ToString());
-            ClickOK(f);
-            Assert.Equal(Form1.CLANG.sMessageBox_ChnExist_Text[lang], TakeMessage());
+            Assert.Equal(new[] { Form1.CLANG.sMessageBox_ChnExist_Text[lang] }, App.Answer(() => App.Click(f, "buttonOK_Click")));
 
             Assert.True(IsOpen(f));
             App.Ui(() => f.Close());

@@ -14,19 +14,6 @@ namespace MiraRel.Tests
     [Collection("App")]
     public class OverlayCombTests
     {
-        /// <summary>Runs a, answering OK to the message box it shows on the UI thread.</summary>
-        static void AnswerOk(Action a)
-        {
-            Task tUser = Task.Run(() =>
-            {
-                Form m = null;
-                App.WaitFor(() => (m = App.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox")))) != null);
-                App.Ui(() => { m.DialogResult = DialogResult.OK; });
-            });
-            App.Ui(a);
-            tUser.Wait();
-        }
-
         static float[] Row(int iChannelNum, int n) =>
             Enumerable.Range(0, n).Select(j => Form1.CVAR.fSpectroData[iChannelNum, j]).ToArray();
 
@@ -76,14 +63,14 @@ namespace MiraRel.Tests
             Assert.Equal(f1, chart.EditCurveList[1].CCurveDataList);
 
             // Closing clears the snapshots; the next window opens empty.
-            AnswerOk(() => f.Close());
+            App.Answer(() => f.Close());
             Assert.True(f.IsDisposed);
             Assert.Null(Form1.OverlayForm);
             Assert.Empty(Form1.CVAR.listOSS);
             App.Call("叠加光谱OToolStripMenuItem_Click");
             f = Form1.OverlayForm;
             Assert.Equal(0, App.Ui(() => App.Field<DataGridView>(f, "dataGridView1").Rows.Count));
-            AnswerOk(() => f.Close());
+            App.Answer(() => f.Close());
         }
 
         [Fact]

@@ -38,11 +38,8 @@ namespace MiraRel.Tests
 
         private static FieldInfo Var(string name) => typeof(ClassVar).GetField(name);
 
-        private static T Ctl<T>(Form f, string name) =>
-            (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-
         private static DataGridViewCell ValueCell(FormTestOptions f, string[] label) =>
-            Ctl<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>()
+            App.Field<DataGridView>(f, "dataGridView1").Rows.Cast<DataGridViewRow>()
                 .First(r => (string)r.Cells[0].Value == label[Form1.CVAR.iLanguageMode]).Cells[1];
 
         /// <summary>
@@ -82,7 +79,7 @@ namespace MiraRel.Tests
                 foreach (var kv in old) Var(kv.Key).SetValue(Form1.CVAR, kv.Value);
                 Form1.CLANG.sFormTestOptions_RpName_Text[0] = oldRp[0];
                 Form1.CLANG.sFormTestOptions_RpName_Text[1] = oldRp[1];
-                Ctl<Button>(f, "button2").PerformClick();
+                App.Field<Button>(f, "button2").PerformClick();
             });
             if (oldCfg == null) File.Delete(CfgPath);
             else File.WriteAllText(CfgPath, oldCfg);
@@ -117,7 +114,7 @@ namespace MiraRel.Tests
                     ValueCell(f, CLANG.sFormTestOptions_DataMode_Text).Value = CLANG.sFormTestOptions_Absolute_Text[L];
                     ValueCell(f, CLANG.sFormTestOptions_AutoSaveData_Text).Value = true;
                     ValueCell(f, CLANG.sFormTestOptions_Calculate_Text).Value = L == 0 ? "辐射照度(mw/cm²)" : "Irradiance(mw/cm²)";
-                    Ctl<Button>(f, "button1").PerformClick();
+                    App.Field<Button>(f, "button1").PerformClick();
                 });
 
                 var expected = new Dictionary<string, object>(Values)
@@ -192,9 +189,9 @@ namespace MiraRel.Tests
                     box.Close();
                 };
                 t.Start();
-                Ctl<Button>(f, "button1").PerformClick();
+                App.Field<Button>(f, "button1").PerformClick();
                 stillOpen = f.Visible;
-                Ctl<Button>(f, "button2").PerformClick();
+                App.Field<Button>(f, "button2").PerformClick();
             });
 
             Assert.Equal(CLANG.sMessageBox_InputInvalid_Text[L], shown);

@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,53 +13,9 @@ namespace MiraRel.Tests
     [Collection("App")]
     public class TriggerProcessTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        private static T DlgField<T>(Form f, string name) => (T)f.GetType().GetField(name, Any).GetValue(f);
-
-        private static void Dlg(Form f, string name) => f.GetType().GetMethod(name, Any).Invoke(f, new object[] { null, EventArgs.Empty });
-
-        /// <summary>A mouse click on a control, through its own OnClick.</summary>
-        private static void Click(Control c) =>
-            App.Ui(() => typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty }));
-
         private static int LogCount(string text)
         {
             lock (Form1.CVAR.LogList) return Form1.CVAR.LogList.Count(s => s.EndsWith(text));
-        }
-
-        /// <summary>
-        /// Runs a Form1 handler that shows a file dialog and answers the dialog with the given path,
-        /// as a user typing the name and pressing Open/Save.
-        /// </summary>
-        private static void CallWithFileDialog(Action handler, string path)
-        {
-            var t = new Thread(() =>
-            {
-                bool done = false;
-                while (!done)
-                {
-                    Thread.Sleep(200);
-                    done = App.Ui(() =>
-                    {
-                        foreach (Form f in Application.OpenForms)
-                        {
-                            FieldInfo owner = f.GetType().GetField("owner", Any);
-                            if (f.Visible && owner != null && owner.GetValue(f) is FileDialog fd)
-                            {
-                                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(fd)).Text = path;
-                                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(fd)).PerformClick();
-                                return true;
-                            }
-                        }
-                        return false;
-                    });
-                }
-            });
-            t.IsBackground = true;
-            t.Start();
-            App.Ui(handler);
-            t.Join(10000);
         }
 
         /// <summary>
@@ -80,7 +35,7 @@ namespace MiraRel.Tests
             FormGPIOControl g = App.Ui(() => App.Form.OwnedForms.OfType<FormGPIOControl>().Last());
             try
             {
-                Click(DlgField<RadioButton>(g, "radioButton2"));
+                App.Click(App.Field<RadioButton>(g, "radioButton2"));
                 Assert.Equal(1, Form1.CVAR.iExternalTriggerMode);
 
                 int soft0 = LogCount(soft), finish0 = LogCount(finish);
@@ -88,20 +43,20 @@ namespace MiraRel.Tests
                 Thread.Sleep(1500);
                 Assert.Equal(finish0, LogCount(finish));
 
-                Click(DlgField<Button>(g, "button2"));
+                App.Click(App.Field<Button>(g, "button2"));
                 App.WaitFor(() => !Form1.CVAR.bExternalSoftTriggerSignal && LogCount(finish) > finish0);
                 Thread.Sleep(1500);
                 Assert.Equal(soft0 + 1, LogCount(soft));
                 Assert.Equal(finish0 + 1, LogCount(finish));
 
-                Click(DlgField<RadioButton>(g, "radioButton3"));
+                App.Click(App.Field<RadioButton>(g, "radioButton3"));
                 Assert.Equal(2, Form1.CVAR.iExternalTriggerMode);
                 int hard0 = LogCount(hard);
                 App.WaitFor(() => LogCount(hard) >= hard0 + 2 && LogCount(finish) >= finish0 + 3);
             }
             finally
             {
-                Click(DlgField<RadioButton>(g, "radioButton1"));
+                App.Click(App.Field<RadioButton>(g, "radioButton1"));
                 App.Call("toolStripButton7_Click");
                 App.WaitFor(() => Form1.CVAR.iTestState == 0 && !App.Field<Thread>("threadTest").IsAlive, 60000);
                 App.Ui(() => g.Close());
@@ -123,28 +78,28 @@ namespace MiraRel.Tests
             if (File.Exists(path)) File.Delete(path);
 
             FormProcessControl p = App.Ui(() => new FormProcessControl());
-            ListBox items = DlgField<ListBox>(p, "listBox1");
-            ListBox steps = DlgField<ListBox>(p, "listBox2");
-            ComboBox channel = DlgField<ComboBox>(p, "comboBox1");
-            Action<int> add = i => { items.SelectedIndex = i; Dlg(p, "listBox1_DoubleClick"); };
+            ListBox items = App.Field<ListBox>(p, "listBox1");
+            ListBox steps = App.Field<ListBox>(p, "listBox2");
+            ComboBox channel = App.Field<ComboBox>(p, "comboBox1");
+            Action<int> add = i => { items.SelectedIndex = i; App.Click(p, "listBox1_DoubleClick"); };
             App.Ui(() =>
             {
                 p.Show();
                 channel.SelectedIndex = 0;
                 add(0);
-                DlgField<NumericUpDown>(p, "numericUpDown1").Value = 1;
+                App.Field<NumericUpDown>(p, "numericUpDown1").Value = 1;
                 add(1);
-                NumericUpDown delay = DlgField<NumericUpDown>(p, "numericUpDown2");
+                NumericUpDown delay = App.Field<NumericUpDown>(p, "numericUpDown2");
                 delay.Value = 1;
                 delay.Text = "one";
-                DlgField<ComboBox>(p, "comboBox2").Text = "s";
+                App.Field<ComboBox>(p, "comboBox2").Text = "s";
                 add(3);
                 add(4);
                 channel.SelectedIndex = 1;
                 add(0);
                 add(4);
             });
-            CallWithFileDialog(() => Dlg(p, "toolStripMenuItem2_Click"), path);
+            App.Answer(() => App.Click(p, "toolStripMenuItem2_Click"), path);
             string[] lines = App.Ui(() => steps.Items.Cast<string>().ToArray());
             App.Ui(() => p.Close());
 
@@ -154,7 +109,7 @@ namespace MiraRel.Tests
             Assert.Equal(16, file.Length);
             Assert.Equal(lines, file.Take(6));
 
-            CallWithFileDialog(() => App.Call("toolStripButton38_Click"), path);
+            App.Answer(() => App.Call("toolStripButton38_Click"), path);
             Assert.Equal(path, Form1.CVAR.sProcessPath);
             Assert.Equal(Form1.CLANG.sStatusStrip_ProcessPath_Text[lang] + path, App.Ui(() => App.Field<ToolStripStatusLabel>("toolStripStatusLabel2").Text));
 
@@ -176,8 +131,8 @@ namespace MiraRel.Tests
 
             App.Call("gPIO控制GToolStripMenuItem_Click");
             FormGPIOControl g = App.Ui(() => App.Form.OwnedForms.OfType<FormGPIOControl>().Last());
-            App.Ui(() => DlgField<Button>(g, "button1").PerformClick());
-            string state = App.Ui(() => DlgField<TextBox>(g, "textBox1").Text);
+            App.Ui(() => App.Field<Button>(g, "button1").PerformClick());
+            string state = App.Ui(() => App.Field<TextBox>(g, "textBox1").Text);
             App.Ui(() => g.Close());
             Assert.Equal('1', state[state.Length - 2]);
         }
