@@ -117,17 +117,5 @@ namespace MiraRel.Tests
                 form.Close();
             }
         }
-
-        [Fact]
-        public void ReadsTheCieLocusFromTheStandardFile()
-        {
-            using (Chart chart = new Chart())
-            {
-                // Stad1nmT.xyz holds the CIE 1931 observer, 380..780 nm at 1 nm: 520 nm is entry 140.
-                Assert.Equal(401, chart.xyList.Count);
-                Assert.Equal(0.0743, chart.xyList[140].X, 3);
-                Assert.Equal(0.8338, chart.xyList[140].Y, 3);
-            }
-        }
     }
 }

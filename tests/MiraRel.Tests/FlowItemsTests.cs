@@ -83,8 +83,11 @@ namespace MiraRel.Tests
         public void ItemCorApplyCorrectsColourMeasurementAndIsReadBack()
         {
             int iOldMode = Form1.CVAR.iSpectroTestMode;
-            ColorItemCor cOld = Form1.CVAR.cColorCor[1];
+            int iLast = Form1.CVAR.SpectroMaxCounts() - 1;
+            ColorItemCor cOld = Form1.CVAR.cColorCor[1], cOldLast = Form1.CVAR.cColorCor[iLast];
             Form1.CVAR.cColorCor[1] = new ColorItemCor();
+            Form1.CVAR.cColorCor[iLast] = new ColorItemCor();
+            Form1.CVAR.cColorCor[iLast].fFluxAB = new float[] { 3, 0.5f };
             Form1.CVAR.iSpectroTestMode = 1;
             FormItemCor f = OpenItemCor();
             try
@@ -101,16 +104,19 @@ namespace MiraRel.Tests
                 App.Call("Test", false, 0);
                 Assert.Equal(fRaw * 2 + 1, LastFlux(1), 0.05);
 
-                // Restart: ReadFile gives the channel's factors back.
+                // Restart: ReadFile gives every channel's factors back, the last one too.
                 Form1.CVAR.cColorCor[1] = new ColorItemCor();
+                Form1.CVAR.cColorCor[iLast] = new ColorItemCor();
                 App.Ui(() => App.Form.ReadFile());
                 Assert.Equal(new float[] { 2, 1 }, Form1.CVAR.cColorCor[1].fFluxAB);
+                Assert.Equal(new float[] { 3, 0.5f }, Form1.CVAR.cColorCor[iLast].fFluxAB);
             }
             finally
             {
                 App.Ui(() => f.Close());
                 File.Delete(Cfg("ItemCor.cfg"));
                 Form1.CVAR.cColorCor[1] = cOld;
+                Form1.CVAR.cColorCor[iLast] = cOldLast;
                 Form1.CVAR.iSpectroTestMode = iOldMode;
             }
         }
@@ -143,29 +149,6 @@ namespace MiraRel.Tests
                 File.Delete(Cfg("ItemCor.cfg"));
                 Form1.CVAR.cColorCor[1] = cOld;
                 Form1.CVAR.iSpectroTestMode = iOldMode;
-            }
-        }
-
-        [Fact]
-        public void ReadFileKeepsTheLastChannelOfItemCor()
-        {
-            int iLast = Form1.CVAR.SpectroMaxCounts() - 1;
-            ColorItemCor cOld = Form1.CVAR.cColorCor[iLast];
-            Form1.CVAR.cColorCor[iLast] = new ColorItemCor();
-            Form1.CVAR.cColorCor[iLast].fFluxAB = new float[] { 3, 0.5f };
-            FormItemCor f = OpenItemCor();
-            try
-            {
-                App.Ui(() => App.Click(f, "button4_Click"));    // Apply writes every channel
-                Form1.CVAR.cColorCor[iLast] = new ColorItemCor();
-                App.Ui(() => App.Form.ReadFile());
-                Assert.Equal(new float[] { 3, 0.5f }, Form1.CVAR.cColorCor[iLast].fFluxAB);
-            }
-            finally
-            {
-                App.Ui(() => f.Close());
-                File.Delete(Cfg("ItemCor.cfg"));
-                Form1.CVAR.cColorCor[iLast] = cOld;
             }
         }
     }
