@@ -57,16 +57,30 @@ namespace MiraRel.Tests
         }
 
         [Fact]
-        public void DarkAndReferenceThenTransmittanceIsFull()
+        public void DarkAndReferenceThenTransmittanceFollowsTheIntegrationTime()
         {
-            App.Call("透射光谱ToolStripMenuItem_Click");
-            App.Call("toolStripButton4_Click");
-            App.Call("toolStripButton5_Click");
-            Assert.InRange(Form1.CVAR.fSpectroPixelDataZero[1, 1000], 700, 900);
-            Assert.True(Form1.CVAR.fSpectroPixelDataBase[1, 1000] > 2000);
-            App.SingleTest();
-            float[] t = Curve(0);
-            Assert.InRange(t[t.Length / 2], 99, 101);
+            TreeNode node = App.Ui(() => App.Field<TreeView>("treeView1").Nodes[0].Nodes[3]);
+            string sText = App.Ui(() => node.Text);
+            Action<string> time = s => { App.Ui(() => node.Text = sText.Split(':')[0] + ":" + s); App.Call("SetSpecPar", 0); };
+            try
+            {
+                App.Call("透射光谱ToolStripMenuItem_Click");
+                time("20");
+                Form1.CVAR.fSpectroPixelDataZero[1, 1000] = Form1.CVAR.fSpectroPixelDataBase[1, 1000] = 0;
+                App.Call("toolStripButton4_Click");
+                App.Call("toolStripButton5_Click");
+                Assert.InRange(Form1.CVAR.fSpectroPixelDataZero[1, 1000], 700, 900);
+                Assert.True(Form1.CVAR.fSpectroPixelDataBase[1, 1000] > 2000);
+                // Half the reference's integration time: the lamp less its dark gives half.
+                time("10");
+                App.SingleTest();
+                float[] t = Curve(0);
+                Assert.InRange(t[t.Length / 2], 49, 51);
+            }
+            finally
+            {
+                time(sText.Split(':')[1]);
+            }
         }
 
         [Fact]
@@ -119,10 +133,23 @@ namespace MiraRel.Tests
         [Fact]
         public void SpectralCalibrationWritesWhatTheDriverReturns()
         {
-            App.Call("光谱定标CToolStripMenuItem_Click");
-            string[] lines = File.ReadAllLines(Path.Combine(Application.StartupPath, "Config", "SpecCal.cfg"));
-            Assert.StartsWith("CalParSpectro_0:", lines[0]);
-            Assert.Equal(6, lines[0].Split(':')[1].Split(',').Length);
+            string sPath = Path.Combine(Application.StartupPath, "Config", "SpecCal.cfg");
+            byte[] bOld = File.ReadAllBytes(sPath);
+            int ch = Form1.CVAR.pcSepctorInf[0].iChannelNum;
+            SPECTRO_CALPAR old = new SPECTRO_CALPAR();
+            ClassInterface.JF_USB_GetParFromCalSpecForm(ch, ref old);
+            SPECTRO_CALPAR cal = new SPECTRO_CALPAR { fCalStartWave = 400, fCalEndWave = 700, fCalStdCCT = 2856, fCalStdFlux = 99, fCalCCDTime = 7, iCalSampleCount = 4 };
+            ClassInterface.JF_USB_SetParToCalSpecForm(ch, cal);
+            try
+            {
+                App.Call("光谱定标CToolStripMenuItem_Click");
+                Assert.Equal("CalParSpectro_0:7,4,2856,99,400,700", File.ReadAllLines(sPath)[0]);
+            }
+            finally
+            {
+                ClassInterface.JF_USB_SetParToCalSpecForm(ch, old);
+                File.WriteAllBytes(sPath, bOld);
+            }
         }
 
         [Fact]
