@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -6,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using MiraRel;
 using Xunit;
+using Chart = JFChartControlDLL.JFChartControlDLL;
 
 namespace MiraRel.Tests
 {
@@ -112,5 +114,99 @@ namespace MiraRel.Tests
             Assert.Contains(t, Shown());
         }
 
+        /// <summary>File › New after a colour test: spectrogram, colour table and flow table are empty.</summary>
+        [Fact]
+        public void NewClearsSpectrogramAndTables()
+        {
+            App.Call("真实光谱ToolStripMenuItem_Click");
+            App.SingleTest();
+            App.Call("新建NToolStripMenuItem_Click");
+            Assert.Equal(0, App.Ui(() => App.Field<Chart>("jfChartControlDLL1").EditCurveList[0].CCurveDataList.Max()));
+            Assert.Equal("", App.Ui(() => App.Field<DataGridView>("dataGridView3")["ColorParTableColumnValue", 1].Value));
+            Assert.Equal(0, App.Ui(() => App.Field<DataGridView>("dataGridView5").Rows.Count));
+        }
+
+        /// <summary>File › Export spectrum data writes each checked device's wavelengths and values, and says so.</summary>
+        [Fact]
+        public void ExportSpectrumDataWritesTheSpectra()
+        {
+            string csv = Path.Combine(Path.GetTempPath(), "filehelp_spec.csv");
+            File.Delete(csv);
+            App.SingleTest();
+            Assert.Equal(new[] { Form1.CLANG.sMessageBox_SaveSucc_Text[Form1.CVAR.iLanguageMode] }, App.Answer(() => App.Call("光谱数据导出到ExcelEToolStripMenuItem_Click"), csv));
+            string row = string.Concat(Form1.CVAR.pcSepctorInf.Take(Form1.CVAR.iSpectorCount).Select(p => (int)p.fWaveRange[0] + "," + Form1.CVAR.fSpectroData[p.iChannelNum, 0] + ",,"));
+            Assert.Equal(row, File.ReadAllLines(csv)[10]);
+        }
+
+        /// <summary>File › Export graph saves the spectrogram as drawn, its curves included, and says so.</summary>
+        [Fact]
+        public void ExportGraphSavesTheSpectrogram()
+        {
+            string png = Path.Combine(Path.GetTempPath(), "filehelp_spec.png");
+            File.Delete(png);
+            App.SingleTest();
+            Assert.Equal(new[] { Form1.CLANG.sMessageBox_SaveSucc_Text[Form1.CVAR.iLanguageMode] }, App.Answer(() => App.Call("导出光谱图PToolStripMenuItem_Click"), png));
+            Chart chart = App.Field<Chart>("jfChartControlDLL1");
+            int argb = chart.EditCurveList[0].CCurveColor.ToArgb();
+            using (Bitmap bmp = new Bitmap(png))
+            {
+                Assert.Equal(App.Ui(() => chart.Size), bmp.Size);
+                Assert.Contains(Enumerable.Range(0, bmp.Width * bmp.Height), i => bmp.GetPixel(i % bmp.Width, i / bmp.Width).ToArgb() == argb);
+            }
+        }
+
+        /// <summary>
+        /// Help › About shows name, version and company; the manual and remote-help items, with
+        /// neither beside the program, say they are missing.
+        /// </summary>
+        [Fact]
+        public void AboutAndHelpMessages()
+        {
+            int lang = Form1.CVAR.iLanguageMode;
+            string[] shown = null;
+            App.Answer(() => App.Call("关于AToolStripMenuItem_Click"), other: f =>
+            {
+                shown = new[] { f.Text, App.Field<Label>(f, "label1").Text, App.Field<Label>(f, "label2").Text };
+                App.Click(f, "button1_Click");
+            });
+            Assert.Equal(new[] { Form1.CLANG.sFormAbout_Title_Text[lang], Form1.CLANG.sSoftName[lang] + Form1.CVAR.sVer, Form1.CLANG.sSoftCompany[lang] }, shown);
+            Assert.Equal(new[] { Form1.CLANG.sMessageBox_NotFindManual_Text[lang] }, App.Answer(() => App.Call("用户手册MToolStripMenuItem_Click")));
+            Assert.Equal(new[] { Form1.CLANG.sMessageBox_NotFindRemoteTool_Text[lang] }, App.Answer(() => App.Call("远程协助RToolStripMenuItem_Click")));
+        }
+
+        /// <summary>
+        /// The log pane's Clear, once confirmed, empties the list and the log; Export then writes
+        /// the entries shown since.
+        /// </summary>
+        [Fact]
+        public void LogClearThenExport()
+        {
+            int lang = Form1.CVAR.iLanguageMode;
+            string txt = Path.Combine(Path.GetTempPath(), "filehelp_log.txt");
+            File.Delete(txt);
+            ListBox lb = App.Field<ListBox>("listBox1");
+            App.Call("toolStripMenuItem3_Click");
+            object[] oldItems = App.Ui(() => lb.Items.Cast<object>().ToArray());
+            string[] oldLog;
+            lock (Form1.CVAR.LogList) oldLog = Form1.CVAR.LogList.ToArray();
+            try
+            {
+                Assert.Equal(new[] { Form1.CLANG.sMessageBox_SureClearLog_Text[lang] }, App.Answer(() => App.Call("清空记录ToolStripMenuItem_Click")));
+                Assert.Equal(0, App.Ui(() => lb.Items.Count));
+                lock (Form1.CVAR.LogList) Assert.Empty(Form1.CVAR.LogList);
+                App.Call("SaveLog", "", false, "log export test");
+                App.Answer(() => App.Call("导出记录ToolStripMenuItem_Click"), txt);
+                Assert.Equal(new[] { "log export test" }, File.ReadAllLines(txt));
+            }
+            finally
+            {
+                lock (Form1.CVAR.LogList)
+                {
+                    Form1.CVAR.LogList.Clear();
+                    Form1.CVAR.LogList.AddRange(oldLog);
+                }
+                App.Ui(() => { lb.Items.Clear(); lb.Items.AddRange(oldItems); });
+            }
+        }
     }
 }
