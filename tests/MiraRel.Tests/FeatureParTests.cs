@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using MiraRel;
 using Xunit;
@@ -30,25 +29,18 @@ namespace MiraRel.Tests
 
                 // The user opens 功能 › 特征参数, lowers baseline and slope, shows the value and
                 // centre-wave columns only, and presses OK.
-                Task tUser = Task.Run(() =>
+                App.Answer(() => App.Field<ToolStripMenuItem>("特征参数FToolStripMenuItem").PerformClick(), other: f =>
                 {
-                    FormFeaturePar f = null;
-                    App.WaitFor(() => (f = App.Ui(() => Application.OpenForms.OfType<FormFeaturePar>().FirstOrDefault())) != null);
-                    App.Ui(() =>
-                    {
-                        App.Field<TextBox>(f, "textBox1").Text = "380";
-                        App.Field<TextBox>(f, "textBox2").Text = "780";
-                        App.Field<CheckBox>(f, "checkBox1").Checked = true;
-                        App.Field<CheckBox>(f, "checkBox2").Checked = false;
-                        App.Field<TextBox>(f, "textBox3").Text = "5";
-                        App.Field<TextBox>(f, "textBox4").Text = "0.01";
-                        App.Field<TextBox>(f, "textBox5").Text = "4";
-                        for (int i = 3; i <= 9; i++) App.Field<CheckBox>(f, "checkBox" + i).Checked = i == 4 || i == 9;
-                        App.Field<Button>(f, "button3").PerformClick();
-                    });
+                    App.Field<TextBox>(f, "textBox1").Text = "380";
+                    App.Field<TextBox>(f, "textBox2").Text = "780";
+                    App.Field<CheckBox>(f, "checkBox1").Checked = true;
+                    App.Field<CheckBox>(f, "checkBox2").Checked = false;
+                    App.Field<TextBox>(f, "textBox3").Text = "5";
+                    App.Field<TextBox>(f, "textBox4").Text = "0.01";
+                    App.Field<TextBox>(f, "textBox5").Text = "4";
+                    for (int i = 3; i <= 9; i++) App.Field<CheckBox>(f, "checkBox" + i).Checked = i == 4 || i == 9;
+                    App.Field<Button>(f, "button3").PerformClick();
                 });
-                App.Ui(() => App.Field<ToolStripMenuItem>("特征参数FToolStripMenuItem").PerformClick());
-                tUser.Wait();
 
                 string[] expected = { "EnableFindPeak:True", "EnableFindValley:False", "BaseLimit:5", "SlopeK:0.01", "KeepCount:4", "StartWave:380", "EndWave:780" };
                 expected = expected.Concat(Enumerable.Range(0, 10).Select(i => "ColParShow_" + i + ":" + (i == 1 || i == 6))).ToArray();

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using MiraRel;
@@ -16,12 +15,6 @@ namespace MiraRel.Tests
     [Collection("App")]
     public class FlowItemsTests
     {
-        static T Get<T>(object o, string name) =>
-            (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
-
-        static void Click(object o, string handler) =>
-            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { null, EventArgs.Empty });
-
         static string Cfg(string name) => Path.Combine(Application.StartupPath, "Config", name);
 
         /// <summary>Opens FormItemCor as toolStripButton40_Click does, on channel 1.</summary>
@@ -31,7 +24,7 @@ namespace MiraRel.Tests
             return App.Ui(() =>
             {
                 FormItemCor f = App.Form.OwnedForms.OfType<FormItemCor>().Last();
-                Get<ComboBox>(f, "comboBox1").SelectedIndex = 0;
+                App.Field<ComboBox>(f, "comboBox1").SelectedIndex = 0;
                 return f;
             });
         }
@@ -53,11 +46,11 @@ namespace MiraRel.Tests
                     App.Ui(() =>
                     {
                         FormItemOptions f = Application.OpenForms.OfType<FormItemOptions>().First();
-                        Click(f, "button4_Click");                      // Main items
-                        Get<ListBox>(f, "listBox1").SelectedIndex = 7;   // CIE_u
-                        Click(f, "button1_Click");                      // Add
-                        Get<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value = "3"; // x: 3 places
-                        Click(f, "button5_Click");                      // OK
+                        App.Click(f, "button4_Click");                      // Main items
+                        App.Field<ListBox>(f, "listBox1").SelectedIndex = 7;   // CIE_u
+                        App.Click(f, "button1_Click");                      // Add
+                        App.Field<DataGridView>(f, "dataGridView1").Rows[0].Cells[1].Value = "3"; // x: 3 places
+                        App.Click(f, "button5_Click");                      // OK
                     });
                 });
                 App.Call("toolStripButton32_Click");
@@ -90,34 +83,40 @@ namespace MiraRel.Tests
         public void ItemCorApplyCorrectsColourMeasurementAndIsReadBack()
         {
             int iOldMode = Form1.CVAR.iSpectroTestMode;
-            ColorItemCor cOld = Form1.CVAR.cColorCor[1];
+            int iLast = Form1.CVAR.SpectroMaxCounts() - 1;
+            ColorItemCor cOld = Form1.CVAR.cColorCor[1], cOldLast = Form1.CVAR.cColorCor[iLast];
             Form1.CVAR.cColorCor[1] = new ColorItemCor();
+            Form1.CVAR.cColorCor[iLast] = new ColorItemCor();
+            Form1.CVAR.cColorCor[iLast].fFluxAB = new float[] { 3, 0.5f };
             Form1.CVAR.iSpectroTestMode = 1;
             FormItemCor f = OpenItemCor();
             try
             {
                 App.Ui(() =>
                 {
-                    DataGridView dgv = Get<DataGridView>(f, "dataGridView1");
+                    DataGridView dgv = App.Field<DataGridView>(f, "dataGridView1");
                     dgv.Rows[3].Cells[1].Value = "2";   // Flux A
                     dgv.Rows[3].Cells[2].Value = "1";   // Flux B
-                    Click(f, "button4_Click");          // Apply
+                    App.Click(f, "button4_Click");      // Apply
                 });
                 App.Call("Test", true, 1);
                 float fRaw = LastFlux(1);
                 App.Call("Test", false, 0);
                 Assert.Equal(fRaw * 2 + 1, LastFlux(1), 0.05);
 
-                // Restart: ReadFile gives the channel's factors back.
+                // Restart: ReadFile gives every channel's factors back, the last one too.
                 Form1.CVAR.cColorCor[1] = new ColorItemCor();
+                Form1.CVAR.cColorCor[iLast] = new ColorItemCor();
                 App.Ui(() => App.Form.ReadFile());
                 Assert.Equal(new float[] { 2, 1 }, Form1.CVAR.cColorCor[1].fFluxAB);
+                Assert.Equal(new float[] { 3, 0.5f }, Form1.CVAR.cColorCor[iLast].fFluxAB);
             }
             finally
             {
                 App.Ui(() => f.Close());
                 File.Delete(Cfg("ItemCor.cfg"));
                 Form1.CVAR.cColorCor[1] = cOld;
+                Form1.CVAR.cColorCor[iLast] = cOldLast;
                 Form1.CVAR.iSpectroTestMode = iOldMode;
             }
         }
@@ -136,9 +135,9 @@ namespace MiraRel.Tests
             {
                 App.Ui(() =>
                 {
-                    Get<DataGridView>(f, "dataGridView1").Rows[3].Cells[3].Value = "200";  // Flux Std
-                    Click(f, "button3_Click");          // Auto correction
-                    Click(f, "button4_Click");          // Apply
+                    App.Field<DataGridView>(f, "dataGridView1").Rows[3].Cells[3].Value = "200";  // Flux Std
+                    App.Click(f, "button3_Click");      // Auto correction
+                    App.Click(f, "button4_Click");      // Apply
                 });
                 App.Call("Test", false, 0);
                 Assert.Equal(200, LastFlux(1), 0.05);
@@ -150,29 +149,6 @@ namespace MiraRel.Tests
                 File.Delete(Cfg("ItemCor.cfg"));
                 Form1.CVAR.cColorCor[1] = cOld;
                 Form1.CVAR.iSpectroTestMode = iOldMode;
-            }
-        }
-
-        [Fact]
-        public void ReadFileKeepsTheLastChannelOfItemCor()
-        {
-            int iLast = Form1.CVAR.SpectroMaxCounts() - 1;
-            ColorItemCor cOld = Form1.CVAR.cColorCor[iLast];
-            Form1.CVAR.cColorCor[iLast] = new ColorItemCor();
-            Form1.CVAR.cColorCor[iLast].fFluxAB = new float[] { 3, 0.5f };
-            FormItemCor f = OpenItemCor();
-            try
-            {
-                App.Ui(() => Click(f, "button4_Click"));    // Apply writes every channel
-                Form1.CVAR.cColorCor[iLast] = new ColorItemCor();
-                App.Ui(() => App.Form.ReadFile());
-                Assert.Equal(new float[] { 3, 0.5f }, Form1.CVAR.cColorCor[iLast].fFluxAB);
-            }
-            finally
-            {
-                App.Ui(() => f.Close());
-                File.Delete(Cfg("ItemCor.cfg"));
-                Form1.CVAR.cColorCor[iLast] = cOld;
             }
         }
     }

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -16,28 +15,13 @@ namespace MiraRel.Tests
     [Collection("App")]
     public class ToolbarTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
         [Fact]
         public void SpectrumTableExportWritesTheTableAsShown()
         {
             App.SingleTest();
             string path = Path.Combine(Path.GetTempPath(), "ToolbarTests_spectrum.csv");
             File.Delete(path);
-            // The user types the name in the save dialog and presses Save.
-            Task tUser = Task.Run(() =>
-            {
-                FileDialog fd = null;
-                App.WaitFor(() => (fd = App.Ui(() => Application.OpenForms.Cast<Form>().Where(f => f.Visible)
-                    .Select(f => f.GetType().GetField("owner", Any)?.GetValue(f)).OfType<FileDialog>().FirstOrDefault())) != null);
-                App.Ui(() =>
-                {
-                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(fd)).Text = path;
-                    ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(fd)).PerformClick();
-                });
-            });
-            App.Call("toolStripButton9_Click");
-            tUser.Wait();
+            App.Answer(() => App.Call("toolStripButton9_Click"), path);
 
             DataGridView dgv = App.Field<DataGridView>("dataGridView2");
             string[] shown = App.Ui(() => new[] { "序号," + string.Join(",", dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText)) }
@@ -70,18 +54,17 @@ namespace MiraRel.Tests
                 Assert.Equal(0, chart.iShowPointNum);
 
                 // Cancel keeps the points, OK removes them.
-                foreach (DialogResult r in new[] { DialogResult.Cancel, DialogResult.OK })
+                Task tUser = Task.Run(() =>
                 {
-                    Task tUser = Task.Run(() =>
-                    {
-                        Form m = null;
-                        App.WaitFor(() => (m = App.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox")))) != null);
-                        App.Ui(() => { m.DialogResult = r; });
-                    });
-                    App.Call("toolStripButton27_Click");
-                    tUser.Wait();
-                    Assert.Equal(r == DialogResult.OK ? 0 : n, App.Ui(() => chart.PointList.Count));
-                }
+                    Form m = null;
+                    App.WaitFor(() => (m = App.Ui(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"))) != null);
+                    App.Ui(() => { m.DialogResult = DialogResult.Cancel; });
+                });
+                App.Call("toolStripButton27_Click");
+                tUser.Wait();
+                Assert.Equal(n, App.Ui(() => chart.PointList.Count));
+                Assert.Equal(new[] { Form1.CLANG.sMessageBox_ClearXYPoint_Text[Form1.CVAR.iLanguageMode] }, App.Answer(() => App.Call("toolStripButton27_Click")));
+                Assert.Equal(0, App.Ui(() => chart.PointList.Count));
             }
             finally
             {
