@@ -21,9 +21,17 @@ namespace MiraRel.Tests
         public void LanguageSwitchesEveryTextAndIsKept()
         {
             int L = Form1.CVAR.iLanguageMode;
+            DataGridView flow = App.Field<DataGridView>("dataGridView5");
+            bool bRedrawn = false;
+            InvalidateEventHandler redrawn = (s, e) => bRedrawn = true;
             try
             {
+                App.Call("流水表HToolStripMenuItem_Click");
+                App.Ui(() => flow.Invalidated += redrawn);
                 App.Call("englishToolStripMenuItem_Click");
+                // The flow table shows its new headers at once.
+                Assert.True(bRedrawn);
+                Assert.Equal(Form1.CLANG.sColorParName[0, 1], App.Ui(() => flow.Columns[0].HeaderText));
                 Assert.Equal(Form1.CLANG.sMenu_File_Text[1], App.Ui(() => App.Field<ToolStripMenuItem>("文件FToolStripMenuItem").Text));
                 Assert.Equal("C-1", App.Ui(() => (string)App.Field<ToolStripComboBox>("toolStripComboBox7").Items[0]));
                 using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\FLIGHT TECHNOLOGY\\STA"))
@@ -33,6 +41,8 @@ namespace MiraRel.Tests
             }
             finally
             {
+                App.Ui(() => flow.Invalidated -= redrawn);
+                App.Call("toolStripButton31_Click");
                 App.Call("中文CToolStripMenuItem_Click");
             }
             Assert.Equal(Form1.CLANG.sMenu_File_Text[0], App.Ui(() => App.Field<ToolStripMenuItem>("文件FToolStripMenuItem").Text));
