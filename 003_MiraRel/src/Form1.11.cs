@@ -193,7 +193,9 @@ namespace MiraRel
             {
                 dataGridView5.Columns[i].HeaderText = CLANG.sColorParName[i, CVAR.iLanguageMode];
             }
-            // The new headers show only once the grid is drawn again.
+            // The new headers show only once the grids are drawn again.
+            dataGridView1.Invalidate();
+            dataGridView4.Invalidate();
             dataGridView5.Invalidate();
             #endregion
 

@@ -189,14 +189,15 @@ namespace MiraRel
             for (int i = 0; i < CVAR.fChronologicallyWaveList.Count && i < treeView1.Nodes.Count; i++)
             {
                 if (!treeView1.Nodes[i].Checked) continue;
-                // Sample k is labelled start + k × interval: the next one waits until that time.
-                if (CVAR.fChronologicallyValueList[i].Count > 0 && DateTime.Now < CVAR.tChronologicallyStartTime.AddSeconds(CVAR.iChronologicallyRefreshTimeNum * CVAR.fChronologicallyValueList[i][0].Count)) continue;
+                // Sample k is labelled start + k × interval: a test fills every slot whose time has
+                // passed since the last sample, and none before the next slot's time.
+                int iSlots = (int)((DateTime.Now - CVAR.tChronologicallyStartTime).TotalSeconds / CVAR.iChronologicallyRefreshTimeNum) + 1;
                 JFChartControlDLL.JFChartControlDLL.ClassCurve curve = jfChartControlDLL1.EditCurveList[i];
                 for (int j = 0; j < CVAR.fChronologicallyWaveList[i].Count; j++)
                 {
                     int iIndex = (int)((CVAR.fChronologicallyWaveList[i][j] - curve.StartX) / curve.DisX);
                     float fValue = iIndex >= 0 && iIndex < curve.CCurveDataList.Count ? curve.CCurveDataList[iIndex] : 0;
-                    CVAR.fChronologicallyValueList[i][j].Add(fValue);
+                    while (CVAR.fChronologicallyValueList[i][j].Count < iSlots) CVAR.fChronologicallyValueList[i][j].Add(fValue);
                 }
             }
             this.Invoke(new EventHandler(delegate { ChronologicallyChart(); }));
@@ -355,17 +356,19 @@ namespace MiraRel
                 for (int j = 0; j < dgv.Rows.Count; j++)
                 {
                     b = (j+1).ToString();
+                    bool bEmpty = true;
                     for (int k = 0; k < dgv.Columns.Count; k++)
                     {
                         if (dgv.Columns[k].Visible == true)
                         {
-                            // Null and empty cells both give an empty field.
+                            // Null and empty cells both give an empty field; a row of only those
+                            // is left out.
                             if (dgv[k, j].Value == null) b = b + ",";
                             else if (dgv[k, j].Value.ToString() == "") b = b + ",";
-                            else b = b + "," + dgv[k, j].Value.ToString();
+                            else { b = b + "," + dgv[k, j].Value.ToString(); bEmpty = false; }
                         }
                     }
-                    sw1.WriteLine(b);
+                    if (!bEmpty) sw1.WriteLine(b);
                 }
                 sw1.Flush();
                 sw1.Close();
@@ -586,14 +589,16 @@ namespace MiraRel
         }
 
         /// <summary>
-        /// 流水表第iRow行在色区图上的点: PointList holds one point per channel per test, so the
-        /// row's point is the iRow-th point of its channel.
+        /// 流水表第iRow行在色区图上的点: PointList holds one point per channel per test, and 清空
+        /// removes points but not rows, so rows are counted from the channel's newest; a row whose
+        /// point was cleared gives -1.
         /// </summary>
         private int ColorAreaPointIndex(int iChannelNum, int iRow)
         {
-            for (int i = 0; i < jfChartControlDLL2.PointList.Count; i++)
+            int iBack = CFT.ListColorFlowTableData[iChannelNum].Count - 1 - iRow;
+            for (int i = jfChartControlDLL2.PointList.Count - 1; i >= 0; i--)
             {
-                if (jfChartControlDLL2.PointList[i].iChannelNum == iChannelNum && iRow-- == 0) return i;
+                if (jfChartControlDLL2.PointList[i].iChannelNum == iChannelNum && iBack-- == 0) return i;
             }
             return -1;
         }

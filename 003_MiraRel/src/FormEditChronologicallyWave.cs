@@ -95,7 +95,7 @@ namespace MiraRel
 
         /// <summary>
         /// Writes the checked wavelengths into CVAR; a wavelength that stays keeps its values unless
-        /// a new one is added.
+        /// a new one is added or the interval changes.
         /// </summary>
         private bool Apply()
         {
@@ -107,9 +107,9 @@ namespace MiraRel
             }
             dataGridView1.EndEdit();
             KeepRows();
+            bool bNew = iRefresh != Form1.CVAR.iChronologicallyRefreshTimeNum;
             Form1.CVAR.iChronologicallyTotalTimeNum = iTotal;
             Form1.CVAR.iChronologicallyRefreshTimeNum = iRefresh;
-            bool bNew = false;
             for (int i = 0; i < fWaves.Length; i++)
             {
                 List<float> fOldWaves = Form1.CVAR.fChronologicallyWaveList[i];
@@ -129,12 +129,14 @@ namespace MiraRel
                 fOldValues.Clear();
                 fOldValues.AddRange(fNewValues);
             }
-            // A new wavelength has no values yet: every list starts afresh from now, so that the
+            // A new wavelength has no values yet, and those taken before were spaced by the old
+            // interval if it changed: every list starts afresh from now, so that the
             // lists keep one length and sample k stays at start + k × interval.
             if (bNew)
             {
                 foreach (List<List<float>> fValues in Form1.CVAR.fChronologicallyValueList) fValues.ForEach(l => l.Clear());
                 Form1.CVAR.tChronologicallyStartTime = DateTime.Now;
+                Form1.CVAR.tChronologicallyEndTime = Form1.CVAR.tChronologicallyStartTime.AddHours(iTotal);
             }
             ((Form1)this.Owner).ChronologicallyApply();
             return true;

@@ -27,8 +27,8 @@ namespace MiraRel.Tests
             App.Call("toolStripButton2_Click");
             App.WaitFor(() => Form1.CVAR.iTestState == 0 && !App.Field<Thread>("threadTest").IsAlive, 60000);
 
-            string sta = Path.Combine(Path.GetTempPath(), "filehelp_test.sta");
-            string csv = Path.Combine(Path.GetTempPath(), "filehelp_test.csv");
+            string sta = Path.Combine(Application.StartupPath, "filehelp_test.sta");
+            string csv = Path.Combine(Application.StartupPath, "filehelp_test.csv");
             App.Call("SaveColorData", sta);
 
             int lang = Form1.CVAR.iLanguageMode;
@@ -130,7 +130,7 @@ namespace MiraRel.Tests
         [Fact]
         public void ExportSpectrumDataWritesTheSpectra()
         {
-            string csv = Path.Combine(Path.GetTempPath(), "filehelp_spec.csv");
+            string csv = Path.Combine(Application.StartupPath, "filehelp_spec.csv");
             File.Delete(csv);
             App.SingleTest();
             Assert.Equal(new[] { Form1.CLANG.sMessageBox_SaveSucc_Text[Form1.CVAR.iLanguageMode] }, App.Answer(() => App.Call("光谱数据导出到ExcelEToolStripMenuItem_Click"), csv));
@@ -142,7 +142,7 @@ namespace MiraRel.Tests
         [Fact]
         public void ExportGraphSavesTheSpectrogram()
         {
-            string png = Path.Combine(Path.GetTempPath(), "filehelp_spec.png");
+            string png = Path.Combine(Application.StartupPath, "filehelp_spec.png");
             File.Delete(png);
             App.SingleTest();
             Assert.Equal(new[] { Form1.CLANG.sMessageBox_SaveSucc_Text[Form1.CVAR.iLanguageMode] }, App.Answer(() => App.Call("导出光谱图PToolStripMenuItem_Click"), png));
@@ -182,7 +182,7 @@ namespace MiraRel.Tests
         public void LogClearThenExport()
         {
             int lang = Form1.CVAR.iLanguageMode;
-            string txt = Path.Combine(Path.GetTempPath(), "filehelp_log.txt");
+            string txt = Path.Combine(Application.StartupPath, "filehelp_log.txt");
             File.Delete(txt);
             ListBox lb = App.Field<ListBox>("listBox1");
             App.Call("toolStripMenuItem3_Click");

@@ -32,15 +32,15 @@ namespace MiraRel.Tests
             App.Call("toolStripButton11_Click");
             try
             {
-                // Tests within one interval append one sample; once the interval has passed, the next.
+                // Tests within one interval append one sample; a test after two intervals, two.
                 App.SingleTest();
                 App.SingleTest();
                 Assert.Single(Form1.CVAR.fChronologicallyValueList[0][0]);
-                DateTime tStart = Form1.CVAR.tChronologicallyStartTime = Form1.CVAR.tChronologicallyStartTime.AddSeconds(-60);
+                DateTime tStart = Form1.CVAR.tChronologicallyStartTime = Form1.CVAR.tChronologicallyStartTime.AddSeconds(-120);
                 App.SingleTest();
                 App.Call("timer2_Tick");
                 DataGridView grid = App.Field<DataGridView>("dataGridView4");
-                Assert.Equal(tStart.AddSeconds(60), App.Ui(() => grid[0, 1].Value));
+                Assert.Equal(new object[] { tStart.AddSeconds(60), tStart.AddSeconds(120) }, App.Ui(() => new[] { grid[0, 1].Value, grid[0, 2].Value }));
 
                 // A wavelength added while rows exist starts every list afresh, so the table reads
                 // all of them at the same row.

@@ -19,13 +19,13 @@ namespace MiraRel.Tests
         public void SpectrumTableExportWritesTheTableAsShown()
         {
             App.SingleTest();
-            string path = Path.Combine(Path.GetTempPath(), "ToolbarTests_spectrum.csv");
+            string path = Path.Combine(Application.StartupPath, "ToolbarTests_spectrum.csv");
             File.Delete(path);
             App.Answer(() => App.Call("toolStripButton9_Click"), path);
 
             DataGridView dgv = App.Field<DataGridView>("dataGridView2");
             string[] shown = App.Ui(() => new[] { "序号," + string.Join(",", dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText)) }
-                .Concat(dgv.Rows.Cast<DataGridViewRow>().Select(r => (r.Index + 1) + "," + string.Join(",", r.Cells.Cast<DataGridViewCell>().Where(c => c.OwningColumn.Visible).Select(c => c.Value))))
+                .Concat(dgv.Rows.Cast<DataGridViewRow>().Where(r => r.Cells.Cast<DataGridViewCell>().Any(c => c.OwningColumn.Visible && $"{c.Value}" != "")).Select(r => (r.Index + 1) + "," + string.Join(",", r.Cells.Cast<DataGridViewCell>().Where(c => c.OwningColumn.Visible).Select(c => c.Value))))
                 .ToArray());
             Assert.NotEqual("", App.Ui(() => dgv[1, 0].Value.ToString()));
             Assert.Equal(shown, File.ReadAllLines(path, Encoding.UTF8));
@@ -65,6 +65,11 @@ namespace MiraRel.Tests
                 Assert.Equal(n, App.Ui(() => chart.PointList.Count));
                 Assert.Equal(new[] { Form1.CLANG.sMessageBox_ClearXYPoint_Text[Form1.CVAR.iLanguageMode] }, App.Answer(() => App.Call("toolStripButton27_Click")));
                 Assert.Equal(0, App.Ui(() => chart.PointList.Count));
+
+                // The flow rows stay: the next test's row still marks its own point.
+                App.SingleTest();
+                int ch = int.Parse(App.Ui(() => App.Field<ToolStripComboBox>("toolStripComboBox10").Text).Split('-')[1]);
+                Assert.Equal(App.Ui(() => chart.PointList.FindLastIndex(p => p.iChannelNum == ch)), chart.iBoldPointNum);
             }
             finally
             {
