@@ -181,7 +181,7 @@ namespace MiraRel
 
         /// <summary>
         /// 时序监控取值: while monitoring runs and its duration lasts, a test appends every checked
-        /// spectrometer's value at each of its monitored wavelengths, once per interval.
+        /// spectrometer's value at each of its monitored wavelengths, once per interval passed.
         /// </summary>
         private void ChronologicallyAdd()
         {
