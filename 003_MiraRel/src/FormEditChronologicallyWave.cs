@@ -130,8 +130,8 @@ namespace MiraRel
                 fOldValues.AddRange(fNewValues);
             }
             // A new wavelength has no values yet, and those taken before were spaced by the old
-            // interval if it changed: every list starts afresh from now, so that the
-            // lists keep one length and sample k stays at start + k × interval.
+            // interval if it changed: every list starts afresh from now, so that the lists keep
+            // one length and sample k stays at start + k × interval.
             if (bNew)
             {
                 foreach (List<List<float>> fValues in Form1.CVAR.fChronologicallyValueList) fValues.ForEach(l => l.Clear());
