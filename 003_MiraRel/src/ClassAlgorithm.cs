@@ -42,7 +42,7 @@ public class ClassAlgorithm
                         break;
                     }
 
-                if (iMaxIndex >= iMinIndex)
+                if (iMaxIndex > 0 && iMaxIndex >= iMinIndex)
                 {
                     fHalfWidth[i] = (iMaxIndex - iMinIndex) * fWaveDis;
                     fCenterWave[i] = ((iMaxIndex - iMinIndex) * 0.5f + iMinIndex) * fWaveDis + fStartWave;
@@ -71,10 +71,10 @@ public class ClassAlgorithm
         for (var lIndex = 0; lIndex < fData.Length; lIndex++)
             if (fDataMax < fData[lIndex])
                 fDataMax = fData[lIndex];
-        // Indices within iSaveAddValue of either end are never tested; reaching the right margin
-        // ends the scan.
+        // Indices within iSaveAddValue of the left end, or whose window would pass the right end,
+        // are never tested; reaching the right margin ends the scan.
         for (var i = iSaveAddValue; i < fData.Length; i++)
-            if (i < fData.Length - iSaveAddValue)
+            if (i < fData.Length - (iAnalysisWidth - 1 - iSaveAddValue))
             {
                 if (fData[i] > fBaseLimit)
                 {
@@ -184,7 +184,7 @@ public class ClassAlgorithm
                         for (var l = 0; l < iKeepCount * 2; l++)
                         {
                             var iCurIndex = iTp4 - iKeepCount + l;
-                            if (iCurIndex < 0) break;
+                            if (iCurIndex < 0) continue;
                             if (iCurIndex >= fData.Length) break;
                             if (fTp1 < fData[iCurIndex])
                             {
@@ -243,7 +243,7 @@ public class ClassAlgorithm
                 fDataMax = fData[lIndex];
 
         for (var i = iSaveAddValue; i < fData.Length; i++)
-            if (i < fData.Length - iSaveAddValue)
+            if (i < fData.Length - (iAnalysisWidth - 1 - iSaveAddValue))
             {
                 bHaveBigWave = true;
                 float fCheckMax = 0;

@@ -348,7 +348,7 @@ namespace MiraRel
         //根据设备功能设置积分时间
         public static int SetIntegrationTime(bool bSupportFloat, int iSpectorNum, float fTime)
         {
-            // Holds the driver's return code, which is not used by the return statement.
+            // Holds the driver's return code, which is returned to the caller.
             int iResult = 0;
             // Zero or negative times fall back to 0.4 before either driver call, so the driver
             // never receives a non-positive time.
@@ -378,9 +378,7 @@ namespace MiraRel
                 }
                 iResult = ClassInterface.JF_USB_SetIntegrationTimeIMux(iSpectorNum, iTime);
             }
-            // Always returns 1, whatever the driver returned; the driver's result in iResult is
-            // discarded, so callers cannot detect a failed set.
-            return 1;
+            return iResult;
         }
     }
 }

@@ -202,7 +202,7 @@ namespace MiraRel
             sMenu_Test_Mode_Absorbance_Text = new string[] { "吸收测试", "Absorbance mode" };
             sMenu_Test_Single_Text = new string[] { "单次测试(&S)", "&Single" };
             sMenu_Test_Continue_Text = new string[] { "连续测试(&C)", "&Continue" };
-            sMenu_Test_Stop_Text = new string[] { "停止测试(&P)", "&Stop" };
+            sMenu_Test_Stop_Text = new string[] { "停止测试(&P)", "Sto&p" };
             sMenu_Test_Dark_Text = new string[] { "扣背景(&D)", "&Dark" };
             sMenu_Test_Reference_Text = new string[] { "作参比(&R)", "&Reference" };
             sMenu_Test_Options_Text = new string[] { "测试选项(&O)...", "Test &options..." };

@@ -812,8 +812,8 @@ namespace MiraRel
             ,"CCT(K)"   //3
             ,"Flux(Lm)"    //4
             ,"Ra"  //5
-            ,"Wp(nm)"    //6
-            ,"Wd(nm)"  //7
+            ,"Wd(nm)"    //6
+            ,"Wp(nm)"  //7
             ,"Hw(nm)",     //8
         };
 

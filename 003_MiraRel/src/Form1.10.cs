@@ -121,11 +121,11 @@ namespace MiraRel
                     //设置光谱仪采样波长/像素长度
                     if (CVAR.bEnableSampleSection)
                     {
-                        // The version must be "VER" followed by at least two dot-separated
-                        // numbers, e.g. "VER9.2" gives "9" and "2". Any other shape makes the
-                        // parse or the index throw.
+                        // The version must be "VER" followed by dot-separated numbers, e.g.
+                        // "VER9.2" gives "9" and "2"; 9.2 and every later major version pass. Any
+                        // other shape makes the parse or the index throw.
                         string[] sSpecVer = sVer.Replace("VER", "").Split('.');
-                        if (float.Parse(sSpecVer[0]) >= 9 && float.Parse(sSpecVer[1]) >= 2)
+                        if (float.Parse(sSpecVer[0]) > 9 || float.Parse(sSpecVer[0]) == 9 && float.Parse(sSpecVer[1]) >= 2)
                         {
                             ClassInterface.JF_USB_SetSamWaveRangeMux(iChannelNum, fWaveRangeStart, fWaveRangeEnd);    //设置采样波长首尾
                         }
@@ -289,6 +289,7 @@ namespace MiraRel
                     this.toolStripDropDownButton1.DropDownItems[this.toolStripDropDownButton1.DropDownItems.Count - 1].ForeColor = toolStripDropDownButton1.ForeColor;
                     for (int j = 0; j < toolStripDropDownButton1.DropDownItems.Count; j++)
                     {
+                        this.toolStripDropDownButton1.DropDownItems[j].Click -= ToolStripMenuItem_Click;
                         this.toolStripDropDownButton1.DropDownItems[j].Click += ToolStripMenuItem_Click;
                     }
                 }
@@ -362,14 +363,18 @@ namespace MiraRel
             ClassInterface.JF_USB_ACGetOffsetDataEX(pt, ref sSN, out iChannelNum, out fIntegruationTime, out iSampleCount, out iSmoothNum, out iStatus, out iLuxMeterMode, ucSampleData, dCorrectCurrent);
         }
 
+        // The driver keeps the callbacks it is handed, so they are held here for the window's life.
+        private CallBackHandlePointer handleAC;
+        private CallBackHandleDataPointer handleACEX, handleDarkEX;
+
         public void AsyncCallSetCallBackStatus_AC()
         {
             // This is a background thread, so it does not keep the process alive on exit.
             new Thread(new ThreadStart(delegate
             {
                 IntPtr pt = ClassInterface.JF_USB_GetSpectroPointer();
-                CallBackHandlePointer handle = new CallBackHandlePointer(CallBackStatus_AC);
-                ClassInterface.SetCallBackStatus_AC(handle);
+                handleAC = new CallBackHandlePointer(CallBackStatus_AC);
+                ClassInterface.SetCallBackStatus_AC(handleAC);
             })) { IsBackground = true }.Start();
         }
 
@@ -378,8 +383,8 @@ namespace MiraRel
             new Thread(new ThreadStart(delegate
             {
                 IntPtr pt = ClassInterface.JF_USB_GetSpectroPointer();
-                CallBackHandleDataPointer handle = new CallBackHandleDataPointer(CallBackStatus_ACEX);
-                ClassInterface.SetCallBackStatus_ACEX(handle);
+                handleACEX = new CallBackHandleDataPointer(CallBackStatus_ACEX);
+                ClassInterface.SetCallBackStatus_ACEX(handleACEX);
             }))
             { IsBackground = true }.Start();
         }
@@ -388,15 +393,15 @@ namespace MiraRel
             new Thread(new ThreadStart(delegate
             {
                 IntPtr pt = ClassInterface.JF_USB_GetSpectroPointer();
-                CallBackHandleDataPointer handle = new CallBackHandleDataPointer(CallBackStatus_DarkEx);
-                ClassInterface.SetCallBackStatus_DarkEX(handle);
+                handleDarkEX = new CallBackHandleDataPointer(CallBackStatus_DarkEx);
+                ClassInterface.SetCallBackStatus_DarkEX(handleDarkEX);
             }))
             { IsBackground = true }.Start();
         }
 
         /// <summary>
-        /// In mode 0 the bar does not move. Modes 1, 2 and 3 advance it by that many steps. It
-        /// resets through SetProcBarPos(1, 0) only when Value equals Maximum exactly.
+        /// In mode 0 the bar does not move. Modes 1, 2 and 3 advance it by that many steps, up to
+        /// Maximum. It resets through SetProcBarPos(1, 0) only when Value equals Maximum exactly.
         /// </summary>
         public void CallBackStatus_AC_Invoke()
         {
@@ -422,7 +427,7 @@ namespace MiraRel
                     }
                     else
                     {
-                        this.toolStripStatusLabel4.Value += 2;
+                        this.toolStripStatusLabel4.Value = Math.Min(this.toolStripStatusLabel4.Value + 2, this.toolStripStatusLabel4.Maximum);
                     }
                     break;
                 case 3:
@@ -432,7 +437,7 @@ namespace MiraRel
                     }
                     else
                     {
-                        this.toolStripStatusLabel4.Value += 3;
+                        this.toolStripStatusLabel4.Value = Math.Min(this.toolStripStatusLabel4.Value + 3, this.toolStripStatusLabel4.Maximum);
                     }
                     break;
             }

@@ -756,7 +756,7 @@ namespace MiraRel
                 CVAR.sSpectroWaveDataZeroFileWriteTime[iChannelNum] = fi.LastWriteTime.ToString();
                 // Channel files are read with the system ANSI code page (Encoding.Default), unlike
                 // the UTF-8 config files.
-                StreamReader sr = new StreamReader(sX, System.Text.Encoding.Default);
+                using StreamReader sr = new StreamReader(sX, System.Text.Encoding.Default);
                 while (true)
                 {
                     string s = sr.ReadLine();
@@ -787,7 +787,7 @@ namespace MiraRel
                 sX = Application.StartupPath + "\\SpectroMeter\\" + sSN + "\\TRA\\Zeroline.dat";
                 FileInfo fi = new FileInfo(sX);
                 CVAR.sSpectroPixelDataZeroFileWriteTime[iChannelNum] = fi.LastWriteTime.ToString();
-                StreamReader sr = new StreamReader(sX, System.Text.Encoding.Default);
+                using StreamReader sr = new StreamReader(sX, System.Text.Encoding.Default);
                 // The first two lines of the .dat file are a header and are skipped.
                 sr.ReadLine();
                 sr.ReadLine();
@@ -820,7 +820,7 @@ namespace MiraRel
                 sX = Application.StartupPath + "\\SpectroMeter\\" + sSN + "\\TRA\\Baseline.dat";
                 FileInfo fi = new FileInfo(sX);
                 CVAR.sSpectroPixelDataBaseFileWriteTime[iChannelNum] = fi.LastWriteTime.ToString();
-                StreamReader sr = new StreamReader(sX, System.Text.Encoding.Default);
+                using StreamReader sr = new StreamReader(sX, System.Text.Encoding.Default);
                 // Same layout as Zeroline.dat: two header lines, then up to 2048 "key=value" pixel
                 // values.
                 sr.ReadLine();

@@ -32,6 +32,7 @@ namespace MiraRel
                 SaveLogExp(true, ex.Message);
                 MessageBox.Show(ex.Message);
             }
+            Marshal.FreeHGlobal(ptr);
             // Invoke waits for the tree refresh to finish on the UI thread, so the channel checks
             // below run after it. This also runs when the scan threw, using whatever iSpectorCount
             // then holds.
@@ -567,7 +568,7 @@ namespace MiraRel
                     jfChartControlDLL1.LeftStart = 0;
                     jfChartControlDLL1.ZoomEnableMinLimit = 0.1f;
                     jfChartControlDLL1.YScaleText = "";
-                    CVAR.fPictureBox2LeftEnd = 2;
+                    CVAR.fPictureBox2LeftEnd = 1;
                 }
                 else if (CVAR.iSpectroPropertiesValueColumnFrom == 1)
                 {

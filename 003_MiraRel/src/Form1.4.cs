@@ -469,7 +469,7 @@ namespace MiraRel
                     int iStart = 0;
                     if (File.Exists(sPath))
                     {
-                        StreamReader sr1 = new StreamReader(sPath, Encoding.UTF8);
+                        using StreamReader sr1 = new StreamReader(sPath, Encoding.UTF8);
                         // Skips the header row. The first field of the last data row before the
                         // end or a blank line is the last sequence number. For example, a last row
                         // starting with 7 gives a next row of 8.

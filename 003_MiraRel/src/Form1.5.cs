@@ -216,6 +216,7 @@ namespace MiraRel
             // ASD receives the CCT before the channel correction is applied.
             ASD.fCCT = fCCT;
             ClassInterface.GetASD(ref ASD);
+            Marshal.FreeHGlobal(ASD.pWaveData);
             // The timing stored in column 1 for this channel covers the colour, band, ratio, CQS,
             // TM-30, PPF and ASD steps. It excludes the width and centroid calls that follow.
             CVAR.swConsumeTime[3].Stop();

@@ -143,12 +143,13 @@ namespace MiraRel
                     if (fMax < fRawDataAE[i]) fMax = fRawDataAE[i];
                 }
                 // The baseline is the value at the chosen wavelength, and it is subtracted from
-                // every point. A wavelength below the range falls back to the first point. For
-                // example, 500 with a range starting at 380 and a spacing of 1 gives index 120.
+                // every point. A wavelength below the range falls back to the first point, one at
+                // or above its end to the last. For example, 500 with a range starting at 380 and
+                // a spacing of 1 gives index 120.
                 if (CVAR.bEnableBaseCorrect)
                 {
                     int iIndex = 0;
-                    if (CVAR.fBaseCorrectWave >= fWaveMin) iIndex = (int)((CVAR.fBaseCorrectWave - fWaveMin) / fWaveDis);
+                    if (CVAR.fBaseCorrectWave >= fWaveMin) iIndex = Math.Min((int)((CVAR.fBaseCorrectWave - fWaveMin) / fWaveDis), fRawDataAE.Length - 1);
                     float fValue = fRawDataAE[iIndex];
                     for (int i = 0; i < fRawDataAE.Length; i++)
                     {

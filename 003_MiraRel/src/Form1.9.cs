@@ -111,7 +111,7 @@ namespace MiraRel
                                         dataGridView4.Rows.RemoveAt(0);
                                         dataGridView4.Rows.Add();
                                     }
-                                    dataGridView4[ChronologicallyColumnTime.Name, CVAR.iChronologicallyTableCount].Value = CVAR.tChronologicallyStartTime.AddSeconds(iTableItemCount);
+                                    dataGridView4[ChronologicallyColumnTime.Name, CVAR.iChronologicallyTableIndex].Value = CVAR.tChronologicallyStartTime.AddSeconds(iTableItemCount);
                                     dataGridView4.CurrentCell = dataGridView4[ChronologicallyColumnTime.Name, CVAR.iChronologicallyTableIndex];
                                     //索引增加
                                     CVAR.iChronologicallyTableCount++;
@@ -337,7 +337,7 @@ namespace MiraRel
         private void SaveTableCsv(DataGridView dgv, string sLogText)
         {
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
-            saveFileDialog1.Filter = "csv file|.csv";
+            saveFileDialog1.Filter = "csv file|*.csv";
             if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // The export is logged before the file is opened, so the entry exists even if
@@ -385,7 +385,7 @@ namespace MiraRel
         {
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.InitialDirectory = Application.StartupPath;
-            saveFileDialog1.Filter = "csv file|.csv";
+            saveFileDialog1.Filter = "csv file|*.csv";
             if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_ExportColorTableToExcel_Text[CVAR.iLanguageMode] + "(" + saveFileDialog1.FileName + ")");
@@ -393,7 +393,7 @@ namespace MiraRel
                 // index picks the spectrometer in pcSepctorInf.
                 int iChannelNum = int.Parse((toolStripComboBox10.Text).Split(new char[] { '-' })[1]);
                 int iSpectroNum = toolStripComboBox10.SelectedIndex;
-                StreamWriter sw1 = new StreamWriter(saveFileDialog1.FileName, false, Encoding.UTF8);
+                using StreamWriter sw1 = new StreamWriter(saveFileDialog1.FileName, false, Encoding.UTF8);
                 String a1 = "序号";
                 String b = "";
                 for (int j = 0; j < dataGridView5.Columns.Count; j++)

@@ -67,5 +67,19 @@ namespace MiraRel.Tests
                 else File.WriteAllText(sCfg, oldCfg);
             }
         }
+
+        [Fact]
+        public void EvenWidthSearchesLeaveOutWindowsPastTheRightEnd()
+        {
+            var alg = new ClassAlgorithm();
+            int n = Form1.CVAR.iFeatureTableMaxPeakCount, iCount = 0;
+            float[] fIndex = new float[n], fValue = new float[n];
+            alg.FindPeak(new float[] { 1, 5, 1, 1, 1, 1, 1, 5, 1 }, 4, 2, 0.5f, 380, 1, ref iCount, ref fIndex, ref fValue);
+            Assert.Equal(1, iCount);
+            Assert.Equal(381, fIndex[0]);
+            alg.FindValley(new float[] { 5, 1, 5, 5, 5, 5, 5, 1, 5 }, 4, 0.5f, 380, 1, ref iCount, ref fIndex, ref fValue);
+            Assert.Equal(1, iCount);
+            Assert.Equal(381, fIndex[0]);
+        }
     }
 }

@@ -112,11 +112,31 @@ namespace MiraRel.Tests
                     if (sValue == "10") raw[0] = raw.Max();
                 }
                 Assert.True(raw.Max() > 2 * raw[0]);
+                // A channel the driver does not have: its failure reaches the caller.
+                Assert.Equal(0, ClassInterface.SetIntegrationTime(true, 99, 10));
             }
             finally
             {
                 App.Ui(() => node.Text = sText);
                 App.Call("SetSpecPar", 0);
+            }
+        }
+
+        [Fact]
+        public void AbsorbanceBaseCorrectionAtTheRangeEndTakesTheLastPoint()
+        {
+            App.Call("吸收光谱ToolStripMenuItem_Click");
+            Form1.CVAR.bEnableBaseCorrect = true;
+            Form1.CVAR.fBaseCorrectWave = 780;
+            try
+            {
+                App.SingleTest();
+                Assert.Equal(0, Form1.CVAR.fSpectroWaveDataAE[1, 399]);
+            }
+            finally
+            {
+                Form1.CVAR.bEnableBaseCorrect = false;
+                App.Call("原始光谱ToolStripMenuItem_Click");
             }
         }
 

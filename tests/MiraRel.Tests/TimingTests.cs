@@ -55,6 +55,15 @@ namespace MiraRel.Tests
                 Assert.Equal(v550.ToString("0.0000"), App.Ui(() => grid[2, 0].Value));
                 Assert.Equal("", App.Ui(() => grid[0, 1].Value ?? ""));
                 Assert.Single(App.Ui(() => App.Field<Chart>("jfChartControlDLL3").EditCurveList[1].CCurveDataList));
+
+                // Paused with more rows waiting than the table holds (the timer held back so that
+                // they wait): the table rolls on.
+                App.Ui(() => App.Field<Timer>("timer2").Stop());
+                Form1.CVAR.tChronologicallyStartTime = Form1.CVAR.tChronologicallyStartTime.AddSeconds(-60 * 400);
+                App.SingleTest();
+                App.Call("toolStripButton12_Click");
+                App.Call("timer2_Tick");
+                Assert.NotNull(App.Ui(() => grid[0, Form1.CVAR.iChronologicallyTableMaxCount - 1].Value));
             }
             finally
             {
@@ -64,6 +73,7 @@ namespace MiraRel.Tests
                     Form1.CVAR.fChronologicallyWaveList[0].Clear();
                     Form1.CVAR.fChronologicallyValueList[0].Clear();
                     Form1.CVAR.iChronologicallyRefreshTimeNum = iInterval;
+                    App.Field<Timer>("timer2").Start();
                 });
             }
             Assert.Equal(0, Form1.CVAR.iChronologicallyRun);
