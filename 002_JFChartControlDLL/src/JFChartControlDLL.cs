@@ -422,7 +422,7 @@ namespace JFChartControlDLL
                                         // white.
                                         if (colorR > 5 || colorG > 5 || colorB > 5)
                                         {
-                                            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb((int)colorR, (int)colorG, (int)colorB)), i, j, 1, 1);
+                                            using (SolidBrush brush = new SolidBrush(Color.FromArgb((int)colorR, (int)colorG, (int)colorB))) e.Graphics.FillRectangle(brush, i, j, 1, 1);
                                         }
                                     }
                                 }
@@ -472,13 +472,13 @@ namespace JFChartControlDLL
                             // 646.5 px.
                             Point1X = (fPointX - fButtomStart) * (fPixelCoorX[1] - fPixelCoorX[0]) / fRealDisX + fPixelCoorX[0];
                             Point1Y = (fLeftEnd - fPointY) * (fPixelCoorY[1] - fPixelCoorY[0]) / fRealDisY + fPixelCoorY[0];
-                            e.Graphics.FillEllipse(new SolidBrush(PointList[i].cPointColor), Point1X - 2, Point1Y - 2, 4, 4);
+                            using (SolidBrush brush = new SolidBrush(PointList[i].cPointColor)) e.Graphics.FillEllipse(brush, Point1X - 2, Point1Y - 2, 4, 4);
                             // iBoldPointNum is an index into PointList, not a channel number. The
                             // matching point gets a 10 px red cross.
                             if (i == iBoldPointNum)
                             {
-                                e.Graphics.DrawLine(new Pen(Color.Red, 1), Point1X - 5, Point1Y, Point1X + 5, Point1Y);
-                                e.Graphics.DrawLine(new Pen(Color.Red, 1), Point1X, Point1Y - 5, Point1X, Point1Y + 5);
+                                e.Graphics.DrawLine(pen5, Point1X - 5, Point1Y, Point1X + 5, Point1Y);
+                                e.Graphics.DrawLine(pen5, Point1X, Point1Y - 5, Point1X, Point1Y + 5);
                             }
                         }
 
@@ -652,8 +652,9 @@ namespace JFChartControlDLL
                                 {
                                     // The value shown is the sample at or before the line, by
                                     // truncation. With StartX 380 and DisX 1, a line at 500.7
-                                    // reads index 120.
-                                    int a = (int)((f - CurveList[i].StartX) / CurveList[i].DisX);
+                                    // reads index 120; a line past the last sample reads that
+                                    // sample.
+                                    int a = Math.Min((int)((f - CurveList[i].StartX) / CurveList[i].DisX), CurveList[i].CCurveDataList.Count - 1);
                                     float b = CurveList[i].CCurveDataList[a];
                                     sPosLineVoule += CurveList[i].CurveName + "=" + b.ToString(sYScaleAcc) + "\r\n";
                                 }
@@ -670,7 +671,7 @@ namespace JFChartControlDLL
                             {
                                 if (f >= CurveList[i].StartX && f <= CurveList[i].EndX)
                                 {
-                                    int a = (int)((f - CurveList[i].StartX) / CurveList[i].DisX);
+                                    int a = Math.Min((int)((f - CurveList[i].StartX) / CurveList[i].DisX), CurveList[i].CCurveDataList.Count - 1);
                                     float b = CurveList[i].CCurveDataList[a];
                                     sPosLineVoule += b.ToString(sYScaleAcc) + "=" + CurveList[i].CurveName + "\r\n";
                                 }
@@ -785,12 +786,12 @@ namespace JFChartControlDLL
                     // curve's box is filled with its colour and has white text. A hidden curve's
                     // box is outlined and has coloured text.
                     e.Graphics.DrawRectangle(pen4, fPictureBox1CoorX[0] + i * iW + iStartX, fPictureBox1CoorY[0] + iStartY, iW, iH);
-                    e.Graphics.DrawString(CurveList[i].CurveName, fontCurveTitle, new System.Drawing.SolidBrush(CurveList[i].CCurveColor), fPictureBox1CoorX[0] + i * iW + iStartX, fPictureBox1CoorY[0] + iNameStartY);
+                    using (SolidBrush brush = new SolidBrush(CurveList[i].CCurveColor)) e.Graphics.DrawString(CurveList[i].CurveName, fontCurveTitle, brush, fPictureBox1CoorX[0] + i * iW + iStartX, fPictureBox1CoorY[0] + iNameStartY);
 
                     if (CurveList[i].ShowCurve)
                     {
 
-                        e.Graphics.FillRectangle(new System.Drawing.SolidBrush(CurveList[i].CCurveColor), fPictureBox1CoorX[0] + i * iW + iStartX, fPictureBox1CoorY[0] + iStartY, iW, iH);
+                        using (SolidBrush brush = new SolidBrush(CurveList[i].CCurveColor)) e.Graphics.FillRectangle(brush, fPictureBox1CoorX[0] + i * iW + iStartX, fPictureBox1CoorY[0] + iStartY, iW, iH);
                         e.Graphics.DrawString(CurveList[i].CurveName, fontCurveTitle, System.Drawing.Brushes.White, fPictureBox1CoorX[0] + i * iW + iStartX, fPictureBox1CoorY[0] + iNameStartY);
 
                     }
@@ -809,6 +810,8 @@ namespace JFChartControlDLL
             }
             #endregion
 
+            pen1.Dispose();
+            pen5.Dispose();
             pen6.Dispose();
             pen2.Dispose();
             pen3.Dispose();
@@ -823,6 +826,7 @@ namespace JFChartControlDLL
             font5.Dispose();
             font6.Dispose();
             fontCurveData.Dispose();
+            fontCurveTitle.Dispose();
 
         }
 
@@ -1128,8 +1132,8 @@ namespace JFChartControlDLL
                 return;
             }
             // The wheel steps by the first curve's DisX, or by 1 when there are no curves. The
-            // bound is checked before stepping, so the line can end up to one step below 0 or
-            // beyond ButtomEnd.
+            // bound is checked before stepping, so the line can end up to one step below
+            // ButtomStart or beyond ButtomEnd.
             float delta = 1;
             if(this.EditCurveList.Count>0)
             {
@@ -1138,7 +1142,7 @@ namespace JFChartControlDLL
              
             if (e.Delta < 0)
             {
-                if (this.fPosLineXCoor > 0)
+                if (this.fPosLineXCoor > this.fButtomStart)
                 {
                     this.fPosLineXCoor -= delta;
                     this.tbxPoslineX.Text = this.fPosLineXCoor.ToString(XScaleAcc);

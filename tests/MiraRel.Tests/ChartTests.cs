@@ -83,6 +83,10 @@ namespace MiraRel.Tests
                         }
                     }
                 }
+                // The position line at EndX of a curve holding only the samples before it.
+                curve.CCurveDataList.RemoveAt(400);
+                chart.PosLineXCoor = 780;
+                Draw(chart).Dispose();
                 form.Close();
             }
         }
