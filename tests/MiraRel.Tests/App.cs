@@ -35,8 +35,14 @@ namespace MiraRel.Tests
             WaitFor(() => Form1.CVAR.iSpectorCount > 0 && Ui(() => Field<TreeView>("treeView1").Nodes.Count) == Form1.CVAR.iSpectorCount);
         }
 
+        /// <summary>
+        /// Closes the window on its own thread, once no test thread runs (else it refuses), so that
+        /// its controls are not left to the finalizer.
+        /// </summary>
         public void Dispose()
         {
+            WaitFor(() => new[] { "threadTest", "threadProcess", "threadAutoSaveSpec" }.All(n => Field<Thread>(n)?.IsAlive != true));
+            Ui(Form.Close);
         }
 
         public static T Ui<T>(Func<T> f) => (T)Form.Invoke(f);

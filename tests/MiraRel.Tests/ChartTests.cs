@@ -9,8 +9,10 @@ namespace MiraRel.Tests
 {
     /// <summary>
     /// The chart control filling a shown window at its designed size, 1263 x 601: the plot spans
-    /// 62..1231 px across and 35..551 px down. Mouse drags are raised on its picture box.
+    /// 62..1231 px across and 35..551 px down. Mouse drags are raised on its picture box. The
+    /// windows are made on the main window's UI thread, the only one that talks to the display.
     /// </summary>
+    [Collection("App")]
     public class ChartTests
     {
         static Form Host(Chart chart)
@@ -40,7 +42,7 @@ namespace MiraRel.Tests
         }
 
         [Fact]
-        public void DrawsACurveFedThroughEditCurveList()
+        public void DrawsACurveFedThroughEditCurveList() => App.Ui(() =>
         {
             Chart chart = new Chart();
             using (Form form = Host(chart))
@@ -89,10 +91,10 @@ namespace MiraRel.Tests
                 Draw(chart).Dispose();
                 form.Close();
             }
-        }
+        });
 
         [Fact]
-        public void DragDownRightZoomsToTheBoxAndDragUpLeftRestores()
+        public void DragDownRightZoomsToTheBoxAndDragUpLeftRestores() => App.Ui(() =>
         {
             Chart chart = new Chart();
             using (Form form = Host(chart))
@@ -120,6 +122,6 @@ namespace MiraRel.Tests
                 Assert.Equal(new float[] { 0, 1169, 0, 516 }, new[] { chart.ButtomStart, chart.ButtomEnd, chart.LeftStart, chart.LeftEnd });
                 form.Close();
             }
-        }
+        });
     }
 }
