@@ -76,6 +76,7 @@ namespace MiraRel.Tests
         [Fact]
         public void CombChnWritesComputedKWhichTheNextTestUses()
         {
+            App.Call("原始光谱ToolStripMenuItem_Click");
             // The right-hand device of the combined graph is channel 2; K arrays go by list position.
             int r = Form1.CVAR.pcSepctorInf[0].iChannelNum == 2 ? 0 : 1;
             int l = 1 - r;
