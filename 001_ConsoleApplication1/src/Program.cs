@@ -8,7 +8,7 @@ namespace ConsoleApplication1
     {
         static void Main(string[] args)
         {
-            string currentPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Flight_WHQL\x86");
+            string currentPathX86 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Flight_WHQL\x86");
             string currentPathX64 = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"Flight_WHQL\x64");
             string dpinstPath = String.Empty;
             // The installer's bitness follows the OS, not this process, so a 32-bit build on
@@ -16,7 +16,7 @@ namespace ConsoleApplication1
             if (Environment.Is64BitOperatingSystem)
                 dpinstPath = Path.Combine(currentPathX64, @"DPInst64.exe");
             else
-                dpinstPath = Path.Combine(currentPath, @"DPInst32.exe");
+                dpinstPath = Path.Combine(currentPathX86, @"DPInst32.exe");
 
 
             Process p = new Process();
