@@ -38,7 +38,7 @@ namespace MiraRel
         }
 
         /// <summary>
-        /// Appends one step as a line TestProcess (Form1.6.cs) parses: "keyword:a,b". The keywords
+        /// Appends one step as a line TestProcess (Form1.Measure.cs) parses: "keyword:a,b". The keywords
         /// are 通道/Channel, GPIO, 延时/Delay and 测试/Test; the English item label "Cannel" is no
         /// keyword, so the channel step writes its keyword itself.
         /// </summary>
