@@ -135,13 +135,9 @@ namespace JFChartControlDLL
             ColorG = (int)(g + 0.5);
             ColorB = (int)(b + 0.5);
 
-            double R_norm = (double)ColorR;
-            double G_norm = (double)ColorG;
-            double B_norm = (double)ColorB;
-
-            R = (float)((R_norm < 0) ? 0 : ((R_norm > 255) ? 255 : R_norm));
-            G = (float)((G_norm < 0) ? 0 : ((G_norm > 255) ? 255 : G_norm));
-            B = (float)((B_norm < 0) ? 0 : ((B_norm > 255) ? 255 : B_norm));
+            R = ColorR;
+            G = ColorG;
+            B = ColorB;
 
         }
         #endregion
