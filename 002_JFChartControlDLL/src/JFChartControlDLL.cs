@@ -833,8 +833,6 @@ namespace JFChartControlDLL
             {
                 // The right and bottom edges are recomputed with the same offsets as Paint. The
                 // top edge still comes from the last paint, which depends on HideTitleArea.
-                int width = this.pictureBox1.Width;
-                int height = this.pictureBox1.Height;
                 this.fPictureBox1ButtomEndPix = this.pictureBox1.Width -32;
                 this.fPictureBox1LeftEndPix = this.pictureBox1.Height - 50;
                 float[] fPictureBox1CoorX = { fPictureBox1ButtomStartPix, fPictureBox1ButtomEndPix };
