@@ -626,12 +626,11 @@ namespace JFChartControlDLL
                 #region 绘制位置线
                 if (!bHidePosLine)
                 {
-                    float f = this.fPosLineXCoor;
-                    float newX = (f - fButtomStart) * (fPixelCoorX[1] - fPixelCoorX[0]) / fRealDisX + fPixelCoorX[0];
+                    float newX = (fPosLineXCoor - fButtomStart) * (fPixelCoorX[1] - fPixelCoorX[0]) / fRealDisX + fPixelCoorX[0];
 
 
                     e.Graphics.DrawLine(pen2, newX, fPixelCoorY[0], newX, fPixelCoorY[1]);
-                    string sPosLineVoule = this.sXScaleText + "=" + f.ToString(sXScaleAcc) + "\r\n";
+                    string sPosLineVoule = this.sXScaleText + "=" + fPosLineXCoor.ToString(sXScaleAcc) + "\r\n";
                     // Values are listed to the right of the line unless it is within 150 px of the
                     // right edge. In that case the right-to-left format moves the text to the left
                     // and the order becomes "value=name".
@@ -644,15 +643,15 @@ namespace JFChartControlDLL
                             {
                                 // Only curves whose StartX..EndX range contains the line's value
                                 // are listed.
-                                if (f >= CurveList[i].StartX && f <= CurveList[i].EndX)
+                                if (fPosLineXCoor >= CurveList[i].StartX && fPosLineXCoor <= CurveList[i].EndX)
                                 {
                                     // The value shown is the sample at or before the line, by
                                     // truncation. With StartX 380 and DisX 1, a line at 500.7
                                     // reads index 120; a line past the last sample reads that
                                     // sample.
-                                    int a = Math.Min((int)((f - CurveList[i].StartX) / CurveList[i].DisX), CurveList[i].CCurveDataList.Count - 1);
-                                    float b = CurveList[i].CCurveDataList[a];
-                                    sPosLineVoule += CurveList[i].CurveName + "=" + b.ToString(sYScaleAcc) + "\r\n";
+                                    int iIndex = Math.Min((int)((fPosLineXCoor - CurveList[i].StartX) / CurveList[i].DisX), CurveList[i].CCurveDataList.Count - 1);
+                                    float fValue = CurveList[i].CCurveDataList[iIndex];
+                                    sPosLineVoule += CurveList[i].CurveName + "=" + fValue.ToString(sYScaleAcc) + "\r\n";
                                 }
                             }
                         }
@@ -665,11 +664,11 @@ namespace JFChartControlDLL
                         {
                             if (CurveList[i].CCurveDataList.Count > 0)
                             {
-                                if (f >= CurveList[i].StartX && f <= CurveList[i].EndX)
+                                if (fPosLineXCoor >= CurveList[i].StartX && fPosLineXCoor <= CurveList[i].EndX)
                                 {
-                                    int a = Math.Min((int)((f - CurveList[i].StartX) / CurveList[i].DisX), CurveList[i].CCurveDataList.Count - 1);
-                                    float b = CurveList[i].CCurveDataList[a];
-                                    sPosLineVoule += b.ToString(sYScaleAcc) + "=" + CurveList[i].CurveName + "\r\n";
+                                    int iIndex = Math.Min((int)((fPosLineXCoor - CurveList[i].StartX) / CurveList[i].DisX), CurveList[i].CCurveDataList.Count - 1);
+                                    float fValue = CurveList[i].CCurveDataList[iIndex];
+                                    sPosLineVoule += fValue.ToString(sYScaleAcc) + "=" + CurveList[i].CurveName + "\r\n";
                                 }
                             }
                         }
