@@ -1019,10 +1019,8 @@ namespace JFChartControlDLL
                 float[] fPictureBox1CoorY = { fPictureBox1LeftStartPix, fPictureBox1LeftEndPix };
                 float fRealDisX;
                 fRealDisX = this.fButtomEnd - this.fButtomStart;
-                float fX;
-                fX = this.fPosLineXCoor;
                 float fX_pix;
-                fX_pix = (fX - fButtomStart) * (fPictureBox1CoorX[1] - fPictureBox1CoorX[0]) / fRealDisX + fPictureBox1CoorX[0];
+                fX_pix = (this.fPosLineXCoor - fButtomStart) * (fPictureBox1CoorX[1] - fPictureBox1CoorX[0]) / fRealDisX + fPictureBox1CoorX[0];
                 // The position line can be grabbed within 5 px on either side, and only between
                 // the top and bottom of the plot.
                 if (e.X >= fX_pix - 5 && e.X <= fX_pix + 5 && e.Y >= fPictureBox1CoorY[0] && e.Y <= fPictureBox1CoorY[1])
