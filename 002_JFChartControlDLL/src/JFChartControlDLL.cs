@@ -605,10 +605,8 @@ namespace JFChartControlDLL
                         int iCount = PVFeatureList.Count;
                         for (int i = 0; i < iCount; i++)
                         {
-                            float PosX = PVFeatureList[i].PosX;
-                            float fPosX = (PosX - fButtomStart) * (fPixelCoorX[1] - fPixelCoorX[0]) / fRealDisX + fPixelCoorX[0];
-                            float PosY = PVFeatureList[i].PosY;
-                            float fPosY = (fLeftEnd - PosY) * (fPixelCoorY[1] - fPixelCoorY[0]) / fRealDisY + fPixelCoorY[0];
+                            float fPosX = (PVFeatureList[i].PosX - fButtomStart) * (fPixelCoorX[1] - fPixelCoorX[0]) / fRealDisX + fPixelCoorX[0];
+                            float fPosY = (fLeftEnd - PVFeatureList[i].PosY) * (fPixelCoorY[1] - fPixelCoorY[0]) / fRealDisY + fPixelCoorY[0];
                             // Each label is rotated -90 degrees about its anchor, 5 px up and left
                             // of the peak, so the text reads upward.
                             System.Drawing.Drawing2D.Matrix mtrx = e.Graphics.Transform;
