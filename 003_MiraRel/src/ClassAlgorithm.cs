@@ -177,7 +177,7 @@ public class ClassAlgorithm
                 {
                     float fSlope = 0;
                     if (iTp4 - iTp3 != 0) fSlope = (fTp1 - fTp2) / (iTp4 - iTp3);
-                    fSlope = (float)Math.Abs(fSlope);
+                    fSlope = Math.Abs(fSlope);
                     if (fSlope >= fSlopeK)
                     {
                         var bHaveWave = false;
@@ -322,7 +322,7 @@ public class ClassAlgorithm
                 var fLow = fData[i];
                 float fSlope = 0;
                 if (tmpi - tmpi2 != 0) fSlope = (fHigt - fLow) / (tmpi - tmpi2);
-                fSlope = (float)Math.Abs(fSlope);
+                fSlope = Math.Abs(fSlope);
                 if (fSlope >= fSlopeK)
                 {
                     fValleyIndex[iValleyCount] = tmpi * fInterval + (int)fStartWave;
