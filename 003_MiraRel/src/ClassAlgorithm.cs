@@ -145,17 +145,17 @@ public class ClassAlgorithm
         for (var i = 0; i < fData.Length; i++)
             if (fData[i] > fDataMax * fBaseLimitRate)
             {
-                var iTp3 = i;
-                var iTp4 = 0;
-                float fTp1 = 0;
-                float fTp2 = 100000;
+                var iFootIndex = i;
+                var iSummitIndex = 0;
+                float fSummitValue = 0;
+                float fFootValue = 100000;
                 // Index 0 is never reached, so a foot at the first sample is reported one sample
                 // to the right.
                 for (var lIndex1 = i; lIndex1 > 0; lIndex1--)
-                    if (fTp2 > fData[lIndex1])
+                    if (fFootValue > fData[lIndex1])
                     {
-                        fTp2 = fData[lIndex1];
-                        iTp3 = lIndex1;
+                        fFootValue = fData[lIndex1];
+                        iFootIndex = lIndex1;
                     }
                     else
                     {
@@ -163,30 +163,30 @@ public class ClassAlgorithm
                     }
 
                 for (var lIndex2 = i; lIndex2 < fData.Length; lIndex2++)
-                    if (fTp1 <= fData[lIndex2])
+                    if (fSummitValue <= fData[lIndex2])
                     {
-                        fTp1 = fData[lIndex2];
-                        iTp4 = lIndex2;
+                        fSummitValue = fData[lIndex2];
+                        iSummitIndex = lIndex2;
                     }
                     else
                     {
                         break;
                     }
 
-                if (iTp4 - iTp3 > 0)
+                if (iSummitIndex - iFootIndex > 0)
                 {
                     float fSlope = 0;
-                    if (iTp4 - iTp3 != 0) fSlope = (fTp1 - fTp2) / (iTp4 - iTp3);
+                    if (iSummitIndex - iFootIndex != 0) fSlope = (fSummitValue - fFootValue) / (iSummitIndex - iFootIndex);
                     fSlope = Math.Abs(fSlope);
                     if (fSlope >= fSlopeK)
                     {
                         var bHaveWave = false;
                         for (var l = 0; l < iKeepCount * 2; l++)
                         {
-                            var iCurIndex = iTp4 - iKeepCount + l;
+                            var iCurIndex = iSummitIndex - iKeepCount + l;
                             if (iCurIndex < 0) continue;
                             if (iCurIndex >= fData.Length) break;
-                            if (fTp1 < fData[iCurIndex])
+                            if (fSummitValue < fData[iCurIndex])
                             {
                                 bHaveWave = true;
                                 break;
@@ -195,8 +195,8 @@ public class ClassAlgorithm
 
                         if (!bHaveWave)
                         {
-                            fPeakIndex[iPeakCount] = iTp4 * fInterval + (int)fStartWave;
-                            fPeakValue[iPeakCount] = fData[iTp4];
+                            fPeakIndex[iPeakCount] = iSummitIndex * fInterval + (int)fStartWave;
+                            fPeakValue[iPeakCount] = fData[iSummitIndex];
                             fPeakSlopeK[iPeakCount] = fSlope;
                             iPeakCount++;
                             if (iPeakCount >= Form1.CVAR.iFeatureTableMaxPeakCount) return;
@@ -205,12 +205,11 @@ public class ClassAlgorithm
 
                     // Jumping to the summit, then stepping i once per falling sample below, skips
                     // the descending flank so one peak is reported only once.
-                    i = iTp4;
+                    i = iSummitIndex;
                 }
 
-                var iTemIndex = iTp4;
                 float fTemValue = 100000;
-                for (var lIndex = iTemIndex; lIndex < fData.Length; lIndex++)
+                for (var lIndex = iSummitIndex; lIndex < fData.Length; lIndex++)
                     if (fTemValue > fData[lIndex])
                     {
                         fTemValue = fData[lIndex];
@@ -302,31 +301,28 @@ public class ClassAlgorithm
     {
         for (var i = 0; i < fData.Length; i++)
         {
-            var tmpi2 = i;
-            var tmpi = 0;
-            var fTp3 = fData[i];
+            var iFloorIndex = 0;
+            var fFloorValue = fData[i];
             for (var lIndex1 = i; lIndex1 < fData.Length; lIndex1++)
-                if (fTp3 >= fData[lIndex1])
+                if (fFloorValue >= fData[lIndex1])
                 {
-                    fTp3 = fData[lIndex1];
-                    tmpi = lIndex1;
+                    fFloorValue = fData[lIndex1];
+                    iFloorIndex = lIndex1;
                 }
                 else
                 {
                     break;
                 }
 
-            if (tmpi - tmpi2 > 0)
+            if (iFloorIndex - i > 0)
             {
-                var fHigt = fTp3;
-                var fLow = fData[i];
                 float fSlope = 0;
-                if (tmpi - tmpi2 != 0) fSlope = (fHigt - fLow) / (tmpi - tmpi2);
+                if (iFloorIndex - i != 0) fSlope = (fFloorValue - fData[i]) / (iFloorIndex - i);
                 fSlope = Math.Abs(fSlope);
                 if (fSlope >= fSlopeK)
                 {
-                    fValleyIndex[iValleyCount] = tmpi * fInterval + (int)fStartWave;
-                    fValleyValue[iValleyCount] = fData[tmpi];
+                    fValleyIndex[iValleyCount] = iFloorIndex * fInterval + (int)fStartWave;
+                    fValleyValue[iValleyCount] = fData[iFloorIndex];
                     fValleySlopeK[iValleyCount] = fSlope;
                     iValleyCount++;
                     if (iValleyCount >= Form1.CVAR.iFeatureTableMaxPeakCount) return;
@@ -334,7 +330,7 @@ public class ClassAlgorithm
 
                 // This resumes the scan after the valley floor, so a falling run yields at most
                 // one valley.
-                i = tmpi;
+                i = iFloorIndex;
             }
         }
     }
