@@ -355,7 +355,6 @@ namespace MiraRel                      // 光谱软件命名空间声明
             {
                 Color c = Color.FromKnownColor(kc);
                 int r = c.R, g = c.G, b = c.B;
-                double YVlaue = r * 0.299 + g * 0.587 + b * 0.114;
                 // 不是系统占用颜色，不是透明色，红绿蓝各自都小于190，都大于0，把满足以上条件的颜色选出来
                 if (c.IsSystemColor == false && c != Color.Transparent && r < 190 && r > 0 && g < 190 && g > 0 && b < 190 && b > 0)
                 {
