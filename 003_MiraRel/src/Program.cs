@@ -23,7 +23,7 @@ internal static class Program
     /// <summary>
     /// This brings every process with that name forward and maximises it, since 3 is SW_MAXIMIZE.
     /// </summary>
-    public static void ActiveiseLoginWindow(string name)
+    public static void ActivateRunningInstance(string name)
     {
         var process = Process.GetProcessesByName(name);
         foreach (var p in process)
@@ -68,7 +68,7 @@ internal static class Program
         var mutex = new Mutex(true, "MiraRel", out var ret);
         if (!ret)
         {
-            ActiveiseLoginWindow("MiraRel");
+            ActivateRunningInstance("MiraRel");
         }
         else
         {
