@@ -128,13 +128,12 @@ namespace MiraRel
                     Application.DoEvents();
                     int iNum = CVAR.pcSepctorInf[i].iChannelNum;
                     float fOverADNum = CVAR.pcSepctorInf[i].fOverAD;
-                    string sStr = treeView1.Nodes[i].Nodes[3].Text;
-                    string[] sItems = sStr.Split(':');
+                    string[] sItems = treeView1.Nodes[i].Nodes[3].Text.Split(':');
                     CVAR.fSpectroIntegrationTimeValue[iNum] = float.Parse(sItems[1]);
                     // Tuning starts from the value shown in the tree, not from what the device
                     // last had.
-                    float iIntegrationTime = CVAR.fSpectroIntegrationTimeValue[iNum];
-                    ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, iIntegrationTime);
+                    float fIntegrationTime = CVAR.fSpectroIntegrationTimeValue[iNum];
+                    ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, fIntegrationTime);
                     // Averaging is forced to 1 so each read in the loop is a single frame. The
                     // count from iSpectroSampleCountsValue is restored after tuning.
                     ClassInterface.JF_USB_SetSampleAveMux(iNum, 1);
@@ -174,40 +173,40 @@ namespace MiraRel
                         // 5000 (under 10%), 10 ms becomes 70 ms.
                         if (fCenterValue < fOverADNum * 0.1f)//过小
                         {
-                            iIntegrationTime *= 7;
-                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, iIntegrationTime);
+                            fIntegrationTime *= 7;
+                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, fIntegrationTime);
                         }
                         else if (fCenterValue < fOverADNum * 0.2f)//过小
                         {
-                            iIntegrationTime *= 4;
-                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, iIntegrationTime);
+                            fIntegrationTime *= 4;
+                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, fIntegrationTime);
                         }
                         else if (fCenterValue < fOverADNum * 0.3f)//过小
                         {
-                            iIntegrationTime *= 2.5f;
-                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, iIntegrationTime);
+                            fIntegrationTime *= 2.5f;
+                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, fIntegrationTime);
                         }
                         else if (fCenterValue < fOverADNum * 0.4f)//过小
                         {
-                            iIntegrationTime *= 2.0f;
-                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, iIntegrationTime);
+                            fIntegrationTime *= 2.0f;
+                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, fIntegrationTime);
                         }
                         else if (fCenterValue < fOverADNum * 0.5f)//过小
                         {
-                            iIntegrationTime *= 1.5f;
-                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, iIntegrationTime);
+                            fIntegrationTime *= 1.5f;
+                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, fIntegrationTime);
                         }
                         else if (fCenterValue < fOverADNum * 0.6f)//过小
                         {
-                            iIntegrationTime *= 1.2f;
-                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, iIntegrationTime);
+                            fIntegrationTime *= 1.2f;
+                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, fIntegrationTime);
                         }
                         else if (fCenterValue > fOverADNum * 0.95f)//过大
                         {
                             // There is only one downward step, 0.75, so an over-range peak is
                             // brought down over several passes.
-                            iIntegrationTime *= 0.75f;
-                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, iIntegrationTime);
+                            fIntegrationTime *= 0.75f;
+                            ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, fIntegrationTime);
                         }
                         else
                         {
@@ -216,20 +215,20 @@ namespace MiraRel
                         // These clamps run after the scaled time has already been sent to the
                         // device, so one out-of-range value can reach it briefly. The clamped
                         // value is applied only by the set call after the loop.
-                        if (iIntegrationTime <= 0.4f)
+                        if (fIntegrationTime <= 0.4f)
                         {
-                            iIntegrationTime = 0.4f;
+                            fIntegrationTime = 0.4f;
                             break;
                         }
-                        if (iIntegrationTime >= CVAR.fIntegrationTimeAutoLimit)
+                        if (fIntegrationTime >= CVAR.fIntegrationTimeAutoLimit)
                         {
-                            iIntegrationTime = CVAR.fIntegrationTimeAutoLimit;
+                            fIntegrationTime = CVAR.fIntegrationTimeAutoLimit;
                             break;
                         }
                     }
                     // Rounds to one decimal through a string, so 12.345 becomes 12.3. ToString and
                     // Parse both use the current culture, so the round trip matches.
-                    CVAR.fSpectroIntegrationTimeValue[iNum] = float.Parse(iIntegrationTime.ToString("0.0"));
+                    CVAR.fSpectroIntegrationTimeValue[iNum] = float.Parse(fIntegrationTime.ToString("0.0"));
                     ClassInterface.SetIntegrationTime(CVAR.bSpectroSupportFloat[iNum], iNum, CVAR.fSpectroIntegrationTimeValue[iNum]);
                     ClassInterface.JF_USB_SetSampleAveMux(iNum, CVAR.iSpectroSampleCountsValue[iNum]);
                     // Writes back in the same "label:value" form that SetSpecPar parses.
