@@ -249,14 +249,6 @@ namespace MiraRel
             {
                 // Runs on the UI thread through Invoke, which blocks the caller until every
                 // message box has been closed.
-                StatusFlags statusflags1 = StatusFlags.EEPROM_INIT_ERROR;
-                StatusFlags statusflags2 = StatusFlags.SPECTROMETER_ERROR;
-                StatusFlags statusflags3 = StatusFlags.CONTROLLER_ERROR;
-                StatusFlags statusflags4 = StatusFlags.INTEGRATIONTIME_ERROR;
-                StatusFlags statusflags5 = StatusFlags.OVERSAMPLE_ERROR;
-                StatusFlags statusflags6 = StatusFlags.EEPROM_WRITE_ERROR;
-                StatusFlags statusflags7 = StatusFlags.EEPROM_SAVE_ERROR;
-                StatusFlags statusflags8 = StatusFlags.OTHER_ERROR;
                 // Walks every slot up to SpectroMaxCounts(), not just the connected count, so
                 // iCode must have at least that many entries.
                 for (int i = 0; i < CVAR.SpectroMaxCounts(); i++)
@@ -264,49 +256,49 @@ namespace MiraRel
                     // A flag matches only when all its bits are set in the code. One code can
                     // carry several flags, and each raises its own log line and message box. Flag
                     // k uses row k of the CLANG error tables.
-                    if (((statusflags1) & (StatusFlags)iCode[i]) == statusflags1)
+                    if ((StatusFlags.EEPROM_INIT_ERROR & (StatusFlags)iCode[i]) == StatusFlags.EEPROM_INIT_ERROR)
                     {
                         SaveLog(CVAR.sLogPath,  true, CLANG.sSaveLogExp_ErrorInfo_Text[0, CVAR.iLanguageMode]);
                         SaveLogExp(true, CLANG.sSaveLogExp_ErrorInfo_Text[0, CVAR.iLanguageMode]);
                         MessageBox.Show(CLANG.sMessageBox_ErrorInfo_Text[0, CVAR.iLanguageMode]);
                     }
-                    if (((statusflags2) & (StatusFlags)iCode[i]) == statusflags2)
+                    if ((StatusFlags.SPECTROMETER_ERROR & (StatusFlags)iCode[i]) == StatusFlags.SPECTROMETER_ERROR)
                     {
                         SaveLog(CVAR.sLogPath,  true, CLANG.sSaveLogExp_ErrorInfo_Text[1, CVAR.iLanguageMode]);
                         SaveLogExp(true, CLANG.sSaveLogExp_ErrorInfo_Text[1, CVAR.iLanguageMode]);
                         MessageBox.Show(CLANG.sMessageBox_ErrorInfo_Text[1, CVAR.iLanguageMode]);
                     }
-                    if (((statusflags3) & (StatusFlags)iCode[i]) == statusflags3)
+                    if ((StatusFlags.CONTROLLER_ERROR & (StatusFlags)iCode[i]) == StatusFlags.CONTROLLER_ERROR)
                     {
                         SaveLog(CVAR.sLogPath,  true, CLANG.sSaveLogExp_ErrorInfo_Text[2, CVAR.iLanguageMode]);
                         SaveLogExp(true, CLANG.sSaveLogExp_ErrorInfo_Text[2, CVAR.iLanguageMode]);
                         MessageBox.Show(CLANG.sMessageBox_ErrorInfo_Text[2, CVAR.iLanguageMode]);
                     }
-                    if (((statusflags4) & (StatusFlags)iCode[i]) == statusflags4)
+                    if ((StatusFlags.INTEGRATIONTIME_ERROR & (StatusFlags)iCode[i]) == StatusFlags.INTEGRATIONTIME_ERROR)
                     {
                         SaveLog(CVAR.sLogPath,  true, CLANG.sSaveLogExp_ErrorInfo_Text[3, CVAR.iLanguageMode]);
                         SaveLogExp(true, CLANG.sSaveLogExp_ErrorInfo_Text[3, CVAR.iLanguageMode]);
                         MessageBox.Show(CLANG.sMessageBox_ErrorInfo_Text[3, CVAR.iLanguageMode]);
                     }
-                    if (((statusflags5) & (StatusFlags)iCode[i]) == statusflags5)
+                    if ((StatusFlags.OVERSAMPLE_ERROR & (StatusFlags)iCode[i]) == StatusFlags.OVERSAMPLE_ERROR)
                     {
                         SaveLog(CVAR.sLogPath,  true, CLANG.sSaveLogExp_ErrorInfo_Text[4, CVAR.iLanguageMode]);
                         SaveLogExp(true, CLANG.sSaveLogExp_ErrorInfo_Text[4, CVAR.iLanguageMode]);
                         MessageBox.Show(CLANG.sMessageBox_ErrorInfo_Text[4, CVAR.iLanguageMode]);
                     }
-                    if (((statusflags6) & (StatusFlags)iCode[i]) == statusflags6)
+                    if ((StatusFlags.EEPROM_WRITE_ERROR & (StatusFlags)iCode[i]) == StatusFlags.EEPROM_WRITE_ERROR)
                     {
                         SaveLog(CVAR.sLogPath,  true, CLANG.sSaveLogExp_ErrorInfo_Text[5, CVAR.iLanguageMode]);
                         SaveLogExp(true, CLANG.sSaveLogExp_ErrorInfo_Text[5, CVAR.iLanguageMode]);
                         MessageBox.Show(CLANG.sMessageBox_ErrorInfo_Text[5, CVAR.iLanguageMode]);
                     }
-                    if (((statusflags7) & (StatusFlags)iCode[i]) == statusflags7)
+                    if ((StatusFlags.EEPROM_SAVE_ERROR & (StatusFlags)iCode[i]) == StatusFlags.EEPROM_SAVE_ERROR)
                     {
                         SaveLog(CVAR.sLogPath,  true, CLANG.sSaveLogExp_ErrorInfo_Text[6, CVAR.iLanguageMode]);
                         SaveLogExp(true, CLANG.sSaveLogExp_ErrorInfo_Text[6, CVAR.iLanguageMode]);
                         MessageBox.Show(CLANG.sMessageBox_ErrorInfo_Text[6, CVAR.iLanguageMode]);
                     }
-                    if (((statusflags8) & (StatusFlags)iCode[i]) == statusflags8)
+                    if ((StatusFlags.OTHER_ERROR & (StatusFlags)iCode[i]) == StatusFlags.OTHER_ERROR)
                     {
                         SaveLog(CVAR.sLogPath,  true, CLANG.sSaveLogExp_ErrorInfo_Text[7, CVAR.iLanguageMode]);
                         SaveLogExp(true, CLANG.sSaveLogExp_ErrorInfo_Text[7, CVAR.iLanguageMode]);
