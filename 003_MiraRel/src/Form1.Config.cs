@@ -619,7 +619,7 @@ namespace MiraRel
             // Start and end come from one DateTime.Now reading, so the span is exactly
             // iChronologicallyTotalTimeNum hours.
             DateTime dT = DateTime.Now;
-            CVAR.tChronologicallyStartTime = dT.AddSeconds(0);
+            CVAR.tChronologicallyStartTime = dT;
             CVAR.tChronologicallyEndTime = dT.AddHours(CVAR.iChronologicallyTotalTimeNum);
 
             // The time axis is in seconds. For example, 2 hours gives 2 × 3600 = 7200. The

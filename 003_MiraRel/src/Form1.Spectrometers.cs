@@ -856,7 +856,7 @@ namespace MiraRel
             // One timestamp feeds both start and end, so the window is exactly
             // iChronologicallyTotalTimeNum hours.
             DateTime DT = DateTime.Now;
-            CVAR.tChronologicallyStartTime = DT.AddSeconds(0);
+            CVAR.tChronologicallyStartTime = DT;
             CVAR.tChronologicallyEndTime = DT.AddHours(CVAR.iChronologicallyTotalTimeNum);
             // The chart's x axis is in seconds, so 2 hours gives 7200. The undo bound matches, so
             // zoom undo returns to the full window.
