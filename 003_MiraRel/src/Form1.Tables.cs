@@ -26,7 +26,6 @@ namespace MiraRel
             // The table is emptied before the range check, so the early return below leaves it
             // empty; the chart markers are only rebuilt further down.
             CVAR.iFeatureTableCount = 0;            
-            int k = iChannelNum;            
             float fStart = CVAR.fFeatureTableStartWave;
             float fEnd = CVAR.fFeatureTableEndWave;
             float fdis = CVAR.fSpectroWaveDis;
@@ -47,7 +46,7 @@ namespace MiraRel
             {
                 // Rows of fSpectroData are indexed by channel number, and columns by sample index
                 // from the curve start.
-                data_X[i] = CVAR.fSpectroData[k, i + iStart];
+                data_X[i] = CVAR.fSpectroData[iChannelNum, i + iStart];
             }
 
             int iOutNum = 0;           
