@@ -165,7 +165,7 @@ namespace MiraRel
             // In this mode the table accumulates: each channel's peaks and then its valleys are
             // appended after the previous channel's entries.
             CVAR.iFeatureTableCount = 0;
-            int iOUTnum = 0;
+            int iOutPVNum = 0;
             for (int iScanNum = 0; iScanNum < CVAR.iSpectorCount; iScanNum++)
             {
                 int iScan = arrayScan[iScanNum];
@@ -217,7 +217,7 @@ namespace MiraRel
                 }
 
 
-                iOUTnum = iOutNum + iOutVNum;
+                iOutPVNum = iOutNum + iOutVNum;
 
                 // Only wave, value, half width, peak flag and slope are filled for each entry in
                 // this mode.
@@ -240,7 +240,7 @@ namespace MiraRel
 
                 if (CVAR.iSpectroTestMode == 4)
                 {
-                    for (int i = 0; i < iOUTnum; i++)
+                    for (int i = 0; i < iOutPVNum; i++)
                     {
                         // The conversion runs before the markers are built below, so in this mode
                         // the marker PosX also carries the converted value.
@@ -249,7 +249,7 @@ namespace MiraRel
                 }
                 // The count grows only after the conversion loop, because that loop uses the old
                 // count as the base offset for this channel's entries.
-                CVAR.iFeatureTableCount += iOUTnum;
+                CVAR.iFeatureTableCount += iOutPVNum;
             }
 
             jfChartControlDLL1.EditPVFeatureList.Clear();
