@@ -308,18 +308,17 @@ namespace MiraRel
             // the process, not only this form.
             Control.CheckForIllegalCrossThreadCalls = false;
             if (iChannelNum <= 0) return;
-            int iDataTableChannelNum = iChannelNum;
             // The range comes from the device selected in toolStripComboBox2, not from
             // iChannelNum. The casts drop fractional wavelengths.
-            int fDataTableStartWave = (int)CVAR.pcSepctorInf[toolStripComboBox2.SelectedIndex].fWaveRange[0];
-            int fDataTableEndWave = (int)CVAR.pcSepctorInf[toolStripComboBox2.SelectedIndex].fWaveRange[1];
+            int iDataTableStartWave = (int)CVAR.pcSepctorInf[toolStripComboBox2.SelectedIndex].fWaveRange[0];
+            int iDataTableEndWave = (int)CVAR.pcSepctorInf[toolStripComboBox2.SelectedIndex].fWaveRange[1];
             float fDataTableWaveInterval = CVAR.fSpectroWaveDis;
             // For example, 380 to 780 at 0.5 gives 800 intervals.
-            int iDataTableDataCount = (int)((fDataTableEndWave - fDataTableStartWave) / fDataTableWaveInterval);
+            int iDataTableDataCount = (int)((iDataTableEndWave - iDataTableStartWave) / fDataTableWaveInterval);
 
             this.Invoke(new EventHandler(delegate
             {
-                Update_bRefresh_Text(iDataTableChannelNum, fDataTableStartWave, fDataTableWaveInterval, iDataTableDataCount);
+                Update_bRefresh_Text(iChannelNum, iDataTableStartWave, fDataTableWaveInterval, iDataTableDataCount);
             }));           
         }
 
