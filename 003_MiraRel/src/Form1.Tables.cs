@@ -549,7 +549,7 @@ namespace MiraRel
         void TestProcessBar()
         {
             // The trigger mode is remembered so a change during the test restarts the count.
-            int iMode = (int)CVAR.iExternalTriggerMode;
+            int iMode = CVAR.iExternalTriggerMode;
             CVAR.iTestProcessNum = 1;
 
             while (true)
@@ -569,8 +569,7 @@ namespace MiraRel
                 // fta is 1000. It is both the milliseconds-to-seconds divisor and the sleep per
                 // step, so each bar step stands for about one second. For example, 2060 ms gives
                 // iMax 2 after truncation.
-                float fta = 1;
-                fta *= 1000;
+                float fta = 1000;
                 int iMax = (int)(CVAR.fTestProcessTime / fta);
                 // When the test has stopped, the bar is filled, which also hides it, and the loop
                 // ends.
