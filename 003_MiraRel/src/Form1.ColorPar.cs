@@ -291,10 +291,10 @@ namespace MiraRel
                 }
                 if (CVAR.cColorCor[iChannelNum].fWdAB[0] == 1 && CVAR.cColorCor[iChannelNum].fWdAB[1] == 0)
                 {
-                    float fCenterWave = 0;
+                    float fPur = 0;
                     // The second output of xyToMainWave is the purity, and it is discarded here.
                     // The purity step below recomputes it separately.
-                    ClassInterface.xyToMainWave(fCIEx, fCIEy, ref fMainWave, ref fCenterWave);
+                    ClassInterface.xyToMainWave(fCIEx, fCIEy, ref fMainWave, ref fPur);
                 }
                 else
                 {
