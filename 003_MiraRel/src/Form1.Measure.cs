@@ -15,12 +15,11 @@ namespace MiraRel
         /// <summary>
         /// 单次采样
         /// </summary>
-        public void Sample(int iSNum,int iSChannelNum, bool bCorMode)
+        public void Sample(int iSNum,int iChannelNum, bool bCorMode)
         {
             // Reads one spectrometer in the current test mode and cleans the values. It fills the
             // normalised, relative and absolute tables for the channel, then copies the chosen
             // column to the chart curve at tree index iSNum.
-            int iChannelNum = iSChannelNum;
             SaveLog(CVAR.sLogPath, true, CLANG.sSaveLog_ChannelNum_Text[CVAR.iLanguageMode] + iChannelNum + "...");
             // The range ends are truncated to whole wavelengths before use; for example, 380.6 to
             // 780.9 becomes 380 to 780.
