@@ -317,7 +317,7 @@ namespace MiraRel
                                     float fValue = jfChartControlDLL1.EditCurveList[iArray[i - 1]].CCurveDataList[j];
                                     if (fMax < fValue)
                                     {
-                                        fMaxX = (float)j * fXInterval + fLStartX;
+                                        fMaxX = j * fXInterval + fLStartX;
                                         fMax = fValue;
                                     }
                                 }
