@@ -83,10 +83,10 @@ namespace MiraRel
                     // iExternalTriggerStateFrom is an index into pcSepctorInf, not a channel
                     // number. It is mapped to iChannelNum here because the *Mux driver calls
                     // address instruments by channel number.
-                    int sepntrumChannelFrom = CVAR.pcSepctorInf[CVAR.iExternalTriggerStateFrom].iChannelNum;
+                    int iChannel = CVAR.pcSepctorInf[CVAR.iExternalTriggerStateFrom].iChannelNum;
                 
 
-                    ClassInterface.JF_USB_ExternalTriggerGetDataReadyStateMux(sepntrumChannelFrom, ref iState);
+                    ClassInterface.JF_USB_ExternalTriggerGetDataReadyStateMux(iChannel, ref iState);
 
                     if (iState != 1)
                     {
@@ -189,7 +189,7 @@ namespace MiraRel
         {
             StreamWriter sw;
             string s;
-            int sepntrumChannelFrom;
+            int iChannel;
             Boolean bFlag;
 
             // Only language modes 0 and 1 write a file. Any other value leaves the path untouched.
@@ -220,7 +220,7 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
+                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
                         s = s + "起始波长(nm)," + CVAR.pcSepctorInf[i].fWaveRange[0] + ",,";
                     }
                 }
@@ -231,7 +231,7 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
+                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
                         s = s + "结束波长(nm)," + CVAR.pcSepctorInf[i].fWaveRange[1] + ",,";
                     }
                 }
@@ -242,8 +242,8 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
-                        s = s + "积分时间(ms)," + CVAR.fSpectroIntegrationTimeValue[sepntrumChannelFrom] + ",,";
+                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
+                        s = s + "积分时间(ms)," + CVAR.fSpectroIntegrationTimeValue[iChannel] + ",,";
                     }
                 }
                 sw.WriteLine(s);
@@ -253,8 +253,8 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
-                        s = s + "平均次数," + CVAR.iSpectroSampleCountsValue[sepntrumChannelFrom] + ",,";
+                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
+                        s = s + "平均次数," + CVAR.iSpectroSampleCountsValue[iChannel] + ",,";
                     }
                 }
                 sw.WriteLine(s);
@@ -264,8 +264,8 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
-                        s = s + "平滑次数," + CVAR.iSpectroSmoothCountsValue[sepntrumChannelFrom] + ",,";
+                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
+                        s = s + "平滑次数," + CVAR.iSpectroSmoothCountsValue[iChannel] + ",,";
                     }
                 }
                 sw.WriteLine(s);
@@ -293,7 +293,7 @@ namespace MiraRel
                     {
                         if (treeView1.Nodes[i].Checked)
                         {
-                            sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
+                            iChannel = CVAR.pcSepctorInf[i].iChannelNum;
 
                             float fSpectroWaveRangeFrom = (int)CVAR.pcSepctorInf[i].fWaveRange[0];
                             float fSpectroWaveRangeTo = (int)CVAR.pcSepctorInf[i].fWaveRange[1];
@@ -310,7 +310,7 @@ namespace MiraRel
                                 float fWave = fSpectroWaveRangeFrom + j1 * fSpectroWaveDis;
                                 // fSpectroData is indexed by channel number, not by list position
                                 // i.
-                                s = s + fWave + "," + CVAR.fSpectroData[sepntrumChannelFrom, j1] + ",,";
+                                s = s + fWave + "," + CVAR.fSpectroData[iChannel, j1] + ",,";
                             }
                             else
                             {
@@ -357,7 +357,7 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
+                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
                         s = s + "Start wavelength(nm)," + CVAR.pcSepctorInf[i].fWaveRange[0] + ",,";
                     }
                 }
@@ -368,7 +368,7 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
+                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
                         s = s + "End wavelength(nm)," + CVAR.pcSepctorInf[i].fWaveRange[1] + ",,";
                     }
                 }
@@ -379,8 +379,8 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
-                        s = s + "Integration time(ms)," + CVAR.fSpectroIntegrationTimeValue[sepntrumChannelFrom] + ",,";
+                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
+                        s = s + "Integration time(ms)," + CVAR.fSpectroIntegrationTimeValue[iChannel] + ",,";
                     }
                 }
                 sw.WriteLine(s);
@@ -390,8 +390,8 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
-                        s = s + "Average number," + CVAR.iSpectroSampleCountsValue[sepntrumChannelFrom] + ",,";
+                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
+                        s = s + "Average number," + CVAR.iSpectroSampleCountsValue[iChannel] + ",,";
                     }
                 }
                 sw.WriteLine(s);
@@ -401,8 +401,8 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
-                        s = s + "Smoothing number," + CVAR.iSpectroSmoothCountsValue[sepntrumChannelFrom] + ",,";
+                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
+                        s = s + "Smoothing number," + CVAR.iSpectroSmoothCountsValue[iChannel] + ",,";
                     }
                 }
                 sw.WriteLine(s);
@@ -427,7 +427,7 @@ namespace MiraRel
                     {
                         if (treeView1.Nodes[i].Checked)
                         {
-                            sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
+                            iChannel = CVAR.pcSepctorInf[i].iChannelNum;
 
                             float fSpectroWaveRangeFrom = (int)CVAR.pcSepctorInf[i].fWaveRange[0];
                             float fSpectroWaveRangeTo = (int)CVAR.pcSepctorInf[i].fWaveRange[1];
@@ -438,7 +438,7 @@ namespace MiraRel
                             {
                                 bFlag = true;
                                 float fWave = fSpectroWaveRangeFrom + j1 * fSpectroWaveDis;
-                                s = s + fWave + "," + CVAR.fSpectroData[sepntrumChannelFrom, j1] + ",,";
+                                s = s + fWave + "," + CVAR.fSpectroData[iChannel, j1] + ",,";
                             }
                             else
                             {
@@ -542,7 +542,7 @@ namespace MiraRel
 
             for (int i = 0; i < CVAR.iSpectorCount; i++)
             {
-                int sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
+                int iChannel = CVAR.pcSepctorInf[i].iChannelNum;
 
                 float fSpectroWaveRangeFrom = (int)CVAR.pcSepctorInf[i].fWaveRange[0];
                 float fSpectroWaveRangeTo = (int)CVAR.pcSepctorInf[i].fWaveRange[1];
@@ -551,19 +551,19 @@ namespace MiraRel
 
                 // Start and end are written truncated to whole nanometres, matching how the point
                 // count is derived.
-                s = "序号" + i + ":" + sepntrumChannelFrom + ","
+                s = "序号" + i + ":" + iChannel + ","
                     + fSpectroWaveRangeFrom + ","
                 + fSpectroWaveRangeTo + ","
                 + fSpectroWaveDis;
                 sw.WriteLine(s);
 
-                s = "通道" + sepntrumChannelFrom + "列表数量:" + CFT.ListColorFlowTableData[sepntrumChannelFrom].Count;
+                s = "通道" + iChannel + "列表数量:" + CFT.ListColorFlowTableData[iChannel].Count;
                 sw.WriteLine(s);
                 // Every value, the last included, is followed by a comma.
-                for (int j = 0; j < CFT.ListColorFlowTableData[sepntrumChannelFrom].Count; j++)
+                for (int j = 0; j < CFT.ListColorFlowTableData[iChannel].Count; j++)
                 {
-                    s = "通道" + sepntrumChannelFrom + "列表" + j + ":";
-                    string[] sValueTable = CFT.ListColorFlowTableData[sepntrumChannelFrom][j].GetAll();
+                    s = "通道" + iChannel + "列表" + j + ":";
+                    string[] sValueTable = CFT.ListColorFlowTableData[iChannel][j].GetAll();
 
                     for (int k = 0; k < sValueTable.Length; k++)
                     {
@@ -572,14 +572,14 @@ namespace MiraRel
                     sw.WriteLine(s);
                 }
 
-                s = "通道" + sepntrumChannelFrom + "光谱数量:" + CFT.ListColorFlowTableSpec[sepntrumChannelFrom].Count;
+                s = "通道" + iChannel + "光谱数量:" + CFT.ListColorFlowTableSpec[iChannel].Count;
                 sw.WriteLine(s);
-                for (int j = 0; j < CFT.ListColorFlowTableSpec[sepntrumChannelFrom].Count; j++)
+                for (int j = 0; j < CFT.ListColorFlowTableSpec[iChannel].Count; j++)
                 {
-                    s = "通道" + sepntrumChannelFrom + "光谱" + j + ":";
-                    for (int k = 0; k < CFT.ListColorFlowTableSpec[sepntrumChannelFrom][j].Length; k++)
+                    s = "通道" + iChannel + "光谱" + j + ":";
+                    for (int k = 0; k < CFT.ListColorFlowTableSpec[iChannel][j].Length; k++)
                     {
-                        s = s + CFT.ListColorFlowTableSpec[sepntrumChannelFrom][j][k] + ",";
+                        s = s + CFT.ListColorFlowTableSpec[iChannel][j][k] + ",";
                     }
                     sw.WriteLine(s);
                 }
@@ -716,7 +716,7 @@ namespace MiraRel
 
             if (bAutoSubtractDarkTemp != CVAR.bAutoSubtractDark)
             {
-                int sepntrumChannelFrom;
+                int iChannel;
                 int iEnableAutoDark;
                 int iMarginPixelsStart;
                 int iMarginPixelsEd;
@@ -726,7 +726,7 @@ namespace MiraRel
                 {
                     for (int i = 0; i < CVAR.iSpectorCount; i++)
                     {
-                        sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
+                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
                         iEnableAutoDark = 0;
                         iMarginPixelsStart = 0;
                         iMarginPixelsEd = 0;
@@ -734,23 +734,23 @@ namespace MiraRel
                         // The instrument's own margin and averaging parameters are read back and
                         // written unchanged, so only the enable flag changes. A write happens only
                         // when the instrument's flag differs from the new setting.
-                        ClassInterface.JF_USB_ACGetAutoDarkParMux(sepntrumChannelFrom, ref iEnableAutoDark, ref iMarginPixelsStart, ref iMarginPixelsEd, ref iAVGSAMCounts);
+                        ClassInterface.JF_USB_ACGetAutoDarkParMux(iChannel, ref iEnableAutoDark, ref iMarginPixelsStart, ref iMarginPixelsEd, ref iAVGSAMCounts);
                         if (iEnableAutoDark == 1)
-                            ClassInterface.JF_USB_ACSetAutoDarkParMux(sepntrumChannelFrom, 0, iMarginPixelsStart, iMarginPixelsEd, iAVGSAMCounts);
+                            ClassInterface.JF_USB_ACSetAutoDarkParMux(iChannel, 0, iMarginPixelsStart, iMarginPixelsEd, iAVGSAMCounts);
                     }
                 }
                 else
                 {
                     for (int i = 0; i < CVAR.iSpectorCount; i++)
                     {
-                        sepntrumChannelFrom = CVAR.pcSepctorInf[i].iChannelNum;
+                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
                         iEnableAutoDark = 0;
                         iMarginPixelsStart = 0;
                         iMarginPixelsEd = 0;
                         iAVGSAMCounts = 0;
-                        ClassInterface.JF_USB_ACGetAutoDarkParMux(sepntrumChannelFrom, ref iEnableAutoDark, ref iMarginPixelsStart, ref iMarginPixelsEd, ref iAVGSAMCounts);
+                        ClassInterface.JF_USB_ACGetAutoDarkParMux(iChannel, ref iEnableAutoDark, ref iMarginPixelsStart, ref iMarginPixelsEd, ref iAVGSAMCounts);
                         if (iEnableAutoDark == 0)
-                            ClassInterface.JF_USB_ACSetAutoDarkParMux(sepntrumChannelFrom, 1, iMarginPixelsStart, iMarginPixelsEd, iAVGSAMCounts);
+                            ClassInterface.JF_USB_ACSetAutoDarkParMux(iChannel, 1, iMarginPixelsStart, iMarginPixelsEd, iAVGSAMCounts);
                     }
                 }
             }
@@ -776,8 +776,8 @@ namespace MiraRel
             // 采样功能
             if ((CVAR.iSpectorCount == 1) && (CVAR.bEnableSampleSection))
             {
-                int sepntrumChannelFrom = CVAR.pcSepctorInf[0].iChannelNum;
-                ClassInterface.JF_USB_SetSamWaveRangeMux(sepntrumChannelFrom, CVAR.fSampleStartWave, CVAR.fSampleEndWave);
+                int iChannel = CVAR.pcSepctorInf[0].iChannelNum;
+                ClassInterface.JF_USB_SetSamWaveRangeMux(iChannel, CVAR.fSampleStartWave, CVAR.fSampleEndWave);
             }
             
             if (bEnableSingleLEDTemp != CVAR.bEnableSingleLED)
