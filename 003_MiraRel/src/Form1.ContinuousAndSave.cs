@@ -220,7 +220,6 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
                         s = s + "起始波长(nm)," + CVAR.pcSepctorInf[i].fWaveRange[0] + ",,";
                     }
                 }
@@ -231,7 +230,6 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
                         s = s + "结束波长(nm)," + CVAR.pcSepctorInf[i].fWaveRange[1] + ",,";
                     }
                 }
@@ -357,7 +355,6 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
                         s = s + "Start wavelength(nm)," + CVAR.pcSepctorInf[i].fWaveRange[0] + ",,";
                     }
                 }
@@ -368,7 +365,6 @@ namespace MiraRel
                 {
                     if (treeView1.Nodes[i].Checked)
                     {
-                        iChannel = CVAR.pcSepctorInf[i].iChannelNum;
                         s = s + "End wavelength(nm)," + CVAR.pcSepctorInf[i].fWaveRange[1] + ",,";
                     }
                 }
