@@ -202,7 +202,7 @@ namespace MiraRel
             }
             // The array has a fixed size of 8 and is indexed by spectrometer position. Unchecked
             // spectrometers keep all-default fields, and those are written to the file as well.
-            SPECTRO_CALPAR[] spetroCalPar = new SPECTRO_CALPAR[8];
+            SPECTRO_CALPAR[] spetroCalPar = new SPECTRO_CALPAR[ClassVar.iSpectroMaxCounts];
             for (int i = 0; i < CVAR.iSpectorCount; i++)//遍历所有光谱仪
             {
                 if (treeView1.Nodes[i].Checked)//给仪器通道号赋值
@@ -221,8 +221,7 @@ namespace MiraRel
             // "CalParSpectro_0:time,count,cct,flux,start,end". The Config folder must already
             // exist.
             StreamWriter streamWriter = new StreamWriter(Application.StartupPath + "\\Config\\SpecCal.cfg", false, Encoding.UTF8);
-            // This loop indexes the 8-element array above, so SpectroMaxCounts() must not exceed
-            // 8.
+            // SpectroMaxCounts() is the size of the array above, so every slot is written.
             for (int i = 0; i < CVAR.SpectroMaxCounts(); i++)
             {
                 streamWriter.WriteLine("CalParSpectro_" + i + ":" + spetroCalPar[i].fCalCCDTime + "," +
