@@ -197,8 +197,7 @@ namespace MiraRel
             // calibration values are read back.
             for (int i = 0; i < treeView1.Nodes.Count; i++)//遍历所有光谱仪
             {
-                int j = i;
-                SetSpecPar(j);
+                SetSpecPar(i);
             }
             // The array has a fixed size of 8 and is indexed by spectrometer position. Unchecked
             // spectrometers keep all-default fields, and those are written to the file as well.
@@ -636,9 +635,8 @@ namespace MiraRel
                 // the user. The node text is instead rebuilt as "label:value", keeping the prefix
                 // that was stripped when editing began.
                 e.CancelEdit = true;                            // 等待，不允许修改节点的值
-                string changedText = cContent;
                 string[] result = CVAR.sTempText.Split(':');
-                if (result.Length == 2) treeView1.Nodes[iIndex].Nodes[e.Node.Index].Text = result[0] + ":" + changedText;//修改后的值重新赋值给treeview
+                if (result.Length == 2) treeView1.Nodes[iIndex].Nodes[e.Node.Index].Text = result[0] + ":" + cContent;//修改后的值重新赋值给treeview
             }
             treeView1.LabelEdit = false;                  // 编辑结束后，不允许编辑节点文本
             // The parameters are re-read from the tree after every edit, including cancelled or
@@ -684,8 +682,7 @@ namespace MiraRel
             if (treeView1.SelectedNode == null) return;
             if (treeView1.SelectedNode.Index > 2)
             {
-                string result_temp = treeView1.SelectedNode.Text;
-                string[] result = result_temp.Split(':');
+                string[] result = treeView1.SelectedNode.Text.Split(':');
                 if (result.Length == 2)
                 {
                     // Each wheel event changes the value by exactly 1, whatever the size of Delta.
@@ -907,8 +904,7 @@ namespace MiraRel
                 // rather than the whole log. Any existing file is overwritten.
                 for (int i = 0; i < listBox1.Items.Count; i++)
                 {
-                    string data = listBox1.Items[i].ToString();
-                    streamWriter.WriteLine(data);
+                    streamWriter.WriteLine(listBox1.Items[i].ToString());
                 }
                 streamWriter.Flush();
                 streamWriter.Close();
