@@ -466,8 +466,7 @@ namespace MiraRel
                  if (treeView1.Nodes[i].Checked == true)
                  {
                      int iChannelNum = CVAR.pcSepctorInf[i].iChannelNum; //信道序号
-                     int iCout1 = CFT.ListColorFlowTableSpec[iChannelNum].Count;
-                     for (int j = iCout1 - 1; j >= 0; j--)
+                     for (int j = CFT.ListColorFlowTableSpec[iChannelNum].Count - 1; j >= 0; j--)
                      {
                          CFT.ListColorFlowTableSpec[iChannelNum].RemoveAt(j);
                      }
@@ -476,10 +475,9 @@ namespace MiraRel
                          CFT.ListColorFlowTableData[iChannelNum].Clear();
                      }
                      //清除曲线
-                     int iChartIndex = i;
-                     for (int j = 0; j < jfChartControlDLL1.EditCurveList[iChartIndex].CCurveDataList.Count; j++)
+                     for (int j = 0; j < jfChartControlDLL1.EditCurveList[i].CCurveDataList.Count; j++)
                      {
-                         jfChartControlDLL1.EditCurveList[iChartIndex].CCurveDataList[j] = 0;
+                         jfChartControlDLL1.EditCurveList[i].CCurveDataList[j] = 0;
                      }
                  }
              }
