@@ -26,8 +26,8 @@ namespace MiraRel
             {
                 string sLogPath = Form1.CVAR.sLogPath;
                 bool withTime = true;
-                this.SaveLog(sLogPath, withTime, CLANG.sSaveLog_Count_Text[(int)CVAR.iLanguageMode] + "<" + CVAR.iSpectorCount + ">");
-                this.SaveLogExp(withTime, CLANG.sSaveLog_Count_Text[(int)CVAR.iLanguageMode] + "<" + CVAR.iSpectorCount + ">");
+                this.SaveLog(sLogPath, withTime, CLANG.sSaveLog_Count_Text[CVAR.iLanguageMode] + "<" + CVAR.iSpectorCount + ">");
+                this.SaveLogExp(withTime, CLANG.sSaveLog_Count_Text[CVAR.iLanguageMode] + "<" + CVAR.iSpectorCount + ">");
                 this.toolStripDropDownButton1.DropDownItems.Clear();
                 this.toolStripDropDownButton1.Text = "Total";
                 CVAR.bConsumeShowTSMIOwner = false;
@@ -36,7 +36,7 @@ namespace MiraRel
                 // so the SelectedIndex block is skipped as well.
                 if (CVAR.iSpectorCount == 0)
                 {
-                    this.toolStripStatusLabel1.Text = CLANG.sStatusStrip_NoDevice_Text[(int)CVAR.iLanguageMode];
+                    this.toolStripStatusLabel1.Text = CLANG.sStatusStrip_NoDevice_Text[CVAR.iLanguageMode];
                     this.toolStripStatusLabel1.ForeColor = Color.Red;
                     this.menuStrip1.Enabled = false;
                     this.toolStripContainer1.ContentPanel.Enabled = false;
@@ -49,7 +49,7 @@ namespace MiraRel
                 }
                 else
                 {
-                    this.toolStripStatusLabel1.Text = CLANG.sStatusStrip_Ready_Text[(int)CVAR.iLanguageMode];
+                    this.toolStripStatusLabel1.Text = CLANG.sStatusStrip_Ready_Text[CVAR.iLanguageMode];
                     this.toolStripStatusLabel1.ForeColor = Color.Black;
                     this.menuStrip1.Enabled = true;
                     this.toolStripContainer1.ContentPanel.Enabled = true;
@@ -70,7 +70,7 @@ namespace MiraRel
                     this.toolStripDropDownButton1.DropDownItems.Add("Spectrogram");
                     this.toolStripDropDownButton1.DropDownItems[1].ForeColor = toolStripDropDownButton1.ForeColor;
                 }
-                this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateControl_Text[(int)CVAR.iLanguageMode]);
+                this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateControl_Text[CVAR.iLanguageMode]);
                 this.treeView1.Nodes.Clear();
                 this.toolStripComboBox1.Items.Clear();
                 this.toolStripComboBox2.Items.Clear();
@@ -88,7 +88,7 @@ namespace MiraRel
 
                 for (int i = 0; i < CVAR.iSpectorCount; i++)
                 {
-                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateId_Text[(int)CVAR.iLanguageMode] + i);
+                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateId_Text[CVAR.iLanguageMode] + i);
 
                     // Reads the i-th SPECTRO_INF from the native array at pt. Each entry sits one
                     // struct size further on, so entry 2 starts at pt + 2 * SizeOf(SPECTRO_INF).
@@ -145,7 +145,7 @@ namespace MiraRel
                     }
                     ClassInterface.JF_USB_SetParToCalSpecForm(iChannelNum, calPar); //设置波长范围
 
-                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_GetWaveList_Text[(int)CVAR.iLanguageMode]);
+                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_GetWaveList_Text[CVAR.iLanguageMode]);
                     // There are 2048 pixels, matching the 0–2048 pixel range set above and the
                     // second dimension of fSpectroWaveList.
                     float[] fSpectroWaveList = new float[2048];
@@ -158,10 +158,10 @@ namespace MiraRel
                         CVAR.fSpectroWaveList[iChannelNum, j] = float.Parse(fSpectroWaveList[j].ToString("0.00"));
                     }
 
-                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_ReadChannelFile_Text[(int)CVAR.iLanguageMode]);
+                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_ReadChannelFile_Text[CVAR.iLanguageMode]);
                     this.ReadChannelFile(sSn, iChannelNum);
 
-                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_AddedCurveInit_Text[(int)CVAR.iLanguageMode]);
+                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_AddedCurveInit_Text[CVAR.iLanguageMode]);
                     //加入频道曲线
                     JFChartControlDLL.JFChartControlDLL.ClassCurve curve = new JFChartControlDLL.JFChartControlDLL.ClassCurve();
                     curve.CurveName = sSn;
@@ -177,23 +177,23 @@ namespace MiraRel
                     }
                     this.jfChartControlDLL1.EditCurveList.Add(curve);
 
-                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateTree_Text[(int)CVAR.iLanguageMode]);
+                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateTree_Text[CVAR.iLanguageMode]);
                     //tree
                     treeView1.Nodes.Add(sSn + "<" + sMode + ">");
                     // Root node index i matches device index i because the tree was cleared above
                     // and each pass adds exactly one root.
                     treeView1.Nodes[i].Checked = true;
-                    treeView1.Nodes[i].Nodes.Add(CLANG.sContainer_ListChannelNum_Text[(int)CVAR.iLanguageMode] + iChannelNum);
+                    treeView1.Nodes[i].Nodes.Add(CLANG.sContainer_ListChannelNum_Text[CVAR.iLanguageMode] + iChannelNum);
                     treeView1.Nodes[i].Nodes[0].Checked = true;
-                    treeView1.Nodes[i].Nodes.Add(CLANG.sContainer_ListModel_Text[(int)CVAR.iLanguageMode] + sMode);
+                    treeView1.Nodes[i].Nodes.Add(CLANG.sContainer_ListModel_Text[CVAR.iLanguageMode] + sMode);
                     treeView1.Nodes[i].Nodes[1].Checked = true;
-                    treeView1.Nodes[i].Nodes.Add(CLANG.sContainer_ListWaveRange_Text[(int)CVAR.iLanguageMode] + fWaveRangeStart.ToString("0.0") + " - " + fWaveRangeEnd.ToString("0.0"));
+                    treeView1.Nodes[i].Nodes.Add(CLANG.sContainer_ListWaveRange_Text[CVAR.iLanguageMode] + fWaveRangeStart.ToString("0.0") + " - " + fWaveRangeEnd.ToString("0.0"));
                     treeView1.Nodes[i].Nodes[2].Checked = true;
-                    treeView1.Nodes[i].Nodes.Add(CLANG.sContainer_ListCCDTime_Text[(int)CVAR.iLanguageMode] + CVAR.fSpectroIntegrationTimeValue[iChannelNum]);
+                    treeView1.Nodes[i].Nodes.Add(CLANG.sContainer_ListCCDTime_Text[CVAR.iLanguageMode] + CVAR.fSpectroIntegrationTimeValue[iChannelNum]);
                     treeView1.Nodes[i].Nodes[3].Checked = true;
-                    treeView1.Nodes[i].Nodes.Add(CLANG.sContainer_ListSampleCount_Text[(int)CVAR.iLanguageMode] + CVAR.iSpectroSampleCountsValue[iChannelNum]);
+                    treeView1.Nodes[i].Nodes.Add(CLANG.sContainer_ListSampleCount_Text[CVAR.iLanguageMode] + CVAR.iSpectroSampleCountsValue[iChannelNum]);
                     treeView1.Nodes[i].Nodes[4].Checked = true;
-                    treeView1.Nodes[i].Nodes.Add(CLANG.sContainer_ListSmoothCount_Text[(int)CVAR.iLanguageMode] + CVAR.iSpectroSmoothCountsValue[iChannelNum]);
+                    treeView1.Nodes[i].Nodes.Add(CLANG.sContainer_ListSmoothCount_Text[CVAR.iLanguageMode] + CVAR.iSpectroSmoothCountsValue[iChannelNum]);
                     treeView1.Nodes[i].Nodes[5].Checked = true;
 
                     int iDark_Flag = 0;
@@ -226,7 +226,7 @@ namespace MiraRel
                     // JF_USB_SetSmoothNumMux below replaces it with the configured value.
                     CVAR.iInsSmoothCountEnable[iChannelNum] = iSmoothNum;
 
-                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_SetParameter_Text[(int)CVAR.iLanguageMode]);
+                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_SetParameter_Text[CVAR.iLanguageMode]);
                     // The first four characters of the serial are taken as a year. If the serial
                     // is shorter or those characters are not digits, the exception is swallowed
                     // and 2021 stays. Float integration time is enabled only for years strictly
@@ -256,18 +256,18 @@ namespace MiraRel
                     // The realtime factor starts at 1.0 for every device on each rescan.
                     CVAR.fRealtimeCombKArray[i] = 1.0f;
 
-                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateChannelInfo_Text[(int)CVAR.iLanguageMode]);
-                    this.toolStripComboBox1.Items.Add(CLANG.sContainer_ListChannel_Text[(int)CVAR.iLanguageMode] + iChannelNum);
-                    this.toolStripComboBox2.Items.Add(CLANG.sContainer_ListChannel_Text[(int)CVAR.iLanguageMode] + iChannelNum);
-                    this.toolStripComboBox3.Items.Add(CLANG.sContainer_ListChannel_Text[(int)CVAR.iLanguageMode] + iChannelNum);
-                    this.toolStripComboBox4.Items.Add(CLANG.sContainer_ListChannel_Text[(int)CVAR.iLanguageMode] + iChannelNum);
-                    this.toolStripComboBox5.Items.Add(CLANG.sContainer_ListChannel_Text[(int)CVAR.iLanguageMode] + iChannelNum);
-                    this.toolStripComboBox6.Items.Add(CLANG.sContainer_ListChannel_Text[(int)CVAR.iLanguageMode] + iChannelNum);
-                    this.toolStripComboBox7.Items.Add(CLANG.sContainer_ListChannel_Text[(int)CVAR.iLanguageMode] + iChannelNum);
+                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateChannelInfo_Text[CVAR.iLanguageMode]);
+                    this.toolStripComboBox1.Items.Add(CLANG.sContainer_ListChannel_Text[CVAR.iLanguageMode] + iChannelNum);
+                    this.toolStripComboBox2.Items.Add(CLANG.sContainer_ListChannel_Text[CVAR.iLanguageMode] + iChannelNum);
+                    this.toolStripComboBox3.Items.Add(CLANG.sContainer_ListChannel_Text[CVAR.iLanguageMode] + iChannelNum);
+                    this.toolStripComboBox4.Items.Add(CLANG.sContainer_ListChannel_Text[CVAR.iLanguageMode] + iChannelNum);
+                    this.toolStripComboBox5.Items.Add(CLANG.sContainer_ListChannel_Text[CVAR.iLanguageMode] + iChannelNum);
+                    this.toolStripComboBox6.Items.Add(CLANG.sContainer_ListChannel_Text[CVAR.iLanguageMode] + iChannelNum);
+                    this.toolStripComboBox7.Items.Add(CLANG.sContainer_ListChannel_Text[CVAR.iLanguageMode] + iChannelNum);
 
-                    this.toolStripComboBox10.Items.Add(CLANG.sContainer_ListChannel_Text[(int)CVAR.iLanguageMode] + iChannelNum);
+                    this.toolStripComboBox10.Items.Add(CLANG.sContainer_ListChannel_Text[CVAR.iLanguageMode] + iChannelNum);
 
-                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateChannelTiming_Text[(int)CVAR.iLanguageMode]);
+                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateChannelTiming_Text[CVAR.iLanguageMode]);
                     List<List<float>> fValueTable = new List<List<float>>();
                     // One table is added per device, so the list index equals the device index i.
                     // Both lists were cleared above.
@@ -276,7 +276,7 @@ namespace MiraRel
                     List<float> fWaveTable = new List<float>();
                     CVAR.fChronologicallyWaveList.Add(fWaveTable);
 
-                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateChannelControls_Text[(int)CVAR.iLanguageMode]);
+                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateChannelControls_Text[CVAR.iLanguageMode]);
                     ToolStripMenuItem tsmi = new ToolStripMenuItem();
                     tsmi.Text = sSn;
                     for (int j = 0; j < CVAR.sConsumeText.Length; j++)
@@ -297,7 +297,7 @@ namespace MiraRel
                 // first, so the log shows which box was being set if one fails.
                 if (this.toolStripComboBox1.Items.Count > 0)
                 {
-                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_DropdownChannelInit_Text[(int)CVAR.iLanguageMode]);
+                    this.SaveLogExp(withTime, CLANG.sSaveLogExp_DropdownChannelInit_Text[CVAR.iLanguageMode]);
                     this.toolStripComboBox1.SelectedIndex = 0;
                     this.SaveLogExp(withTime, "toolStripComboBox2...");
                     this.toolStripComboBox2.SelectedIndex = 0;
@@ -318,7 +318,7 @@ namespace MiraRel
                     this.SaveLogExp(withTime, "ExpandAll...");
                     if (CVAR.bStartExpandList) this.treeView1.ExpandAll();
                 }
-                this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateChart_Text[(int)CVAR.iLanguageMode]);
+                this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateChart_Text[CVAR.iLanguageMode]);
                 this.PictureBoxYShow();
             }));
         }
@@ -468,11 +468,11 @@ namespace MiraRel
             }
             base.Invoke(new EventHandler(delegate
             {
-                if (iCode[CVAR.SpectroMaxCounts()] == 1000) this.SaveLog(Form1.CVAR.sLogPath, true, CLANG.sSaveLog_NoDevice_Text[(int)CVAR.iLanguageMode]);
+                if (iCode[CVAR.SpectroMaxCounts()] == 1000) this.SaveLog(Form1.CVAR.sLogPath, true, CLANG.sSaveLog_NoDevice_Text[CVAR.iLanguageMode]);
                 for (int i = 0; i < CVAR.SpectroMaxCounts(); i++)
                 {
                     if (iCode[i].ToString().StartsWith("1001"))
-                        this.SaveLog(Form1.CVAR.sLogPath, true, CLANG.sSaveLog_ChannelNum_Text[(int)CVAR.iLanguageMode] + int.Parse(iCode[i].ToString().Substring(4)) + "连接异常");
+                        this.SaveLog(Form1.CVAR.sLogPath, true, CLANG.sSaveLog_ChannelNum_Text[CVAR.iLanguageMode] + int.Parse(iCode[i].ToString().Substring(4)) + "连接异常");
                 }
             }));
         }
