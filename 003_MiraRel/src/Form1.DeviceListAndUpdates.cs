@@ -24,9 +24,8 @@ namespace MiraRel
             CVAR.iSpectorCount = ClassInterface.JF_USB_GetSpectroCount();
             base.Invoke(new EventHandler(delegate
             {
-                string sLogPath = Form1.CVAR.sLogPath;
                 bool withTime = true;
-                this.SaveLog(sLogPath, withTime, CLANG.sSaveLog_Count_Text[CVAR.iLanguageMode] + "<" + CVAR.iSpectorCount + ">");
+                this.SaveLog(CVAR.sLogPath, withTime, CLANG.sSaveLog_Count_Text[CVAR.iLanguageMode] + "<" + CVAR.iSpectorCount + ">");
                 this.SaveLogExp(withTime, CLANG.sSaveLog_Count_Text[CVAR.iLanguageMode] + "<" + CVAR.iSpectorCount + ">");
                 this.toolStripDropDownButton1.DropDownItems.Clear();
                 this.toolStripDropDownButton1.Text = "Total";
@@ -268,13 +267,11 @@ namespace MiraRel
                     this.toolStripComboBox10.Items.Add(CLANG.sContainer_ListChannel_Text[CVAR.iLanguageMode] + iChannelNum);
 
                     this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateChannelTiming_Text[CVAR.iLanguageMode]);
-                    List<List<float>> fValueTable = new List<List<float>>();
                     // One table is added per device, so the list index equals the device index i.
                     // Both lists were cleared above.
-                    CVAR.fChronologicallyValueList.Add(fValueTable);
+                    CVAR.fChronologicallyValueList.Add(new List<List<float>>());
 
-                    List<float> fWaveTable = new List<float>();
-                    CVAR.fChronologicallyWaveList.Add(fWaveTable);
+                    CVAR.fChronologicallyWaveList.Add(new List<float>());
 
                     this.SaveLogExp(withTime, CLANG.sSaveLogExp_UpdateChannelControls_Text[CVAR.iLanguageMode]);
                     ToolStripMenuItem tsmi = new ToolStripMenuItem();
