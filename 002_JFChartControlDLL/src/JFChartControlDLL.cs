@@ -251,7 +251,6 @@ namespace JFChartControlDLL
                 fRealDisX = 1;
             }
 
-            Pen pen1 = new Pen(Color.Red, 2);
             Pen pen2 = new Pen(Color.Black, 1);
             Pen pen3 = new Pen(Color.Gray, 1);
             pen3.DashStyle = DashStyle.Dot;
@@ -259,19 +258,12 @@ namespace JFChartControlDLL
             Pen pen5 = new Pen(Color.Red, 1);
             Pen pen6 = new Pen(Color.Blue, 1);
             StringFormat strFormat1 = new StringFormat();
-            StringFormat strFormat2 = new StringFormat();
             StringFormat strFormat3 = new StringFormat();
             strFormat1.FormatFlags = StringFormatFlags.DirectionRightToLeft;
-            strFormat2.FormatFlags = StringFormatFlags.DirectionVertical;
             strFormat3.Alignment = StringAlignment.Center;
             strFormat3.LineAlignment = StringAlignment.Center;
 
-            System.Drawing.Font font1 = new System.Drawing.Font("Microsoft YaHei UI", 18, FontStyle.Bold);
-            System.Drawing.Font font2 = new System.Drawing.Font("Microsoft YaHei UI", 15, FontStyle.Bold);
-            System.Drawing.Font font3 = new System.Drawing.Font("Microsoft YaHei UI", 13, FontStyle.Regular);
-            System.Drawing.Font font = new System.Drawing.Font("Microsoft YaHei UI", 7, FontStyle.Regular);
             System.Drawing.Font font5 = new System.Drawing.Font("Microsoft YaHei UI", 10, FontStyle.Regular);
-            System.Drawing.Font font6 = new System.Drawing.Font("Microsoft YaHei UI", 11, FontStyle.Bold);
             System.Drawing.Font fontCurveData = new System.Drawing.Font("Microsoft YaHei UI", 8, FontStyle.Regular);
 
             System.Drawing.Font fontCurveTitle = new System.Drawing.Font("Microsoft YaHei UI", 8, FontStyle.Bold);
@@ -803,21 +795,14 @@ namespace JFChartControlDLL
             }
             #endregion
 
-            pen1.Dispose();
             pen5.Dispose();
             pen6.Dispose();
             pen2.Dispose();
             pen3.Dispose();
             pen4.Dispose();
             strFormat1.Dispose();
-            strFormat2.Dispose();
             strFormat3.Dispose();
-            font1.Dispose();
-            font2.Dispose();
-            font3.Dispose();
-            font.Dispose();
             font5.Dispose();
-            font6.Dispose();
             fontCurveData.Dispose();
             fontCurveTitle.Dispose();
 
