@@ -267,7 +267,7 @@ namespace MiraRel
             {                
                 this.Invoke(new EventHandler(delegate
                 {
-                    FillFeatureTable2(null, null);
+                    FillFeatureTable(null, null);
                 }));
             }
         }

@@ -654,27 +654,4 @@ namespace MiraRel
 				else dataGridView1[ColumnPeakCenterWave.Name, j].Value = CVAR.fFeatureTableCenterWaveList[j];
 			}
 }
-        /// <summary>
-        /// Fills the same table by the same rules as FillFeatureTable.
-        /// </summary>
-        private void FillFeatureTable2(object sender, EventArgs e)
-{ dataGridView1.Rows.Clear();
-			for (int j = 0; j < CVAR.iFeatureTableCount; j++)
-			{
-				dataGridView1.Rows.Add();
-				dataGridView1[ColumnPeakWave.Name, j].Value = CVAR.fFeatureTableWaveList[j];
-				if (CVAR.bFeatureTableIsPeakList[j]) dataGridView1[ColumnPeakDes.Name, j].Value = "波峰";
-				else dataGridView1[ColumnPeakDes.Name, j].Value = "波谷";
-				dataGridView1[ColumnPeakValue.Name, j].Value = CVAR.fFeatureTableWaveValueList[j].ToString(jfChartControlDLL1.YScaleAcc);
-            
-            if (CVAR.fFeatureTableHalfWidthList[j] == -1) dataGridView1[ColumnPeakHalfWidth.Name, j].Value = "-";
-				else dataGridView1[ColumnPeakHalfWidth.Name, j].Value = CVAR.fFeatureTableHalfWidthList[j];
-				dataGridView1[ColumnPeakSlopeK.Name, j].Value = CVAR.fFeatureTableSlopeKList[j].ToString("0.00");
-				if (CVAR.fFeatureTable90WidthList[j] == -1) dataGridView1[ColumnPeak90Width.Name, j].Value = "-";
-				else dataGridView1[ColumnPeak90Width.Name, j].Value = CVAR.fFeatureTable90WidthList[j];
-				if (CVAR.fFeatureTableE2WidthList[j] == -1) dataGridView1[ColumnPeakE2Width.Name, j].Value = "-";
-				else dataGridView1[ColumnPeakE2Width.Name, j].Value = CVAR.fFeatureTableE2WidthList[j];
-				if (CVAR.fFeatureTableCenterWaveList[j] == -1) dataGridView1[ColumnPeakCenterWave.Name, j].Value = "-";
-				else dataGridView1[ColumnPeakCenterWave.Name, j].Value = CVAR.fFeatureTableCenterWaveList[j];
-			}
-}}}
+}}
